@@ -1,0 +1,7 @@
+namespace Consortium.App.Core.Services
+{
+	public interface IThemeService
+	{
+		string GetBackgroundPath();
+	}
+}

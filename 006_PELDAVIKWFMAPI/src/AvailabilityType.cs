@@ -1,0 +1,8 @@
+namespace PELDAVIK.WFM.API
+{
+	public enum AvailabilityType
+	{
+		General = 0,
+		Preferred = 1,
+	}
+}

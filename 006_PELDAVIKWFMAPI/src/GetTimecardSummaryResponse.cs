@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+using PELDAVIK.WFM.API.Common.ResponseBody;
+
+namespace PELDAVIK.WFM.API
+{
+	public class GetTimecardSummaryResponse : PELDAVIKMessage<IEnumerable<PELDAVIKEmployeeTimecardSummary>>
+	{
+	}
+}

@@ -1,0 +1,15 @@
+using PELDAVIK.WFM.API.Enums;
+using PELDAVIK.WFM.API.Attributes;
+namespace PELDAVIK.WFM.API
+{
+	/// <summary>
+	/// Only for the EvveNex and BrivoNor customers.
+	/// </summary>
+	[Customer(CustomerType.EvveNex | CustomerType.BrivoNor)]
+    public class PELDAVIKAddSwapShiftRequestCommand : PELDAVIKBaseChangeCommand
+    {
+        public string __TYPE { get { return "ESS.Commands.SwapShift.AddSwapShiftRequest"; } }
+        public int SwapperScheduledShiftID {get; set;}
+        public int SwappeeScheduledShiftID {get; set;}            
+    }
+}

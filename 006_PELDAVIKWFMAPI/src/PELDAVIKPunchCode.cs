@@ -1,0 +1,8 @@
+namespace PELDAVIK.WFM.API
+{
+    public class PELDAVIKPunchCode
+    {
+        public string Code { get; set; }
+        public string Text { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace PELDAVIK.WFM.API
+{
+    public class ProcessChangeCommandsReply : PELDAVIKMessage<PELDAVIKProcessingResult>
+    {
+    }
+}

@@ -1,0 +1,25 @@
+using Siesta;
+using Newtonsoft.Json;
+
+using PELDAVIK.WFM.API.Common.SiestaLayer;
+using PELDAVIK.WFM.API.Common.RequestBody;
+using PELDAVIK.WFM.API.Common.ResponseHandler;
+using PELDAVIK.WFM.API.Enums;
+using PELDAVIK.WFM.API.Attributes;
+using PELDAVIK.WFM.API.PELDAVIK.PublicAPI.ESS.Models;
+
+namespace PELDAVIK.WFM.API.PELDAVIK.PublicAPI.ESS
+{
+    /// <summary>
+    /// Resource representing time off request
+    /// </summary>
+    [Customer(CustomerType.Group)]
+    [RestRoute(@"data/wfmess/api/v1-beta1/myTimeOff/{myTimeOffId}/cancel", "PUT")]
+    public class MyTimeOffCancelRequest : ESSRequestBody
+    {
+        /// <summary>
+        /// Fills {myTimeOffId} in the cancel route. The name must match the placeholder.
+        /// </summary>
+        public int myTimeOffId { get; set; }
+    }
+}

@@ -1,0 +1,32 @@
+namespace PELDAVIK.WFM.API
+{
+    /// <summary>
+    /// Same numbers as ApprovalStatus in a different declaration order. The values, not the order,
+    /// keep the two castable to each other.
+    /// </summary>
+    public enum RequestStatus
+    {
+        Approved = 0,
+        EmployeeApproved = 1,
+        Pending = 5,
+        Denied = 2,
+        Deleted = 6,
+        EmployeeDenied = 3,
+        DeniedByManager = 4,
+        Invalidated = 7,
+        Cancelled = 8
+    }
+
+    public enum ApprovalStatus
+    {
+        Approved = 0,
+        EmployeeApproved = 1,
+        Denied = 2,
+        EmployeeDenied = 3,
+        DeniedByManager = 4,
+        Pending = 5,
+        Deleted = 6,
+        Invalidated = 7,
+        Cancelled = 8
+    }
+}

@@ -1,0 +1,7 @@
+namespace Siesta.Serializers
+{
+    public class SerializerTextHtml : SerializerXml
+    {
+        public override string ContentType { get { return "text/html"; } }
+    }
+}

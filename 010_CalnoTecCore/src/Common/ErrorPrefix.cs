@@ -1,0 +1,8 @@
+namespace CalnoTec.Core.Common
+{
+    internal enum ErrorPrefix
+    {
+        J,
+        R
+    }
+}

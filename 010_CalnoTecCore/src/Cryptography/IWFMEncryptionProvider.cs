@@ -1,0 +1,10 @@
+using System.Reactive.Concurrency;
+using Akavache;
+
+namespace CalnoTec.Core.Cryptography
+{
+    public interface IWFMEncryptionProvider : IEncryptionProvider
+    {
+        IScheduler Scheduler { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace CalnoTec.Core.ESS.Configuration
+{
+    public enum PELDAVIKConfigurationItemModule
+    {
+        ESS,
+        SiteMgr
+    }
+}

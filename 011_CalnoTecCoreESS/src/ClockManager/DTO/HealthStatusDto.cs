@@ -1,0 +1,9 @@
+namespace CalnoTec.Core.ESS.ClockManager.DTO
+{
+    public enum HealthStatusDto
+    {
+        GREEN,
+        AMBER,
+        RED
+    }
+}

@@ -1,0 +1,9 @@
+namespace CalnoTec.Core.ESS.Models.Clocks
+{
+	public enum ClockingShiftType
+	{
+		Next,
+        Current,
+		Expired
+	}
+}

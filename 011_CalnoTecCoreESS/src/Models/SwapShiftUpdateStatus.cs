@@ -1,0 +1,9 @@
+namespace CalnoTec.Core.ESS.Models
+{
+    public enum SwapShiftUpdateStatus
+    {
+        AwaitingManager,
+        SenderCanceled,
+        RecipientDenied
+    }
+}

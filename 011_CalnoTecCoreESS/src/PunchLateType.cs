@@ -1,0 +1,8 @@
+namespace CalnoTec.Core.ESS
+{
+    public enum PunchLateType
+    {
+        PunchInLate,
+        PunchOutEarly
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace CalnoTec.Core.ESS.Services
+{
+    public interface ITimeZoneService
+    {
+        DateTime Convert(DateTime utc, string timezoneID);
+    }
+}
