@@ -6,7 +6,7 @@ namespace Siesta
 	/// An attribute that indiciates a property is redundant and should not be used. If a setter is accessed, a console
 	/// warning with the message specified when calling the constructor should appear.
 	/// </summary>
-	[AttributeUsage(AttributeTargets.Property)]
+	[AttributeUsage(AttributeTargets.Property | AttributeTargets.Method)]
 	public class SetterObsoleteAttribute : Attribute
 		{
 		/// <summary>

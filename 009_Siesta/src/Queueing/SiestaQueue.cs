@@ -146,7 +146,7 @@ namespace Siesta.Queueing
 					// The task's real type is Task<RestReply<BodyType>>, so its Result is read by
 					// reflection and then cast to RestReply<object>. If that fails, the caller
 					// still completes with null.
-					object generictHolder = Type.GetType(string.Format("System.Threading.Tasks.Task`1[[Siesta.RestReply`1[[{0}]], Siesta.Client.Core]]", BodyType.AssemblyQualifiedName)).GetTypeInfo().GetDeclaredProperty("Result").GetMethod.Invoke(task, null);
+					object generictHolder = Type.GetType(string.Format("System.Threading.Tasks.Task`1[[Siesta.RestReply`1[[{0}]], Siesta]]", BodyType.AssemblyQualifiedName)).GetTypeInfo().GetDeclaredProperty("Result").GetMethod.Invoke(task, null);
 					output = generictHolder.GetType().GetTypeInfo().GetDeclaredMethod("Cast").MakeGenericMethod(typeof(object)).Invoke(null, new[] { generictHolder });
 				}
 				catch (Exception error)
