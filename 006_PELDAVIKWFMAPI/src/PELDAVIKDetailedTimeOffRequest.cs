@@ -30,7 +30,7 @@ namespace PELDAVIK.WFM.API
 		{
 			get
 			{
-				return PELDAVIKEmployeeScheduleExtensions.GetApprovalStatus(this);
+				return (RequestStatus)PELDAVIKEmployeeScheduleExtensions.GetApprovalStatus(this);
 			}
 		}
 

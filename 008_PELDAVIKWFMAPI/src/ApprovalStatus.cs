@@ -14,7 +14,11 @@ namespace PELDAVIK.WFM.API
         EmployeeDenied = 3,
         DeniedByManager = 4,
         Invalidated = 7,
-        Cancelled = 8
+        Cancelled = 8,
+        Rejected = 9,
+        None = 10,
+        Error = 11,
+        HistoricalError = 12
     }
 
     public enum ApprovalStatus
@@ -27,6 +31,10 @@ namespace PELDAVIK.WFM.API
         Pending = 5,
         Deleted = 6,
         Invalidated = 7,
-        Cancelled = 8
+        Cancelled = 8,
+        Rejected = 9,
+        None = 10,
+        Error = 11,
+        HistoricalError = 12
     }
 }

@@ -17,7 +17,7 @@ namespace PELDAVIK.WFM.API.Common
         /// Returns only status and error details. Object on the returned result is always left at
         /// its default.
         /// </summary>
-        public static Result<ResultType> ConstructResultObject<ResultType,ResponseType>(Task<RestReply<ResponseType>> peldavikResponseOperation, PELDAVIKVersion peldavikVersion)
+        public static Result<ResultType> ConstructResultObject<ResultType,ResponseType>(this Task<RestReply<ResponseType>> peldavikResponseOperation, PELDAVIKVersion peldavikVersion)
             where ResponseType : PELDAVIKMessageBase, new()
         {
             Result result = new Result();

@@ -11,6 +11,19 @@ namespace PELDAVIK.WFM.API.Enums
         JalvaviaCaldemex,
         IxroZa,
         PRIDATRO,
-        Drarario
+        Drarario,
+        General,
+        DEFAULT,
+        Default = DEFAULT,
+        Group,
+        Private,
+        WFM,
+        ESS,
+        BrivoNor,
+        EvveNex,
+        Custom,
+        CYNENIACustomer,
+        JalvaviaCustom,
+        ExpressCustom
     }
 }

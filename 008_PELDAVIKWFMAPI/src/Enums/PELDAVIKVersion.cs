@@ -25,9 +25,35 @@ namespace PELDAVIK.WFM.API.Enums
         V2019_2_0_2 = 13,
 
         /// <summary>
+        /// Releases after 2020.1, in release order. The release numbers behind these names are
+        /// not known here; the order follows where each gate sits among the API generations.
+        /// </summary>
+        V2020_2 = 14,
+        Version4 = 15,
+        v4_3 = 16,
+        Version_5 = 17,
+        Version_10 = 18,
+        Dublin = 19,
+        _2022_1 = 20,
+
+        /// <summary>
+        /// Other names the services and the version parser use for the values above.
+        /// </summary>
+        V2013R1 = V2013, V2014R1 = V8, V2015R1 = V9, V2016R1 = V2016, V2017R2 = V2017, V2017R3 = V2017_2,
+        V2018R3 = V2018, V2018R4 = V2018_1, V2018R5 = V2018_2, V2019R2 = V2019_1, V2019R3 = V2019_2,
+        V2019R3_HF1 = V2019_2_0_1, V2019R3_HF2 = V2019_2_0_2, V2020R2 = V2020_1, peldavik2020 = V2020_1,
+        _2012_1 = V2012, Version_2012 = V2012, PELDAVIK_Reflex_2012R1Patch21 = V2012,
+        PELDAVIK2017_1 = V2017, PELDAVIK_Reflex_17R2Patch9 = V2017, _2018_2 = V2018_2,
+        V5 = Version_5, V10 = Version_10, TenX = Version_10, Version2017 = V2017,
+
+        /// <summary>
         /// These sit at the top of the int range, so they compare greater than every real version.
         /// </summary>
         FailedToParse = Int32.MaxValue - 1,
-        Unknown = Int32.MaxValue
+        Unknown = Int32.MaxValue,
+        Undefined = Unknown,
+        MASTER_RELEASE = FailedToParse,
+        Version_InvalidNumberFormat = FailedToParse,
+        Version_Unknown = Unknown
     }
 }

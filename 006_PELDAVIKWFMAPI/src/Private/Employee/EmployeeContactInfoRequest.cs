@@ -65,7 +65,7 @@ namespace PELDAVIK.WFM.API.Private.Employee
     /// <summary>
     /// The custom reply carries the extended contact type with availability and shift strategy.
     /// </summary>
-    public class CustomEmployeeContactInfoResponse : PELDAVIKMessage<IEnumerable<PELDAVIK.WFM.API.Employee.Models.CustomPELDAVIKEmployeeContactInformation>>
+    public class CustomEmployeeContactInfoResponse : PELDAVIKMessage<IEnumerable<global::PELDAVIK.WFM.API.Employee.Models.CustomPELDAVIKEmployeeContactInformation>>
     {
 
     }

@@ -79,7 +79,7 @@ namespace PELDAVIK.WFM.API.Employee
                 {
                     appStatus = responseObject.appStatus,
                     data =
-                        new PELDAVIK.WFM.API.PELDAVIKEmployeeSchedule
+                        new global::PELDAVIK.WFM.API.PELDAVIKEmployeeSchedule
                         {
                             HasUnpostedShifts = data.HasUnpostedShifts,
                             HomeSite = data.HomeSite,

@@ -1,4 +1,4 @@
-using PELDAVIK.WFM.API.PELDAVIKModule;
+using static PELDAVIK.WFM.API.PELDAVIKModule;
 using PELDAVIK.WFM.API.Private.Employee;
 using PELDAVIK.WFM.API.Public.Employee;
 using PELDAVIK.WFM.API.Schedule.Abstract;

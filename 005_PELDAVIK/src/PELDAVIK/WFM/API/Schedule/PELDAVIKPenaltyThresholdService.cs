@@ -53,7 +53,7 @@ namespace PELDAVIK.WFM.API.Schedule
         {
             // Servers at the 2020 version or later are read through the public interface; older
             // ones through the private one.
-            if ((int)m_peldavikVersionService.Version >= (int)PELDAVIKVersionService.PELDAVIKVersion.peldavik2020)
+            if ((int)m_peldavikVersionService.Version >= (int)Enums.PELDAVIKVersion.peldavik2020)
             {
                 await CachePenaltyThresholdsForSite_Public(client, siteId);
             }
@@ -83,7 +83,7 @@ namespace PELDAVIK.WFM.API.Schedule
 
         async Task CachePenaltyThresholdsForSite_Public(ISiestaClient client, int siteId)
         {
-            var response = await client.Get<Public.Schedule.PenaltyThresholdResponse>(new PELDAVIK.WFM.API.Public.Schedule.PenaltyThresholdRequest
+            var response = await client.Get<Public.Schedule.PenaltyThresholdResponse>(new global::PELDAVIK.WFM.API.Public.Schedule.PenaltyThresholdRequest
             {
                 siteId = siteId,
                 effectiveDate = DateTime.Now.ToString("yyyy-MM-d")
@@ -103,7 +103,7 @@ namespace PELDAVIK.WFM.API.Schedule
             {
                await  CachePenaltyThresholdReasonsForSite_Custom(client, siteId);
             }
-            else if ((int)m_peldavikVersionService.Version >= (int)PELDAVIKVersionService.PELDAVIKVersion.peldavik2020) // Using public api
+            else if ((int)m_peldavikVersionService.Version >= (int)Enums.PELDAVIKVersion.peldavik2020) // Using public api
             {
                await CachePenaltyThresholdReasonsForSite_Public(client, siteId);
             }

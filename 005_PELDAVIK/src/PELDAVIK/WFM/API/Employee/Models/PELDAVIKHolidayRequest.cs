@@ -52,7 +52,7 @@ namespace PELDAVIK.WFM.API.Employee.Models
             RequestType = request.PayAdjustmentName;
 
             // Status is derived by the source object rather than copied from a field.
-            RequestStatus = request.GetApprovalStatus();
+            RequestStatus = (RequestStatus)request.GetApprovalStatus();
 
             Audits = request.Audits;
 

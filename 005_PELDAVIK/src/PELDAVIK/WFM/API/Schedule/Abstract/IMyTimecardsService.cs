@@ -1,6 +1,6 @@
 using PELDAVIK.WFM.API.Private.Employee;
 using PELDAVIK.WFM.API.Shared.Employee;
-using PELDAVIKModule;
+using static PELDAVIK.WFM.API.PELDAVIKModule;
 using Siesta;
 using System;
 using System.Threading;

@@ -50,7 +50,7 @@ namespace PELDAVIK.WFM.API.Services.Configuration
         /// </summary>
         public async Task<Dictionary<string, string>> LoadESSFeatures(ISiestaClient client, int siteId)
         {
-            if (m_peldavikVersionService.Version >= Shared.PELDAVIKVersion.Version_10)
+            if (m_peldavikVersionService.Version >= PELDAVIKVersion.Version_10)
             {
                 return await GetESSFeatureConfiguration_Public(client, siteId);
             }
@@ -60,7 +60,7 @@ namespace PELDAVIK.WFM.API.Services.Configuration
 
         public async Task<Dictionary<string, string>> LoadMGRFeatures(ISiestaClient client, int siteId)
         {
-            if (m_peldavikVersionService.Version >= Shared.PELDAVIKVersion.Version_10)
+            if (m_peldavikVersionService.Version >= PELDAVIKVersion.Version_10)
             {
                 return await GetMGRFeatureConfiguration_Public(client, siteId);
             }
@@ -77,7 +77,7 @@ namespace PELDAVIK.WFM.API.Services.Configuration
 
             // From version 5 the private endpoint returns a bare list of settings rather than a
             // reply wrapper, so the response type must match or deserialization yields nothing.
-            if (m_peldavikVersionService.Version >= Shared.PELDAVIKVersion.Version_5)
+            if (m_peldavikVersionService.Version >= PELDAVIKVersion.Version_5)
             {
                 var response = await client.Get<List<PELDAVIKConfig>>(request);
 

@@ -37,10 +37,10 @@ namespace PELDAVIK.WFM.API.Services.OrgUnits
             }
         }
 
-        private async System.Threading.Tasks.Task<RestReply<PELDAVIK.WFM.API.Public.OrgUnits.GetOrgUnitsResponse>> GetOrgUnits_Public(ISiestaClient client, int siteId, CancellationToken ct)
+        private async System.Threading.Tasks.Task<RestReply<global::PELDAVIK.WFM.API.Public.OrgUnits.GetOrgUnitsResponse>> GetOrgUnits_Public(ISiestaClient client, int siteId, CancellationToken ct)
         {
-            var request = new PELDAVIK.WFM.API.Public.OrgUnits.GetOrgUnitsRequest { siteId = siteId };
-            return await client.Get<PELDAVIK.WFM.API.Public.OrgUnits.GetOrgUnitsResponse>(request, ct);
+            var request = new global::PELDAVIK.WFM.API.Public.OrgUnits.GetOrgUnitsRequest { siteId = siteId };
+            return await client.Get<global::PELDAVIK.WFM.API.Public.OrgUnits.GetOrgUnitsResponse>(request, ct);
         }
 
         private async System.Threading.Tasks.Task<RestReply<OrgUnitsReply>> GetOrgUnits_Private(ISiestaClient client, CancellationToken ct)
@@ -49,7 +49,7 @@ namespace PELDAVIK.WFM.API.Services.OrgUnits
             return await client.Get<OrgUnitsReply>(request, ct);
         }
 
-        private RestReply<OrgUnitsReply> BuildOrgUnits_Public(RestReply<PELDAVIK.WFM.API.Public.OrgUnits.GetOrgUnitsResponse> response)
+        private RestReply<OrgUnitsReply> BuildOrgUnits_Public(RestReply<global::PELDAVIK.WFM.API.Public.OrgUnits.GetOrgUnitsResponse> response)
         {
             var orgUnitsList = new List<PELDAVIKOrgUnit>();
             // Only a successful reply has its data converted; on failure the reply keeps an empty

@@ -358,15 +358,15 @@ namespace PELDAVIK.WFM.API.Services.SwapShift
 
         private async Task<Common.Result<List<PELDAVIKAvailableSwapShiftDetail>>> GetAvailableShifts_Public(Siesta.ISiestaClient client, string shiftId)
         {
-            var request = new PELDAVIK.WFM.API.Public.Employee.GetAvailableShiftsRequest()
+            var request = new global::PELDAVIK.WFM.API.Public.Employee.GetAvailableShiftsRequest()
             {
                 shiftId = shiftId
             };
 
-            var response = client.Get<PELDAVIK.WFM.API.Public.Employee.GetAvailableShiftsResponse>(request);
+            var response = client.Get<global::PELDAVIK.WFM.API.Public.Employee.GetAvailableShiftsResponse>(request);
             await response;
 
-            var result = response.ConstructResultObject<List<PELDAVIKAvailableSwapShiftDetail>, PELDAVIK.WFM.API.Public.Employee.GetAvailableShiftsResponse>(_peldavikVersionService.Version);
+            var result = response.ConstructResultObject<List<PELDAVIKAvailableSwapShiftDetail>, global::PELDAVIK.WFM.API.Public.Employee.GetAvailableShiftsResponse>(_peldavikVersionService.Version);
 
             if (result.Success && response.Result.Object != null && response.Result.Object.data != null)
             {
@@ -389,11 +389,11 @@ namespace PELDAVIK.WFM.API.Services.SwapShift
 
         private async Task<Common.Result<List<PELDAVIKRequestedShiftSwap>>> GetRequestedByMe_Public(Siesta.ISiestaClient client)
         {
-            var request = new PELDAVIK.WFM.API.Public.Employee.GetRequestedByMeRequest();
-            var response = client.Get<PELDAVIK.WFM.API.Public.Employee.GetRequestedByMeResponse>(request);
+            var request = new global::PELDAVIK.WFM.API.Public.Employee.GetRequestedByMeRequest();
+            var response = client.Get<global::PELDAVIK.WFM.API.Public.Employee.GetRequestedByMeResponse>(request);
             await response;
 
-            var result = response.ConstructResultObject<List<PELDAVIKRequestedShiftSwap>, PELDAVIK.WFM.API.Public.Employee.GetRequestedByMeResponse>(_peldavikVersionService.Version);
+            var result = response.ConstructResultObject<List<PELDAVIKRequestedShiftSwap>, global::PELDAVIK.WFM.API.Public.Employee.GetRequestedByMeResponse>(_peldavikVersionService.Version);
 
             if (result.Success && response.Result.Object != null && response.Result.Object.data != null)
             {
@@ -438,11 +438,11 @@ namespace PELDAVIK.WFM.API.Services.SwapShift
 
         private async Task<Common.Result<List<PELDAVIKPendingApprovalShiftSwap>>> GetPendingMyApproval_Public(Siesta.ISiestaClient client)
         {
-            var request = new PELDAVIK.WFM.API.Public.Employee.GetPendingApprovalsRequest();
-            var response = client.Get<PELDAVIK.WFM.API.Public.Employee.GetPendingApprovalsResponse>(request);
+            var request = new global::PELDAVIK.WFM.API.Public.Employee.GetPendingApprovalsRequest();
+            var response = client.Get<global::PELDAVIK.WFM.API.Public.Employee.GetPendingApprovalsResponse>(request);
             await response;
 
-            var result = response.ConstructResultObject<List<PELDAVIKPendingApprovalShiftSwap>, PELDAVIK.WFM.API.Public.Employee.GetPendingApprovalsResponse>(_peldavikVersionService.Version);
+            var result = response.ConstructResultObject<List<PELDAVIKPendingApprovalShiftSwap>, global::PELDAVIK.WFM.API.Public.Employee.GetPendingApprovalsResponse>(_peldavikVersionService.Version);
 
             if (result.Success && response.Result.Object != null && response.Result.Object.data != null)
             {
@@ -498,15 +498,15 @@ namespace PELDAVIK.WFM.API.Services.SwapShift
 
         private async Task<Common.Result<PELDAVIKProcessingResult>> SubmitSwapShiftRequest_Public(Siesta.ISiestaClient client, int sourceShiftId, int targetShiftId)
         {
-            var request = new PELDAVIK.WFM.API.Public.Employee.SubmitSwapShiftRequest()
+            var request = new global::PELDAVIK.WFM.API.Public.Employee.SubmitSwapShiftRequest()
             {
                 swapperScheduledShiftId = sourceShiftId,
                 requestedScheduledShiftIds = new[] { targetShiftId }
             };
-            var response = client.Post<PELDAVIK.WFM.API.Public.Employee.SubmitSwapShiftResponse>(request);
+            var response = client.Post<global::PELDAVIK.WFM.API.Public.Employee.SubmitSwapShiftResponse>(request);
             await response;
 
-            var result = response.ConstructResultObject<PELDAVIKProcessingResult, PELDAVIK.WFM.API.Public.Employee.SubmitSwapShiftResponse>(_peldavikVersionService.Version);
+            var result = response.ConstructResultObject<PELDAVIKProcessingResult, global::PELDAVIK.WFM.API.Public.Employee.SubmitSwapShiftResponse>(_peldavikVersionService.Version);
 
             // Any() on a null data collection throws, so this path expects the server to always
             // return a data collection.
@@ -530,15 +530,15 @@ namespace PELDAVIK.WFM.API.Services.SwapShift
         /// </summary>
         private async Task<Result<PELDAVIKProcessingResult>> DeleteSwapShiftRequest_Public(ISiestaClient client, int swapId)
         {
-            var request = new PELDAVIK.WFM.API.Public.Employee.DeleteSwapShiftRequest()
+            var request = new global::PELDAVIK.WFM.API.Public.Employee.DeleteSwapShiftRequest()
             {
                 swapRequestId = swapId
             };
 
-            var response = client.Delete<PELDAVIK.WFM.API.Public.Employee.DeleteSwapShiftResponse>(request);
+            var response = client.Delete<global::PELDAVIK.WFM.API.Public.Employee.DeleteSwapShiftResponse>(request);
             await response;
 
-            var result = response.ConstructResultObject<PELDAVIKProcessingResult, PELDAVIK.WFM.API.Public.Employee.DeleteSwapShiftResponse>(_peldavikVersionService.Version);
+            var result = response.ConstructResultObject<PELDAVIKProcessingResult, global::PELDAVIK.WFM.API.Public.Employee.DeleteSwapShiftResponse>(_peldavikVersionService.Version);
 
             if (result.Success && response.Result.Object.data.Any())
             {
@@ -565,7 +565,7 @@ namespace PELDAVIK.WFM.API.Services.SwapShift
 
         private async Task<Result<PELDAVIKProcessingResult>> ApproveSwapShiftRequest_Public(ISiestaClient client, int swapId)
         {
-            return await UpdateSwapShiftRequest_Public(client, swapId, SwapShiftRequestStatus.Accepted);
+            return await UpdateSwapShiftRequest_Public(client, swapId, SwapShiftRequestStatus.AwaitingManager);
         }
 
         private async Task<Common.Result<PELDAVIKProcessingResult>> UpdateSwapShiftRequest_Public(Siesta.ISiestaClient client, int swapId, SwapShiftRequestStatus newStatus)
@@ -597,15 +597,15 @@ namespace PELDAVIK.WFM.API.Services.SwapShift
             // the PUT below fails.
             existingRequest.RequestStatus = newStatus;
 
-            var request = new PELDAVIK.WFM.API.Public.Employee.UpdateSwapShiftRequest()
+            var request = new global::PELDAVIK.WFM.API.Public.Employee.UpdateSwapShiftRequest()
             {
                 SwapShiftResource = existingRequest
             };
 
-            var response = client.Put<PELDAVIK.WFM.API.Public.Employee.UpdateSwapShiftResponse>(request);
+            var response = client.Put<global::PELDAVIK.WFM.API.Public.Employee.UpdateSwapShiftResponse>(request);
             await response;
 
-            var result = response.ConstructResultObject<PELDAVIKProcessingResult, PELDAVIK.WFM.API.Public.Employee.UpdateSwapShiftResponse>(_peldavikVersionService.Version);
+            var result = response.ConstructResultObject<PELDAVIKProcessingResult, global::PELDAVIK.WFM.API.Public.Employee.UpdateSwapShiftResponse>(_peldavikVersionService.Version);
 
             if (result.Success && response.Result.Object.data != null)
             {

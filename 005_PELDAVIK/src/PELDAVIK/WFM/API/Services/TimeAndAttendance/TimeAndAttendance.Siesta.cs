@@ -1,5 +1,5 @@
 using PELDAVIK.WFM.API.Common;
-using PELDAVIK.WFM.API.Private.TimeAndAttendance.Models;
+using PELDAVIK.WFM.API.Public.TimeAndAttendance.Models;
 using PELDAVIK.WFM.API.Services.Abstract;
 using Siesta;
 using System;
