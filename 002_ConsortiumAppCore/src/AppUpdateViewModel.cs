@@ -1,6 +1,5 @@
 using System;
 using Consortium.Client.Core;
-using System.Targeted.ComponentModel;
 
 namespace Consortium.App.Core
 {

@@ -9,7 +9,7 @@ namespace Consortium.App.Core
 
         public string Message { get; set; }
 
-        public static ChangePasswordResult OperationComplete(bool success)
+        public static ChangePasswordResult OperationComplete(bool success = true)
         {
             return new ChangePasswordResult
             {

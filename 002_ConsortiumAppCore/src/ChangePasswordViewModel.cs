@@ -95,7 +95,7 @@ namespace Consortium.App.Core
             if (changePasswordResult.Success)
             {
                 // IsExpired false tells the caller the password no longer needs changing.
-                Close(new {Password = NewPassword, IsExpired = false});
+                Close(new {newPassword = NewPassword, IsExpired = false});
             }
             else
             {

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using Consortium.Client.Core;
 using System.Threading.Tasks;
-using System.Targeted.ComponentModel;
 using System.Collections.Generic;
 
 namespace Consortium.App.Core
@@ -113,9 +112,9 @@ namespace Consortium.App.Core
 			base.OnViewInit(values);
 
 			// -1 when no index is passed. The duplicate-name check compares against it.
-			EditingIndex = values.GetInt("index", -1);
-			if(values.HasValue("environment"))
-				Environment = values.GetObject<ServerEnvironment>("environment");
+			EditingIndex = values.GetInt("editRow", -1);
+			if(values.HasValue("env"))
+				Environment = values.GetObject<ServerEnvironment>("env");
 			else
 			{
 				// A new environment starts with a placeholder address for the user to overwrite.

@@ -1,7 +1,6 @@
 using System;
 using Consortium.Client.Core;
 using System.Threading.Tasks;
-using System.Targeted.ComponentModel;
 using Consortium.App.Core.Services;
 
 namespace Consortium.App.Core
@@ -106,7 +105,7 @@ namespace Consortium.App.Core
 		/// <summary>
 		/// Message stays null here.
 		/// </summary>
-		public static ResetPasswordResult OperationComplete(bool success)
+		public static ResetPasswordResult OperationComplete(bool success = true)
 		{
 			return new ResetPasswordResult()
 			{

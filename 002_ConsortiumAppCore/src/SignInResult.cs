@@ -16,7 +16,7 @@ namespace Consortium.App.Core
 		/// Builds a result with only Success and ReplyCode set; FailReason stays at its default,
 		/// AlreadySignedIn.
 		/// </summary>
-		public static SignInResult OperationComplete(bool success, int code = 200)
+		public static SignInResult OperationComplete(bool success = true, int code = 200)
 		{
 			return new SignInResult { Success = success, ReplyCode = code };
 		}

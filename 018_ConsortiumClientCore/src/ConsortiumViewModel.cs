@@ -1,0 +1,157 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Linq.Expressions;
+using Consortium.Client.Core.Utility;
+using TinyIoC;
+
+namespace Consortium.Client.Core
+{
+	/// <summary>
+	/// How a view is put on screen; the platform presenter decides what each means there.
+	/// </summary>
+	public enum ViewShowType
+	{
+		Auto,
+		Default,
+		Push,
+		Replace,
+		Resetting,
+		Dialog,
+		Modal,
+		ModalRoot,
+		Cover,
+		OverlayHorizontal
+	}
+
+	public enum ViewCloseType
+	{
+		Back,
+		CloseStack
+	}
+
+	/// <summary>
+	/// The platform's navigation. Show builds the view model with <see cref="ConsortiumViewModel.Create"/>;
+	/// Close runs OnViewClosed, hands the result to the view model below with
+	/// <see cref="ConsortiumViewModel.DeliverReturn"/> and disposes the closed one.
+	/// </summary>
+	public interface IConsortiumPresenter
+	{
+		void Show(Type viewModelType, IDictionary<string, string> parameters, ViewShowType showType, Type attachTarget, ConsortiumViewModel source);
+		void Close(ConsortiumViewModel viewModel, ViewCloseType closeType);
+	}
+
+	/// <summary>
+	/// Base of every view model: property change notification, navigation through the presenter,
+	/// parameters in as an IConfiguration and results back to the view model below.
+	/// </summary>
+	public abstract class ConsortiumViewModel : INotifyPropertyChanged, IDisposable
+	{
+		private ILogger m_logger;
+
+		public event PropertyChangedEventHandler PropertyChanged;
+
+		protected ILogger Logger { get { return m_logger ?? (m_logger = TinyIoCContainer.Current.Resolve<ILogger>()); } }
+
+		/// <summary>Set by SetReturnParameters or Close; read by the view model returned to.</summary>
+		public IConfiguration ReturnParameters { get; private set; }
+
+		/// <summary>A typed result from Close, passed to the returned-to view model's OnReturn(T).</summary>
+		public object ReturnValue { get; private set; }
+
+		/// <summary>Resolves the view model with its services and hands it the parameters.</summary>
+		public static ConsortiumViewModel Create(Type viewModelType, IDictionary<string, string> parameters)
+		{
+			var viewModel = (ConsortiumViewModel)TinyIoCContainer.Current.Resolve(viewModelType);
+			viewModel.OnViewInit(new ConfigurationStore(parameters));
+			return viewModel;
+		}
+
+		public virtual void OnViewInit(IConfiguration values) { }
+		public virtual void OnViewOpened() { }
+		public virtual void OnViewPaused() { }
+		public virtual void OnViewReload() { }
+		public virtual void OnViewClosed() { }
+		public virtual void OnViewWillReturn(IConfiguration values) { }
+		public virtual void OnViewDidReturn(IConfiguration values) { }
+
+		/// <summary>
+		/// Called on this view model when the one above it closed: OnViewWillReturn, then a public
+		/// OnReturn taking the typed result if there is one, then OnViewDidReturn.
+		/// </summary>
+		public void DeliverReturn(ConsortiumViewModel closed)
+		{
+			var values = closed.ReturnParameters ?? new ConfigurationStore();
+			OnViewWillReturn(values);
+			if (closed.ReturnValue != null)
+			{
+				GetType().GetMethods().FirstOrDefault(m => m.Name == "OnReturn" && m.GetParameters().Length == 1 &&
+					m.GetParameters()[0].ParameterType.IsInstanceOfType(closed.ReturnValue))?.Invoke(this, new[] { closed.ReturnValue });
+			}
+			OnViewDidReturn(values);
+		}
+
+		protected void RaisePropertyChanged(string propertyName)
+		{
+			PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+		}
+
+		protected void RaisePropertyChanged<T>(Expression<Func<T>> property)
+		{
+			RaisePropertyChanged(((MemberExpression)property.Body).Member.Name);
+		}
+
+		/// <summary>Tells bindings that every property may have changed (an empty property name).</summary>
+		protected void RaiseModelChanged()
+		{
+			RaisePropertyChanged(string.Empty);
+		}
+
+		protected void SetReturnParameters(object parameters)
+		{
+			ReturnParameters = new ConfigurationStore(MethodUtility.ToJsonParameters(this, parameters));
+		}
+
+		protected void ShowViewModel<T>(object parameters = null, ViewShowType show = ViewShowType.Auto) where T : ConsortiumViewModel
+		{
+			ShowViewModel(typeof(T), parameters, show);
+		}
+
+		protected void ShowViewModel<T>(ViewShowType show) where T : ConsortiumViewModel
+		{
+			ShowViewModel(typeof(T), null, show);
+		}
+
+		protected virtual void ShowViewModel(Type viewModelType, object parameters = null, ViewShowType show = ViewShowType.Replace, Type attachTarget = null)
+		{
+			TinyIoCContainer.Current.Resolve<IConsortiumPresenter>().Show(viewModelType, MethodUtility.ToJsonParameters(this, parameters), show, attachTarget, this);
+		}
+
+		public void Close(ViewCloseType closeType = ViewCloseType.Back)
+		{
+			TinyIoCContainer.Current.Resolve<IConsortiumPresenter>().Close(this, closeType);
+		}
+
+		/// <summary>
+		/// An anonymous object or dictionary becomes the return parameters; anything else is a typed
+		/// result for OnReturn.
+		/// </summary>
+		public void Close(object result)
+		{
+			if (MethodUtility.IsParameterObject(result))
+				SetReturnParameters(result);
+			else
+				ReturnValue = result;
+			Close();
+		}
+
+		public void Dispose()
+		{
+			Dispose(true);
+			GC.SuppressFinalize(this);
+		}
+
+		protected virtual void Dispose(bool disposing) { }
+	}
+}
