@@ -112,6 +112,21 @@ namespace Com.CalmeLia.Charts {
 				} finally {
 				}
 			}
+			[Register ("setAreaColor", "(I)V", "GetSetAreaColor_IHandler")]
+			set {
+				if (id_setAreaColor_I == IntPtr.Zero)
+					id_setAreaColor_I = JNIEnv.GetMethodID (class_ref, "setAreaColor", "(I)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (value);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setAreaColor_I, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setAreaColor", "(I)V"), __args);
+				} finally {
+				}
+			}
 
 		}
 
@@ -163,6 +178,21 @@ namespace Com.CalmeLia.Charts {
 						return JNIEnv.CallIntMethod  (Handle, id_getAreaColorBelowBaseline);
 					else
 						return JNIEnv.CallNonvirtualIntMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getAreaColorBelowBaseline", "()I"));
+				} finally {
+				}
+			}
+			[Register ("setAreaColorBelowBaseline", "(I)V", "GetSetAreaColorBelowBaseline_IHandler")]
+			set {
+				if (id_setAreaColorBelowBaseline_I == IntPtr.Zero)
+					id_setAreaColorBelowBaseline_I = JNIEnv.GetMethodID (class_ref, "setAreaColorBelowBaseline", "(I)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (value);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setAreaColorBelowBaseline_I, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setAreaColorBelowBaseline", "(I)V"), __args);
 				} finally {
 				}
 			}
@@ -218,6 +248,21 @@ namespace Com.CalmeLia.Charts {
 				} finally {
 				}
 			}
+			[Register ("setAreaColorGradient", "(I)V", "GetSetAreaColorGradient_IHandler")]
+			set {
+				if (id_setAreaColorGradient_I == IntPtr.Zero)
+					id_setAreaColorGradient_I = JNIEnv.GetMethodID (class_ref, "setAreaColorGradient", "(I)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (value);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setAreaColorGradient_I, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setAreaColorGradient", "(I)V"), __args);
+				} finally {
+				}
+			}
 
 		}
 
@@ -267,6 +312,21 @@ namespace Com.CalmeLia.Charts {
 						return JNIEnv.CallIntMethod  (Handle, id_getAreaColorGradientBelowBaseline);
 					else
 						return JNIEnv.CallNonvirtualIntMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getAreaColorGradientBelowBaseline", "()I"));
+				} finally {
+				}
+			}
+			[Register ("setAreaColorGradientBelowBaseline", "(I)V", "GetSetAreaColorGradientBelowBaseline_IHandler")]
+			set {
+				if (id_setAreaColorGradientBelowBaseline_I == IntPtr.Zero)
+					id_setAreaColorGradientBelowBaseline_I = JNIEnv.GetMethodID (class_ref, "setAreaColorGradientBelowBaseline", "(I)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (value);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setAreaColorGradientBelowBaseline_I, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setAreaColorGradientBelowBaseline", "(I)V"), __args);
 				} finally {
 				}
 			}
@@ -338,6 +398,21 @@ namespace Com.CalmeLia.Charts {
 				} finally {
 				}
 			}
+			[Register ("setFillStyle", "(Lcom/calmelia/charts/SeriesStyle$FillStyle;)V", "GetSetFillStyle_Lcom_calmelia_charts_SeriesStyle_FillStyle_Handler")]
+			set {
+				if (id_setFillStyle_Lcom_calmelia_charts_SeriesStyle_FillStyle_ == IntPtr.Zero)
+					id_setFillStyle_Lcom_calmelia_charts_SeriesStyle_FillStyle_ = JNIEnv.GetMethodID (class_ref, "setFillStyle", "(Lcom/calmelia/charts/SeriesStyle$FillStyle;)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (value);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setFillStyle_Lcom_calmelia_charts_SeriesStyle_FillStyle_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setFillStyle", "(Lcom/calmelia/charts/SeriesStyle$FillStyle;)V"), __args);
+				} finally {
+				}
+			}
 
 		}
 
@@ -390,6 +465,21 @@ namespace Com.CalmeLia.Charts {
 				} finally {
 				}
 			}
+			[Register ("setLineColor", "(I)V", "GetSetLineColor_IHandler")]
+			set {
+				if (id_setLineColor_I == IntPtr.Zero)
+					id_setLineColor_I = JNIEnv.GetMethodID (class_ref, "setLineColor", "(I)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (value);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setLineColor_I, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setLineColor", "(I)V"), __args);
+				} finally {
+				}
+			}
 
 		}
 
@@ -439,6 +529,21 @@ namespace Com.CalmeLia.Charts {
 						return JNIEnv.CallIntMethod  (Handle, id_getLineColorBelowBaseline);
 					else
 						return JNIEnv.CallNonvirtualIntMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getLineColorBelowBaseline", "()I"));
+				} finally {
+				}
+			}
+			[Register ("setLineColorBelowBaseline", "(I)V", "GetSetLineColorBelowBaseline_IHandler")]
+			set {
+				if (id_setLineColorBelowBaseline_I == IntPtr.Zero)
+					id_setLineColorBelowBaseline_I = JNIEnv.GetMethodID (class_ref, "setLineColorBelowBaseline", "(I)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (value);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setLineColorBelowBaseline_I, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setLineColorBelowBaseline", "(I)V"), __args);
 				} finally {
 				}
 			}
@@ -500,6 +605,21 @@ namespace Com.CalmeLia.Charts {
 				} finally {
 				}
 			}
+			[Register ("setLineShown", "(Z)V", "GetSetLineShown_ZHandler")]
+			set {
+				if (id_setLineShown_Z == IntPtr.Zero)
+					id_setLineShown_Z = JNIEnv.GetMethodID (class_ref, "setLineShown", "(Z)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (value);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setLineShown_Z, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setLineShown", "(Z)V"), __args);
+				} finally {
+				}
+			}
 
 		}
 
@@ -550,6 +670,21 @@ namespace Com.CalmeLia.Charts {
 						return JNIEnv.CallFloatMethod  (Handle, id_getLineWidth);
 					else
 						return JNIEnv.CallNonvirtualFloatMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getLineWidth", "()F"));
+				} finally {
+				}
+			}
+			[Register ("setLineWidth", "(F)V", "GetSetLineWidth_FHandler")]
+			set {
+				if (id_setLineWidth_F == IntPtr.Zero)
+					id_setLineWidth_F = JNIEnv.GetMethodID (class_ref, "setLineWidth", "(F)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (value);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setLineWidth_F, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setLineWidth", "(F)V"), __args);
 				} finally {
 				}
 			}

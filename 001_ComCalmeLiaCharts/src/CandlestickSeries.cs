@@ -121,6 +121,15 @@ namespace Com.CalmeLia.Charts
 				var methodId = JNIEnv.GetMethodID (ThresholdClass, "getSeriesStyleProvider", "()Lcom/calmelia/charts/SeriesStyleProvider;");
 				return Java.Lang.Object.GetObject<ISeriesStyleProvider> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, methodId), JniHandleOwnership.TransferLocalRef);
 			}
+			[Register ("setSeriesStyleProvider", "(Lcom/calmelia/charts/SeriesStyleProvider;)V", "GetSetSeriesStyleProvider_Lcom_calmelia_charts_SeriesStyleProvider_Handler")]
+			set {
+				if (id_setSeriesStyleProvider_Lcom_calmelia_charts_SeriesStyleProvider_ == IntPtr.Zero)
+					id_setSeriesStyleProvider_Lcom_calmelia_charts_SeriesStyleProvider_ = JNIEnv.GetMethodID (class_ref, "setSeriesStyleProvider", "(Lcom/calmelia/charts/SeriesStyleProvider;)V");
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_setSeriesStyleProvider_Lcom_calmelia_charts_SeriesStyleProvider_, new JValue (value));
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setSeriesStyleProvider", "(Lcom/calmelia/charts/SeriesStyleProvider;)V"), new JValue (value));
+			}
 		}
 
 		static Delegate GetCreateDefaultSeriesStyleProviderHandler ()

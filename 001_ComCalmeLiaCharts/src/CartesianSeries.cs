@@ -108,6 +108,15 @@ namespace Com.CalmeLia.Charts
 				var methodId = JNIEnv.GetMethodID (ThresholdClass, "getBaseline", "()Ljava/lang/Object;");
 				return Java.Lang.Object.GetObject<Java.Lang.Object> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, methodId), JniHandleOwnership.TransferLocalRef);
 			}
+			[Register ("setBaseline", "(Ljava/lang/Object;)V", "GetSetBaseline_Ljava_lang_Object_Handler")]
+			set {
+				if (id_setBaseline_Ljava_lang_Object_ == IntPtr.Zero)
+					id_setBaseline_Ljava_lang_Object_ = JNIEnv.GetMethodID (class_ref, "setBaseline", "(Ljava/lang/Object;)V");
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_setBaseline_Ljava_lang_Object_, new JValue (value));
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setBaseline", "(Ljava/lang/Object;)V"), new JValue (value));
+			}
 		}
 
 		static Delegate GetIsCrosshairEnabledHandler ()
@@ -149,6 +158,15 @@ namespace Com.CalmeLia.Charts
 
 				var methodId = JNIEnv.GetMethodID (ThresholdClass, "isCrosshairEnabled", "()Z");
 				return JNIEnv.CallNonvirtualBooleanMethod (Handle, ThresholdClass, methodId);
+			}
+			[Register ("setCrosshairEnabled", "(Z)V", "GetSetCrosshairEnabled_ZHandler")]
+			set {
+				if (id_setCrosshairEnabled_Z == IntPtr.Zero)
+					id_setCrosshairEnabled_Z = JNIEnv.GetMethodID (class_ref, "setCrosshairEnabled", "(Z)V");
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_setCrosshairEnabled_Z, new JValue (value));
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setCrosshairEnabled", "(Z)V"), new JValue (value));
 			}
 		}
 
@@ -218,6 +236,15 @@ namespace Com.CalmeLia.Charts
 
 				var methodId = JNIEnv.GetMethodID (ThresholdClass, "getStackId", "()Ljava/lang/Integer;");
 				return Java.Lang.Object.GetObject<Java.Lang.Integer> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, methodId), JniHandleOwnership.TransferLocalRef);
+			}
+			[Register ("setStackId", "(Ljava/lang/Integer;)V", "GetSetStackIdInternal_Ljava_lang_Integer_Handler")]
+			set {
+				if (id_setStackId_Ljava_lang_Integer_ == IntPtr.Zero)
+					id_setStackId_Ljava_lang_Integer_ = JNIEnv.GetMethodID (class_ref, "setStackId", "(Ljava/lang/Integer;)V");
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_setStackId_Ljava_lang_Integer_, new JValue (value));
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setStackId", "(Ljava/lang/Integer;)V"), new JValue (value));
 			}
 		}
 	}

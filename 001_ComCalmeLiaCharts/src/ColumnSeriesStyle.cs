@@ -88,7 +88,6 @@ namespace Com.CalmeLia.Charts {
 			return cb_getAreaColor;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointer (global::System.Runtime.InteropServices.CallingConvention.Winapi)]
 		static int n_GetAreaColor (IntPtr jnienv, IntPtr native__this)
 		{
 			// native__this is owned by the JNI call frame, so it is wrapped with DoNotTransfer and
@@ -106,7 +105,6 @@ namespace Com.CalmeLia.Charts {
 			return cb_setAreaColor_I;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointer (global::System.Runtime.InteropServices.CallingConvention.Winapi)]
 		static void n_SetAreaColor_I (IntPtr jnienv, IntPtr native__this, int p0)
 		{
 			// Java calls into this setter with the raw int. The value is passed to the property as
@@ -137,6 +135,21 @@ namespace Com.CalmeLia.Charts {
 				} finally {
 				}
 			}
+			[Register ("setAreaColor", "(I)V", "GetSetAreaColor_IHandler")]
+			set {
+				if (id_setAreaColor_I == IntPtr.Zero)
+					id_setAreaColor_I = JNIEnv.GetMethodID (class_ref, "setAreaColor", "(I)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (value);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setAreaColor_I, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setAreaColor", "(I)V"), __args);
+				} finally {
+				}
+			}
 		}
 
 		static Delegate cb_getAreaColorBelowBaseline;
@@ -147,7 +160,6 @@ namespace Com.CalmeLia.Charts {
 			return cb_getAreaColorBelowBaseline;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointer (global::System.Runtime.InteropServices.CallingConvention.Winapi)]
 		static int n_GetAreaColorBelowBaseline (IntPtr jnienv, IntPtr native__this)
 		{
 			// Same borrowed-reference wrapping as for AreaColor. Below-baseline values are kept
@@ -164,7 +176,6 @@ namespace Com.CalmeLia.Charts {
 			return cb_setAreaColorBelowBaseline_I;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointer (global::System.Runtime.InteropServices.CallingConvention.Winapi)]
 		static void n_SetAreaColorBelowBaseline_I (IntPtr jnienv, IntPtr native__this, int p0)
 		{
 			var __this    = global::Java.Lang.Object.GetObject<Com.CalmeLia.Charts.ColumnSeriesStyle> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
@@ -188,6 +199,21 @@ namespace Com.CalmeLia.Charts {
 				} finally {
 				}
 			}
+			[Register ("setAreaColorBelowBaseline", "(I)V", "GetSetAreaColorBelowBaseline_IHandler")]
+			set {
+				if (id_setAreaColorBelowBaseline_I == IntPtr.Zero)
+					id_setAreaColorBelowBaseline_I = JNIEnv.GetMethodID (class_ref, "setAreaColorBelowBaseline", "(I)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (value);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setAreaColorBelowBaseline_I, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setAreaColorBelowBaseline", "(I)V"), __args);
+				} finally {
+				}
+			}
 		}
 
 		static Delegate cb_getAreaColorGradient;
@@ -198,7 +224,6 @@ namespace Com.CalmeLia.Charts {
 			return cb_getAreaColorGradient;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointer (global::System.Runtime.InteropServices.CallingConvention.Winapi)]
 		static int n_GetAreaColorGradient (IntPtr jnienv, IntPtr native__this)
 		{
 			var __this    = global::Java.Lang.Object.GetObject<Com.CalmeLia.Charts.ColumnSeriesStyle> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
@@ -213,7 +238,6 @@ namespace Com.CalmeLia.Charts {
 			return cb_setAreaColorGradient_I;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointer (global::System.Runtime.InteropServices.CallingConvention.Winapi)]
 		static void n_SetAreaColorGradient_I (IntPtr jnienv, IntPtr native__this, int p0)
 		{
 			var __this    = global::Java.Lang.Object.GetObject<Com.CalmeLia.Charts.ColumnSeriesStyle> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
@@ -238,6 +262,21 @@ namespace Com.CalmeLia.Charts {
 				} finally {
 				}
 			}
+			[Register ("setAreaColorGradient", "(I)V", "GetSetAreaColorGradient_IHandler")]
+			set {
+				if (id_setAreaColorGradient_I == IntPtr.Zero)
+					id_setAreaColorGradient_I = JNIEnv.GetMethodID (class_ref, "setAreaColorGradient", "(I)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (value);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setAreaColorGradient_I, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setAreaColorGradient", "(I)V"), __args);
+				} finally {
+				}
+			}
 		}
 
 		static Delegate cb_getAreaColorGradientBelowBaseline;
@@ -248,7 +287,6 @@ namespace Com.CalmeLia.Charts {
 			return cb_getAreaColorGradientBelowBaseline;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointer (global::System.Runtime.InteropServices.CallingConvention.Winapi)]
 		static int n_GetAreaColorGradientBelowBaseline (IntPtr jnienv, IntPtr native__this)
 		{
 			var __this    = global::Java.Lang.Object.GetObject<Com.CalmeLia.Charts.ColumnSeriesStyle> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
@@ -263,7 +301,6 @@ namespace Com.CalmeLia.Charts {
 			return cb_setAreaColorGradientBelowBaseline_I;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointer (global::System.Runtime.InteropServices.CallingConvention.Winapi)]
 		static void n_SetAreaColorGradientBelowBaseline_I (IntPtr jnienv, IntPtr native__this, int p0)
 		{
 			var __this    = global::Java.Lang.Object.GetObject<Com.CalmeLia.Charts.ColumnSeriesStyle> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
@@ -287,6 +324,21 @@ namespace Com.CalmeLia.Charts {
 				} finally {
 				}
 			}
+			[Register ("setAreaColorGradientBelowBaseline", "(I)V", "GetSetAreaColorGradientBelowBaseline_IHandler")]
+			set {
+				if (id_setAreaColorGradientBelowBaseline_I == IntPtr.Zero)
+					id_setAreaColorGradientBelowBaseline_I = JNIEnv.GetMethodID (class_ref, "setAreaColorGradientBelowBaseline", "(I)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (value);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setAreaColorGradientBelowBaseline_I, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setAreaColorGradientBelowBaseline", "(I)V"), __args);
+				} finally {
+				}
+			}
 		}
 
 		static Delegate cb_getFillStyle;
@@ -297,7 +349,6 @@ namespace Com.CalmeLia.Charts {
 			return cb_getFillStyle;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointer (global::System.Runtime.InteropServices.CallingConvention.Winapi)]
 		static IntPtr n_GetFillStyle (IntPtr jnienv, IntPtr native__this)
 		{
 			var __this    = global::Java.Lang.Object.GetObject<Com.CalmeLia.Charts.ColumnSeriesStyle> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
@@ -314,7 +365,6 @@ namespace Com.CalmeLia.Charts {
 			return cb_setFillStyle_Lcom_calmelia_charts_SeriesStyle_FillStyle_;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointer (global::System.Runtime.InteropServices.CallingConvention.Winapi)]
 		static void n_SetFillStyle_Lcom_calmelia_charts_SeriesStyle_FillStyle_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
 			var __this    = global::Java.Lang.Object.GetObject<Com.CalmeLia.Charts.ColumnSeriesStyle> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
@@ -345,6 +395,21 @@ namespace Com.CalmeLia.Charts {
 				} finally {
 				}
 			}
+			[Register ("setFillStyle", "(Lcom/calmelia/charts/SeriesStyle$FillStyle;)V", "GetSetFillStyle_Lcom_calmelia_charts_SeriesStyle_FillStyle_Handler")]
+			set {
+				if (id_setFillStyle_Lcom_calmelia_charts_SeriesStyle_FillStyle_ == IntPtr.Zero)
+					id_setFillStyle_Lcom_calmelia_charts_SeriesStyle_FillStyle_ = JNIEnv.GetMethodID (class_ref, "setFillStyle", "(Lcom/calmelia/charts/SeriesStyle$FillStyle;)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (value);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setFillStyle_Lcom_calmelia_charts_SeriesStyle_FillStyle_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setFillStyle", "(Lcom/calmelia/charts/SeriesStyle$FillStyle;)V"), __args);
+				} finally {
+				}
+			}
 		}
 
 		static Delegate cb_getLineColor;
@@ -355,7 +420,6 @@ namespace Com.CalmeLia.Charts {
 			return cb_getLineColor;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointer (global::System.Runtime.InteropServices.CallingConvention.Winapi)]
 		static int n_GetLineColor (IntPtr jnienv, IntPtr native__this)
 		{
 			// Line colour callbacks follow the same pattern as the area colours.
@@ -371,7 +435,6 @@ namespace Com.CalmeLia.Charts {
 			return cb_setLineColor_I;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointer (global::System.Runtime.InteropServices.CallingConvention.Winapi)]
 		static void n_SetLineColor_I (IntPtr jnienv, IntPtr native__this, int p0)
 		{
 			var __this    = global::Java.Lang.Object.GetObject<Com.CalmeLia.Charts.ColumnSeriesStyle> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
@@ -395,6 +458,21 @@ namespace Com.CalmeLia.Charts {
 				} finally {
 				}
 			}
+			[Register ("setLineColor", "(I)V", "GetSetLineColor_IHandler")]
+			set {
+				if (id_setLineColor_I == IntPtr.Zero)
+					id_setLineColor_I = JNIEnv.GetMethodID (class_ref, "setLineColor", "(I)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (value);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setLineColor_I, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setLineColor", "(I)V"), __args);
+				} finally {
+				}
+			}
 		}
 
 		static Delegate cb_getLineColorBelowBaseline;
@@ -405,7 +483,6 @@ namespace Com.CalmeLia.Charts {
 			return cb_getLineColorBelowBaseline;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointer (global::System.Runtime.InteropServices.CallingConvention.Winapi)]
 		static int n_GetLineColorBelowBaseline (IntPtr jnienv, IntPtr native__this)
 		{
 			var __this    = global::Java.Lang.Object.GetObject<Com.CalmeLia.Charts.ColumnSeriesStyle> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
@@ -420,7 +497,6 @@ namespace Com.CalmeLia.Charts {
 			return cb_setLineColorBelowBaseline_I;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointer (global::System.Runtime.InteropServices.CallingConvention.Winapi)]
 		static void n_SetLineColorBelowBaseline_I (IntPtr jnienv, IntPtr native__this, int p0)
 		{
 			var __this    = global::Java.Lang.Object.GetObject<Com.CalmeLia.Charts.ColumnSeriesStyle> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
@@ -444,6 +520,21 @@ namespace Com.CalmeLia.Charts {
 				} finally {
 				}
 			}
+			[Register ("setLineColorBelowBaseline", "(I)V", "GetSetLineColorBelowBaseline_IHandler")]
+			set {
+				if (id_setLineColorBelowBaseline_I == IntPtr.Zero)
+					id_setLineColorBelowBaseline_I = JNIEnv.GetMethodID (class_ref, "setLineColorBelowBaseline", "(I)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (value);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setLineColorBelowBaseline_I, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setLineColorBelowBaseline", "(I)V"), __args);
+				} finally {
+				}
+			}
 		}
 
 		/// <summary>
@@ -457,7 +548,6 @@ namespace Com.CalmeLia.Charts {
 			return cb_isLineShown;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointer (global::System.Runtime.InteropServices.CallingConvention.Winapi)]
 		static bool n_IsLineShown (IntPtr jnienv, IntPtr native__this)
 		{
 			var __this    = global::Java.Lang.Object.GetObject<Com.CalmeLia.Charts.ColumnSeriesStyle> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
@@ -472,7 +562,6 @@ namespace Com.CalmeLia.Charts {
 			return cb_setLineShown_Z;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointer (global::System.Runtime.InteropServices.CallingConvention.Winapi)]
 		static void n_SetLineShown_Z (IntPtr jnienv, IntPtr native__this, bool p0)
 		{
 			var __this    = global::Java.Lang.Object.GetObject<Com.CalmeLia.Charts.ColumnSeriesStyle> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
@@ -499,6 +588,21 @@ namespace Com.CalmeLia.Charts {
 				} finally {
 				}
 			}
+			[Register ("setLineShown", "(Z)V", "GetSetLineShown_ZHandler")]
+			set {
+				if (id_setLineShown_Z == IntPtr.Zero)
+					id_setLineShown_Z = JNIEnv.GetMethodID (class_ref, "setLineShown", "(Z)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (value);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setLineShown_Z, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setLineShown", "(Z)V"), __args);
+				} finally {
+				}
+			}
 		}
 
 		/// <summary>
@@ -512,7 +616,6 @@ namespace Com.CalmeLia.Charts {
 			return cb_getLineWidth;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointer (global::System.Runtime.InteropServices.CallingConvention.Winapi)]
 		static float n_GetLineWidth (IntPtr jnienv, IntPtr native__this)
 		{
 			var __this    = global::Java.Lang.Object.GetObject<Com.CalmeLia.Charts.ColumnSeriesStyle> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
@@ -527,7 +630,6 @@ namespace Com.CalmeLia.Charts {
 			return cb_setLineWidth_F;
 		}
 
-		[global::System.Runtime.InteropServices.UnmanagedFunctionPointer (global::System.Runtime.InteropServices.CallingConvention.Winapi)]
 		static void n_SetLineWidth_F (IntPtr jnienv, IntPtr native__this, float p0)
 		{
 			var __this    = global::Java.Lang.Object.GetObject<Com.CalmeLia.Charts.ColumnSeriesStyle> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
@@ -549,6 +651,21 @@ namespace Com.CalmeLia.Charts {
 						return JNIEnv.CallFloatMethod  (Handle, id_getLineWidth);
 					else
 						return JNIEnv.CallNonvirtualFloatMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getLineWidth", "()F"));
+				} finally {
+				}
+			}
+			[Register ("setLineWidth", "(F)V", "GetSetLineWidth_FHandler")]
+			set {
+				if (id_setLineWidth_F == IntPtr.Zero)
+					id_setLineWidth_F = JNIEnv.GetMethodID (class_ref, "setLineWidth", "(F)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (value);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setLineWidth_F, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setLineWidth", "(F)V"), __args);
 				} finally {
 				}
 			}

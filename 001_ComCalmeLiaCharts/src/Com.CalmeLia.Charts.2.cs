@@ -242,6 +242,21 @@ namespace Com.CalmeLia.Charts
 				} finally {
 				}
 			}
+			[Register ("setFallingColor", "(I)V", "GetSetFallingColor_IHandler")]
+			set {
+				if (id_setFallingColor_I == IntPtr.Zero)
+					id_setFallingColor_I = JNIEnv.GetMethodID (class_ref, "setFallingColor", "(I)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (value);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setFallingColor_I, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setFallingColor", "(I)V"), __args);
+				} finally {
+				}
+			}
 		}
 
 		static IntPtr id_setFallingColor_I;
@@ -264,6 +279,21 @@ namespace Com.CalmeLia.Charts
 				} finally {
 				}
 			}
+			[Register ("setFallingColorGradient", "(I)V", "GetSetFallingColorGradient_IHandler")]
+			set {
+				if (id_setFallingColorGradient_I == IntPtr.Zero)
+					id_setFallingColorGradient_I = JNIEnv.GetMethodID (class_ref, "setFallingColorGradient", "(I)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (value);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setFallingColorGradient_I, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setFallingColorGradient", "(I)V"), __args);
+				} finally {
+				}
+			}
 		}
 
 		static IntPtr id_setFallingColorGradient_I;
@@ -281,6 +311,21 @@ namespace Com.CalmeLia.Charts
 						return JNIEnv.CallIntMethod  (Handle, id_getOutlineColor);
 					else
 						return JNIEnv.CallNonvirtualIntMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getOutlineColor", "()I"));
+				} finally {
+				}
+			}
+			[Register ("setOutlineColor", "(I)V", "GetSetOutlineColor_IHandler")]
+			set {
+				if (id_setOutlineColor_I == IntPtr.Zero)
+					id_setOutlineColor_I = JNIEnv.GetMethodID (class_ref, "setOutlineColor", "(I)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (value);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setOutlineColor_I, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setOutlineColor", "(I)V"), __args);
 				} finally {
 				}
 			}
@@ -307,6 +352,21 @@ namespace Com.CalmeLia.Charts
 				} finally {
 				}
 			}
+			[Register ("setOutlineWidth", "(F)V", "GetSetOutlineWidth_FHandler")]
+			set {
+				if (id_setOutlineWidth_F == IntPtr.Zero)
+					id_setOutlineWidth_F = JNIEnv.GetMethodID (class_ref, "setOutlineWidth", "(F)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (value);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setOutlineWidth_F, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setOutlineWidth", "(F)V"), __args);
+				} finally {
+				}
+			}
 		}
 
 		static IntPtr id_setOutlineWidth_F;
@@ -324,6 +384,21 @@ namespace Com.CalmeLia.Charts
 						return JNIEnv.CallIntMethod  (Handle, id_getRisingColor);
 					else
 						return JNIEnv.CallNonvirtualIntMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getRisingColor", "()I"));
+				} finally {
+				}
+			}
+			[Register ("setRisingColor", "(I)V", "GetSetRisingColor_IHandler")]
+			set {
+				if (id_setRisingColor_I == IntPtr.Zero)
+					id_setRisingColor_I = JNIEnv.GetMethodID (class_ref, "setRisingColor", "(I)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (value);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setRisingColor_I, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setRisingColor", "(I)V"), __args);
 				} finally {
 				}
 			}
@@ -347,6 +422,21 @@ namespace Com.CalmeLia.Charts
 				} finally {
 				}
 			}
+			[Register ("setRisingColorGradient", "(I)V", "GetSetRisingColorGradient_IHandler")]
+			set {
+				if (id_setRisingColorGradient_I == IntPtr.Zero)
+					id_setRisingColorGradient_I = JNIEnv.GetMethodID (class_ref, "setRisingColorGradient", "(I)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (value);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setRisingColorGradient_I, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setRisingColorGradient", "(I)V"), __args);
+				} finally {
+				}
+			}
 		}
 
 		static IntPtr id_setRisingColorGradient_I;
@@ -367,6 +457,21 @@ namespace Com.CalmeLia.Charts
 				} finally {
 				}
 			}
+			[Register ("setStickColor", "(I)V", "GetSetStickColor_IHandler")]
+			set {
+				if (id_setStickColor_I == IntPtr.Zero)
+					id_setStickColor_I = JNIEnv.GetMethodID (class_ref, "setStickColor", "(I)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (value);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setStickColor_I, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setStickColor", "(I)V"), __args);
+				} finally {
+				}
+			}
 		}
 
 		static IntPtr id_setStickColor_I;
@@ -384,6 +489,21 @@ namespace Com.CalmeLia.Charts
 						return JNIEnv.CallFloatMethod  (Handle, id_getStickWidth);
 					else
 						return JNIEnv.CallNonvirtualFloatMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getStickWidth", "()F"));
+				} finally {
+				}
+			}
+			[Register ("setStickWidth", "(F)V", "GetSetStickWidth_FHandler")]
+			set {
+				if (id_setStickWidth_F == IntPtr.Zero)
+					id_setStickWidth_F = JNIEnv.GetMethodID (class_ref, "setStickWidth", "(F)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (value);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setStickWidth_F, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setStickWidth", "(F)V"), __args);
 				} finally {
 				}
 			}

@@ -8,7 +8,7 @@ namespace Com.CalmeLia.Charts {
 	/// </summary>
 	[global::Android.Runtime.Register ("com/calmelia/charts/DataPoint", DoNotGenerateAcw=true)]
 	[global::Java.Interop.JavaTypeParameters (new string [] {"Tx",    "Ty"})]
-	public class DataPoint : global::Java.Lang.Object, IData, ISelectableData {
+	public partial class DataPoint : global::Java.Lang.Object, IData, ISelectableData {
 		internal static IntPtr java_class_handle;
 		internal static IntPtr class_ref {
 			get {

@@ -69,6 +69,21 @@ namespace Com.CalmeLia.Charts {
 				} finally {
 				}
 			}
+			[Register ("setFocus", "(Lcom/calmelia/charts/Data;)V", "GetSetFocus_Lcom_calmelia_charts_Data_Handler")]
+			set {
+				if (id_setFocus_Lcom_calmelia_charts_Data_ == IntPtr.Zero)
+					id_setFocus_Lcom_calmelia_charts_Data_ = JNIEnv.GetMethodID (class_ref, "setFocus", "(Lcom/calmelia/charts/Data;)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (value);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setFocus_Lcom_calmelia_charts_Data_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setFocus", "(Lcom/calmelia/charts/Data;)V"), __args);
+				} finally {
+				}
+			}
 		}
 
 		/// <summary>
@@ -336,6 +351,21 @@ namespace Com.CalmeLia.Charts {
 				} finally {
 				}
 			}
+			[Register ("setLineSeriesInterpolationEnabled", "(Z)V", "GetSetLineSeriesInterpolationEnabled_ZHandler")]
+			set {
+				if (id_setLineSeriesInterpolationEnabled_Z == IntPtr.Zero)
+					id_setLineSeriesInterpolationEnabled_Z = JNIEnv.GetMethodID (class_ref, "setLineSeriesInterpolationEnabled", "(Z)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (value);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setLineSeriesInterpolationEnabled_Z, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setLineSeriesInterpolationEnabled", "(Z)V"), __args);
+				} finally {
+				}
+			}
 		}
 
 		static Delegate GetGetPixelXValueHandler ()
@@ -420,6 +450,21 @@ namespace Com.CalmeLia.Charts {
 					return global::Java.Lang.Object.GetObject<global::Com.CalmeLia.Charts.CrosshairStyle> (JNIEnv.CallObjectMethod (Handle, id_getStyle), JniHandleOwnership.TransferLocalRef);
 				else
 					return global::Java.Lang.Object.GetObject<global::Com.CalmeLia.Charts.CrosshairStyle> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getStyle", "()Lcom/calmelia/charts/CrosshairStyle;")), JniHandleOwnership.TransferLocalRef);
+				} finally {
+				}
+			}
+			[Register ("setStyle", "(Lcom/calmelia/charts/CrosshairStyle;)V", "GetSetStyle_Lcom_calmelia_charts_CrosshairStyle_Handler")]
+			set {
+				if (id_setStyle_Lcom_calmelia_charts_CrosshairStyle_ == IntPtr.Zero)
+					id_setStyle_Lcom_calmelia_charts_CrosshairStyle_ = JNIEnv.GetMethodID (class_ref, "setStyle", "(Lcom/calmelia/charts/CrosshairStyle;)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (value);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setStyle_Lcom_calmelia_charts_CrosshairStyle_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setStyle", "(Lcom/calmelia/charts/CrosshairStyle;)V"), __args);
 				} finally {
 				}
 			}

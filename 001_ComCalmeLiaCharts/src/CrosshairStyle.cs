@@ -165,6 +165,15 @@ namespace Com.CalmeLia.Charts
 				} finally {
 				}
 			}
+			[Register ("setLineColor", "(I)V", "GetSetLineColor_IHandler")]
+			set {
+				if (id_setLineColor_I == IntPtr.Zero)
+					id_setLineColor_I = JNIEnv.GetMethodID (class_ref, "setLineColor", "(I)V");
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_setLineColor_I, new JValue (value));
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setLineColor", "(I)V"), new JValue (value));
+			}
 		}
 
 		static Delegate cb_getLineWidth;
@@ -214,6 +223,15 @@ namespace Com.CalmeLia.Charts
 				} finally {
 				}
 			}
+			[Register ("setLineWidth", "(F)V", "GetSetLineWidth_FHandler")]
+			set {
+				if (id_setLineWidth_F == IntPtr.Zero)
+					id_setLineWidth_F = JNIEnv.GetMethodID (class_ref, "setLineWidth", "(F)V");
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_setLineWidth_F, new JValue (value));
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setLineWidth", "(F)V"), new JValue (value));
+			}
 		}
 
 		static Delegate cb_getTooltipBackgroundColor;
@@ -258,6 +276,15 @@ namespace Com.CalmeLia.Charts
 						return JNIEnv.CallNonvirtualIntMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getTooltipBackgroundColor", "()I"));
 				} finally {
 				}
+			}
+			[Register ("setTooltipBackgroundColor", "(I)V", "GetSetTooltipBackgroundColor_IHandler")]
+			set {
+				if (id_setTooltipBackgroundColor_I == IntPtr.Zero)
+					id_setTooltipBackgroundColor_I = JNIEnv.GetMethodID (class_ref, "setTooltipBackgroundColor", "(I)V");
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_setTooltipBackgroundColor_I, new JValue (value));
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setTooltipBackgroundColor", "(I)V"), new JValue (value));
 			}
 		}
 
@@ -304,6 +331,15 @@ namespace Com.CalmeLia.Charts
 				} finally {
 				}
 			}
+			[Register ("setTooltipBorderColor", "(I)V", "GetSetTooltipBorderColor_IHandler")]
+			set {
+				if (id_setTooltipBorderColor_I == IntPtr.Zero)
+					id_setTooltipBorderColor_I = JNIEnv.GetMethodID (class_ref, "setTooltipBorderColor", "(I)V");
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_setTooltipBorderColor_I, new JValue (value));
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setTooltipBorderColor", "(I)V"), new JValue (value));
+			}
 		}
 
 		static Delegate cb_getTooltipBorderWidth;
@@ -348,6 +384,15 @@ namespace Com.CalmeLia.Charts
 						return JNIEnv.CallNonvirtualFloatMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getTooltipBorderWidth", "()F"));
 				} finally {
 				}
+			}
+			[Register ("setTooltipBorderWidth", "(F)V", "GetSetTooltipBorderWidth_FHandler")]
+			set {
+				if (id_setTooltipBorderWidth_F == IntPtr.Zero)
+					id_setTooltipBorderWidth_F = JNIEnv.GetMethodID (class_ref, "setTooltipBorderWidth", "(F)V");
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_setTooltipBorderWidth_F, new JValue (value));
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setTooltipBorderWidth", "(F)V"), new JValue (value));
 			}
 		}
 
@@ -394,6 +439,15 @@ namespace Com.CalmeLia.Charts
 				} finally {
 				}
 			}
+			[Register ("setTooltipCornerRadius", "(F)V", "GetSetTooltipCornerRadius_FHandler")]
+			set {
+				if (id_setTooltipCornerRadius_F == IntPtr.Zero)
+					id_setTooltipCornerRadius_F = JNIEnv.GetMethodID (class_ref, "setTooltipCornerRadius", "(F)V");
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_setTooltipCornerRadius_F, new JValue (value));
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setTooltipCornerRadius", "(F)V"), new JValue (value));
+			}
 		}
 
 		static Delegate cb_getTooltipLabelBackgroundColor;
@@ -438,6 +492,15 @@ namespace Com.CalmeLia.Charts
 						return JNIEnv.CallNonvirtualIntMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getTooltipLabelBackgroundColor", "()I"));
 				} finally {
 				}
+			}
+			[Register ("setTooltipLabelBackgroundColor", "(I)V", "GetSetTooltipLabelBackgroundColor_IHandler")]
+			set {
+				if (id_setTooltipLabelBackgroundColor_I == IntPtr.Zero)
+					id_setTooltipLabelBackgroundColor_I = JNIEnv.GetMethodID (class_ref, "setTooltipLabelBackgroundColor", "(I)V");
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_setTooltipLabelBackgroundColor_I, new JValue (value));
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setTooltipLabelBackgroundColor", "(I)V"), new JValue (value));
 			}
 		}
 
@@ -484,6 +547,15 @@ namespace Com.CalmeLia.Charts
 				} finally {
 				}
 			}
+			[Register ("setTooltipPadding", "(F)V", "GetSetTooltipPadding_FHandler")]
+			set {
+				if (id_setTooltipPadding_F == IntPtr.Zero)
+					id_setTooltipPadding_F = JNIEnv.GetMethodID (class_ref, "setTooltipPadding", "(F)V");
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_setTooltipPadding_F, new JValue (value));
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setTooltipPadding", "(F)V"), new JValue (value));
+			}
 		}
 
 		static Delegate cb_getTooltipTextColor;
@@ -529,6 +601,15 @@ namespace Com.CalmeLia.Charts
 				} finally {
 				}
 			}
+			[Register ("setTooltipTextColor", "(I)V", "GetSetTooltipTextColor_IHandler")]
+			set {
+				if (id_setTooltipTextColor_I == IntPtr.Zero)
+					id_setTooltipTextColor_I = JNIEnv.GetMethodID (class_ref, "setTooltipTextColor", "(I)V");
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_setTooltipTextColor_I, new JValue (value));
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setTooltipTextColor", "(I)V"), new JValue (value));
+			}
 		}
 
 		static Delegate cb_getTooltipTextSize;
@@ -573,6 +654,15 @@ namespace Com.CalmeLia.Charts
 						return JNIEnv.CallNonvirtualFloatMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getTooltipTextSize", "()F"));
 				} finally {
 				}
+			}
+			[Register ("setTooltipTextSize", "(F)V", "GetSetTooltipTextSize_FHandler")]
+			set {
+				if (id_setTooltipTextSize_F == IntPtr.Zero)
+					id_setTooltipTextSize_F = JNIEnv.GetMethodID (class_ref, "setTooltipTextSize", "(F)V");
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_setTooltipTextSize_F, new JValue (value));
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setTooltipTextSize", "(F)V"), new JValue (value));
 			}
 		}
 
@@ -632,6 +722,15 @@ namespace Com.CalmeLia.Charts
 						return global::Java.Lang.Object.GetObject<global::Android.Graphics.Typeface> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getTooltipTypeface", "()Landroid/graphics/Typeface;")), JniHandleOwnership.TransferLocalRef);
 				} finally {
 				}
+			}
+			[Register ("setTooltipTypeface", "(Landroid/graphics/Typeface;)V", "GetSetTooltipTypeface_Landroid_graphics_Typeface_Handler")]
+			set {
+				if (id_setTooltipTypeface_Landroid_graphics_Typeface_ == IntPtr.Zero)
+					id_setTooltipTypeface_Landroid_graphics_Typeface_ = JNIEnv.GetMethodID (class_ref, "setTooltipTypeface", "(Landroid/graphics/Typeface;)V");
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_setTooltipTypeface_Landroid_graphics_Typeface_, new JValue (value));
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setTooltipTypeface", "(Landroid/graphics/Typeface;)V"), new JValue (value));
 			}
 		}
 	}

@@ -213,6 +213,7 @@ namespace Com.CalmeLia.Charts
 				} finally {
 				}
 			}
+			set { SetLineColor (value); }
 		}
 		static IntPtr id_getLineColor;
 		
@@ -247,6 +248,7 @@ namespace Com.CalmeLia.Charts
 				} finally {
 				}
 			}
+			set { SetLineWidth (value); }
 		}
 		static IntPtr id_getLineWidth;
 		

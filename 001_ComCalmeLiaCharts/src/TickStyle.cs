@@ -133,6 +133,7 @@ namespace Com.CalmeLia.Charts
 				} finally {
 				}
 			}
+			set { SetLabelTextSize (value); }
 		}
 
 		static IntPtr id_getLabelTypeface;
@@ -175,6 +176,7 @@ namespace Com.CalmeLia.Charts
 				} finally {
 				}
 			}
+			set { SetLineLength (value); }
 		}
 
 		static IntPtr id_getLineWidth;

@@ -55,22 +55,31 @@ namespace Java.Lang
 		public override string ToString () => m_value;
 	}
 
-	public sealed class Integer : Object
+	/// <summary>java.lang.Number: the boxed numbers' base.</summary>
+	public abstract class Number : Object
+	{
+		protected Number () { }
+		protected Number (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+		public abstract double DoubleValue ();
+	}
+
+	public sealed class Integer : Number
 	{
 		readonly int m_value;
 		public Integer (int value) { m_value = value; }
 		public Integer (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
 		public int IntValue () => m_value;
+		public override double DoubleValue () => m_value;
 		public override string ToString () => m_value.ToString ();
 		public override bool Equals (object obj) => obj is Integer i && i.m_value == m_value;
 		public override int GetHashCode () => m_value;
 	}
 
-	public sealed class Double : Object
+	public sealed class Double : Number
 	{
 		readonly double m_value;
 		public Double (double value) { m_value = value; }
-		public double DoubleValue () => m_value;
+		public override double DoubleValue () => m_value;
 		public override string ToString () => m_value.ToString (System.Globalization.CultureInfo.InvariantCulture);
 	}
 

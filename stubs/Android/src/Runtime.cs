@@ -108,6 +108,12 @@ namespace Android.Runtime
 		public static double CallNonvirtualDoubleMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => 0;
 	}
 
+	/// <summary>An untyped java.util.List; with no JVM it converts no handles.</summary>
+	public class JavaList : System.Collections.ArrayList
+	{
+		public static IntPtr ToLocalJniHandle (System.Collections.IList items) => IntPtr.Zero;
+	}
+
 	/// <summary>A managed list standing for a java.util.List; with no JVM it converts no handles.</summary>
 	public class JavaList<T> : List<T>
 	{

@@ -1,0 +1,58 @@
+using System;
+using Android.Runtime;
+
+namespace Com.CalmeLia.Charts {
+
+	// Metadata.xml XPath class reference: path="/api/package[@name='com.calmelia.charts']/class[@name='ColumnSeries']"
+	[global::Android.Runtime.Register ("com/calmelia/charts/ColumnSeries", DoNotGenerateAcw=true)]
+	public class ColumnSeries : global::Com.CalmeLia.Charts.BarColumnSeries {
+		internal static IntPtr java_class_handle;
+		internal static IntPtr class_ref {
+			get {
+				return JNIEnv.FindClass ("com/calmelia/charts/ColumnSeries", ref java_class_handle);
+			}
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return class_ref; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return typeof (ColumnSeries); }
+		}
+
+		protected ColumnSeries (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+
+		static IntPtr id_ctor;
+		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.calmelia.charts']/class[@name='ColumnSeries']/constructor[@name='ColumnSeries' and count(parameter)=0]"
+		[Register (".ctor", "()V", "")]
+		public unsafe ColumnSeries () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		{
+			if (Handle != IntPtr.Zero)
+				return;
+
+			try {
+				if (GetType () != typeof (ColumnSeries)) {
+					SetHandle (
+							JNIEnv.StartCreateInstance (GetType (), "()V"),
+							JniHandleOwnership.TransferLocalRef);
+					JNIEnv.FinishCreateInstance (Handle, "()V");
+					return;
+				}
+
+				if (id_ctor == IntPtr.Zero)
+					id_ctor = JNIEnv.GetMethodID (class_ref, "<init>", "()V");
+				SetHandle (
+						JNIEnv.StartCreateInstance (class_ref, id_ctor),
+						JniHandleOwnership.TransferLocalRef);
+				JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor);
+			} finally {
+			}
+		}
+
+		public new ColumnSeriesStyle Style {
+			get { return (ColumnSeriesStyle) base.Style; }
+			set { base.Style = value; }
+		}
+	}
+}
