@@ -18,7 +18,23 @@ namespace PELDAVIK.WFM.API
         Rejected = 9,
         None = 10,
         Error = 11,
-        HistoricalError = 12
+        HistoricalError = 12,
+        // The same values under the names the schedule and swap screens use. Swap codes as
+        // GetApprovalStatus reads them: "y" waits on the other employee, "n" on the manager.
+        APPROVED = Approved,
+        DENIED = Denied,
+        PENDING = Pending,
+        Approval = Pending,
+        ACCEPTED = None,
+        New = None,
+        PendingApproval = None,
+        ManagerDenied = Deleted,
+        Invalid = Invalidated,
+        Complete = Approved,
+        ApprovedWaitlae = HistoricalError,
+        // A time-off cancellation the manager has answered; ApprovalStatus has no such values.
+        CancellationApproved = 20,
+        CancellationDenied = 21
     }
 
     public enum ApprovalStatus

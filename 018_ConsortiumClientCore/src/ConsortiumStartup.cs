@@ -1,3 +1,4 @@
+using Consortium.Client.Core.Utility;
 using System;
 using System.Collections.Generic;
 using System.Linq;

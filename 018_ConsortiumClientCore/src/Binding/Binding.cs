@@ -31,6 +31,8 @@ namespace Consortium.Client.Core
 
 		object IBindingValueConverter.Convert(object value, object parameter) =>
 			Convert(value is TFrom from ? from : default(TFrom), parameter);
+
+		public object ConvertValue(object value, object parameter) => ((IBindingValueConverter)this).Convert(value, parameter);
 	}
 
 	public abstract class BindingValueConverter<TFrom, TTo, TParam> : IBindingValueConverter
@@ -39,6 +41,8 @@ namespace Consortium.Client.Core
 
 		object IBindingValueConverter.Convert(object value, object parameter) =>
 			Convert(value is TFrom from ? from : default(TFrom), parameter is TParam param ? param : default(TParam));
+
+		public object ConvertValue(object value, object parameter) => ((IBindingValueConverter)this).Convert(value, parameter);
 	}
 
 	/// <summary>Named converters and value containers for bindings.</summary>

@@ -1,3 +1,4 @@
+using Consortium.Client.Core.Utility;
 using System;
 
 namespace Consortium.Client.Core

@@ -13,15 +13,10 @@ namespace Consortium.Client.Core
 		string Get(string key, string value);
 	}
 
-	public interface ILogger
+	/// <summary>A day shown in a calendar grid.</summary>
+	public interface ICalendarDayData
 	{
-		void Trace(string format, params object[] args);
-		void Debug(string format, params object[] args);
-		void Info(string format, params object[] args);
-		void Warn(string format, params object[] args);
-		void Error(string format, params object[] args);
-		void Error(string message, Exception exception);
-		void Error(Exception exception, string message);
+		DateTime Date { get; set; }
 	}
 
 	/// <summary>
@@ -121,5 +116,19 @@ namespace Consortium.Client.Core
 		string Id { get; }
 		string Version { get; }
 		string BuildVersion { get; }
+	}
+}
+
+namespace Consortium.Client.Core.Utility
+{
+	public interface ILogger
+	{
+		void Trace(string format, params object[] args);
+		void Debug(string format, params object[] args);
+		void Info(string format, params object[] args);
+		void Warn(string format, params object[] args);
+		void Error(string format, params object[] args);
+		void Error(string message, Exception exception);
+		void Error(Exception exception, string message);
 	}
 }

@@ -1,0 +1,80 @@
+using System;
+using System.Windows.Input;
+using Consortium.Client.Core;
+
+namespace Consortium.Controls.Core
+{
+	[Flags]
+	public enum DatePickerMode
+	{
+		Date = 1,
+		Time = 2,
+		DateTime = Date | Time
+	}
+
+	/// <summary>
+	/// Picks a date and/or time between MinValue and MaxValue. Parameters: title, mode, minDate,
+	/// maxDate, minuteInterval, initialDate, clearButtonTitle. Done returns the Date to the view
+	/// model below (its OnReturn(DateTime)); Clear returns true (its OnReturn(bool)).
+	/// </summary>
+	public class DatePickerViewModel : ConsortiumViewModel
+	{
+		private DateTime m_date;
+
+		protected IMobileDevice Device { get; }
+
+		protected IStringService Localiser { get; }
+
+		public string Title { get; private set; }
+
+		public string ClearButtonTitle { get; private set; }
+
+		public DatePickerMode Mode { get; private set; }
+
+		public bool ShowDatePicker => Mode.HasFlag(DatePickerMode.Date);
+
+		public bool ShowTimePicker => Mode.HasFlag(DatePickerMode.Time);
+
+		public DateTime MinValue { get; private set; }
+
+		public DateTime MaxValue { get; private set; }
+
+		public int MinuteIncrement { get; private set; }
+
+		/// <summary>Kept between MinValue and MaxValue.</summary>
+		public DateTime Date
+		{
+			get { return m_date; }
+			set
+			{
+				m_date = value < MinValue ? MinValue : value > MaxValue ? MaxValue : value;
+				RaisePropertyChanged(() => Date);
+			}
+		}
+
+		public ICommand DoneCommand => new ConsortiumCommand(() => Close(Date));
+
+		public ICommand ClearCommand => new ConsortiumCommand(() => Close(true));
+
+		public DatePickerViewModel(IMobileDevice device, IStringService localiser)
+		{
+			Device = device;
+			Localiser = localiser;
+			Mode = DatePickerMode.Date;
+			MinValue = DateTime.MinValue;
+			MaxValue = DateTime.MaxValue;
+			MinuteIncrement = 1;
+		}
+
+		public override void OnViewInit(IConfiguration values)
+		{
+			Title = values.GetString("title");
+			ClearButtonTitle = values.GetString("clearButtonTitle");
+			Mode = values.GetObject<DatePickerMode?>("mode") ?? DatePickerMode.Date;
+			MinValue = values.GetObject<DateTime?>("minDate") ?? DateTime.MinValue;
+			MaxValue = values.GetObject<DateTime?>("maxDate") ?? DateTime.MaxValue;
+			MinuteIncrement = Math.Max(1, values.GetInt("minuteInterval", 1));
+			Date = values.GetObject<DateTime?>("initialDate") ?? DateTime.Now;
+		}
+	}
+}
