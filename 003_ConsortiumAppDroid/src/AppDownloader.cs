@@ -73,7 +73,7 @@ namespace Consortium.App.Droid
 
 			m_dialog.Show();
 
-			var result = DownloadResult.Succeeded;
+			var result = DownloadResult.Success;
 			try
 			{
 				m_logger.Info(@"--- DOWNLOADING APK: {0} ---", url);
@@ -126,7 +126,7 @@ namespace Consortium.App.Droid
 				DismissDialog();
 			}
 
-			if (result == DownloadResult.Succeeded)
+			if (result == DownloadResult.Success)
 			{
 				AddToDownloadManager(m_apkPath);
 				OpenAPK(m_apkPath);

@@ -26,11 +26,11 @@ namespace Consortium.App.Droid
 			// OnViewCreated has found them.
 			set {
 				m_currentStage = value;
-				m_picker.Visibility = m_currentStage == EditEnvironmentViewModel.EditStage.Icon ? ViewStates.Visible : ViewStates.Invisible;
-				m_text.Visibility = m_currentStage == EditEnvironmentViewModel.EditStage.Alias || m_currentStage == EditEnvironmentViewModel.EditStage.Endpoint ? ViewStates.Visible : ViewStates.Invisible;
-				// Leaving text entry for Icon, Validate or Done hides the keyboard; Alias and
-				// Endpoint keep it.
-				if (m_currentStage == EditEnvironmentViewModel.EditStage.Done || m_currentStage == EditEnvironmentViewModel.EditStage.Validate || m_currentStage == EditEnvironmentViewModel.EditStage.Icon) {
+				m_picker.Visibility = m_currentStage == EditEnvironmentViewModel.EditStage.SetTheme ? ViewStates.Visible : ViewStates.Invisible;
+				m_text.Visibility = m_currentStage == EditEnvironmentViewModel.EditStage.SetName || m_currentStage == EditEnvironmentViewModel.EditStage.SetAddress ? ViewStates.Visible : ViewStates.Invisible;
+				// Leaving text entry for SetTheme, PingAddress or Done hides the keyboard; SetName and
+				// SetAddress keep it.
+				if (m_currentStage == EditEnvironmentViewModel.EditStage.Done || m_currentStage == EditEnvironmentViewModel.EditStage.PingAddress || m_currentStage == EditEnvironmentViewModel.EditStage.SetTheme) {
 					HideKeyboard ();
 				}
 			}

@@ -1,0 +1,145 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using Android.App;
+using Android.Content;
+using Consortium.Client.Core;
+
+namespace Consortium.Client.Droid
+{
+	/// <summary>
+	/// Navigation on Android. The view of a view model is the class of the app's assemblies named
+	/// after it without "Model" (SettingsViewModel: SettingsView), looked up for the view model's
+	/// base types too. An activity view is started; a fragment view goes into the running target
+	/// of its AttachTarget type (the top one), or into a newly started activity of that type.
+	/// </summary>
+	public class DroidPresenter : IConsortiumPresenter
+	{
+		private const string c_key = "consortium.viewmodel";
+		private static readonly Dictionary<string, ConsortiumViewModel> s_pending = new Dictionary<string, ConsortiumViewModel>();
+		private readonly List<Assembly> m_assemblies;
+		private readonly List<Entry> m_stack = new List<Entry>();
+
+		private class Entry
+		{
+			public ConsortiumViewModel ViewModel;
+			public IConsortiumViewSource View;
+			public IConsortiumViewTarget Target;
+		}
+
+		public DroidPresenter(IEnumerable<Assembly> assemblies)
+		{
+			m_assemblies = assemblies.Distinct().ToList();
+		}
+
+		/// <summary>The view models shown, the top one last.</summary>
+		public IEnumerable<ConsortiumViewModel> ViewModels { get { return m_stack.Select(e => e.ViewModel); } }
+
+		/// <summary>The view model an activity was started for (called in its OnCreate).</summary>
+		public static ConsortiumViewModel TakeViewModel(Intent intent)
+		{
+			var key = intent?.Extras.GetString(c_key);
+			lock (s_pending)
+			{
+				if (key == null || !s_pending.TryGetValue(key, out var viewModel))
+					return null;
+				s_pending.Remove(key);
+				return viewModel;
+			}
+		}
+
+		public Type FindView(Type viewModelType)
+		{
+			for (var type = viewModelType; type != null && type != typeof(ConsortiumViewModel); type = type.BaseType)
+			{
+				var name = type.Name.EndsWith("Model", StringComparison.Ordinal) ? type.Name.Substring(0, type.Name.Length - 5) : type.Name + "View";
+				var view = m_assemblies.SelectMany(a => a.GetTypes()).FirstOrDefault(t => t.Name == name && typeof(IConsortiumViewSource).IsAssignableFrom(t) && !t.IsAbstract);
+				if (view != null)
+					return view;
+			}
+			throw new InvalidOperationException("No view found for " + viewModelType.FullName);
+		}
+
+		public void Show(Type viewModelType, IDictionary<string, string> parameters, ViewShowType showType, Type attachTarget, ConsortiumViewModel source)
+		{
+			var viewModel = ConsortiumViewModel.Create(viewModelType, parameters);
+			var viewType = FindView(viewModelType);
+			var request = new ConsortiumViewRequest { ViewModelType = viewModelType, ViewModel = viewModel, ShowType = showType, Source = source };
+			if (showType == ViewShowType.Resetting)
+				m_stack.Clear();
+			if (typeof(Activity).IsAssignableFrom(viewType))
+			{
+				var activity = Start(viewType, viewModel, showType == ViewShowType.Resetting);
+				m_stack.Add(new Entry { ViewModel = viewModel, View = (IConsortiumViewSource)activity });
+			}
+			else
+			{
+				var view = (IConsortiumViewSource)Activator.CreateInstance(viewType);
+				view.BindContext = viewModel;
+				var targetType = attachTarget ?? view.AttachTarget ?? typeof(ConsortiumActivity);
+				var target = FindTarget(targetType) ?? (IConsortiumViewTarget)Start(targetType, null, showType == ViewShowType.Resetting);
+				if (!target.Attach(view, request))
+					throw new InvalidOperationException(targetType.Name + " did not take " + viewType.Name);
+				m_stack.Add(new Entry { ViewModel = viewModel, View = view, Target = target });
+			}
+			viewModel.OnViewOpened();
+		}
+
+		/// <summary>The top running view of that type that takes views: an activity, or a fragment in one.</summary>
+		private static IConsortiumViewTarget FindTarget(Type targetType)
+		{
+			foreach (var activity in Enumerable.Reverse(ActivityHost.Stack))
+			{
+				if (activity.GetType() == targetType && activity is IConsortiumViewTarget target)
+					return target;
+				if (activity is Android.Support.V4.App.FragmentActivity host)
+				{
+					var fragment = host.SupportFragmentManager.Fragments.LastOrDefault(f => f.GetType() == targetType && f is IConsortiumViewTarget);
+					if (fragment != null)
+						return (IConsortiumViewTarget)fragment;
+				}
+			}
+			return null;
+		}
+
+		private static Activity Start(Type activityType, ConsortiumViewModel viewModel, bool resetting)
+		{
+			var context = ActivityHost.Current ?? Application.Context;
+			var intent = new Intent(context, activityType);
+			var key = Guid.NewGuid().ToString("N");
+			intent.PutExtra(c_key, key);
+			lock (s_pending)
+				s_pending[key] = viewModel;
+			if (resetting)
+				intent.AddFlags(ActivityFlags.ClearTask | ActivityFlags.NewTask);
+			context.StartActivity(intent);
+			lock (s_pending)
+				s_pending.Remove(key);
+			return ActivityHost.Current;
+		}
+
+		public void Close(ConsortiumViewModel viewModel, ViewCloseType closeType)
+		{
+			var index = m_stack.FindIndex(e => e.ViewModel == viewModel);
+			if (index < 0)
+				return;
+			var closing = closeType == ViewCloseType.CloseStack ? m_stack.Skip(index).Reverse().ToList() : new List<Entry> { m_stack[index] };
+			foreach (var entry in closing)
+			{
+				m_stack.Remove(entry);
+				entry.ViewModel.OnViewClosed();
+				if (entry.Target != null)
+					entry.Target.Detach(entry.View);
+				else
+					(entry.View as Activity)?.Finish();
+			}
+			var below = index > 0 && index <= m_stack.Count ? m_stack[index - 1] : null;
+			foreach (var entry in closing)
+			{
+				below?.ViewModel.DeliverReturn(entry.ViewModel);
+				entry.ViewModel.Dispose();
+			}
+		}
+	}
+}

@@ -1,0 +1,92 @@
+using System;
+using System.Globalization;
+using Android.Content.Res;
+using Android.Graphics;
+using Android.Util;
+using Android.Views;
+using Android.Views.InputMethods;
+using Android.Widget;
+using Consortium.Client.Core;
+
+namespace Consortium.Client.Droid
+{
+	public static class UIUtility
+	{
+		public static int ConvertDpToPixels(View view, float dp) => ConvertDpToPixels(view.Resources, dp);
+
+		public static int ConvertDpToPixels(Android.App.Fragment fragment, float dp) => ConvertDpToPixels(fragment.Resources, dp);
+
+		public static int ConvertDpToPixels(Resources resources, float dp) => (int)Math.Round(TypedValue.ApplyDimension(ComplexUnitType.Dip, dp, resources.DisplayMetrics));
+
+		/// <summary>Shows the text at the largest size up to defaultSize (px) that fits in maxWidth (dp).</summary>
+		public static void CalculateFontSizeForTextView(TextView view, Resources resources, string text, int maxWidth, int defaultSize)
+		{
+			view.Text = text;
+			var width = ConvertDpToPixels(resources, maxWidth);
+			var size = (float)defaultSize;
+			view.Paint.TextSize = size;
+			while (size > 1 && view.Paint.MeasureText(text) > width)
+				view.Paint.TextSize = --size;
+			view.SetTextSize(ComplexUnitType.Px, size);
+		}
+	}
+
+	public static class KeyboardUtility
+	{
+		public static void HideKeyboard(View view, InputMethodManager manager)
+		{
+			manager?.HideSoftInputFromWindow(view?.WindowToken, HideSoftInputFlags.None);
+		}
+	}
+
+	public static class ColorUtility
+	{
+		/// <summary>"#RGB", "#RRGGBB" or "#AARRGGBB" (the '#' may be left out).</summary>
+		public static Color FromHexString(string hex)
+		{
+			return Color.ParseColor("#" + (hex ?? string.Empty).Trim().TrimStart('#'));
+		}
+	}
+
+	/// <summary>Visible for true; false gives Gone, or Invisible with the parameter "invisible".</summary>
+	public class VisibilityConverter : BindingValueConverter<bool, ViewStates>
+	{
+		protected override ViewStates Convert(bool source, object parameter)
+		{
+			return source ? ViewStates.Visible : Hidden(parameter);
+		}
+
+		internal static ViewStates Hidden(object parameter) => string.Equals(parameter as string, "invisible", StringComparison.OrdinalIgnoreCase) ? ViewStates.Invisible : ViewStates.Gone;
+	}
+
+	/// <summary>Visible for false; true gives Gone, or Invisible with the parameter "invisible".</summary>
+	public class InvertedVisibilityConverter : BindingValueConverter<bool, ViewStates>
+	{
+		protected override ViewStates Convert(bool source, object parameter)
+		{
+			return source ? VisibilityConverter.Hidden(parameter) : ViewStates.Visible;
+		}
+	}
+
+	/// <summary>A hex colour string to a colour; an empty one gives transparent.</summary>
+	public class ColorFromHexConverter : BindingValueConverter<string, Color>
+	{
+		protected override Color Convert(string source, object parameter)
+		{
+			return string.IsNullOrWhiteSpace(source) ? Color.Transparent : ColorUtility.FromHexString(source);
+		}
+	}
+}
+
+namespace Consortium.Controls.Droid
+{
+	public static class NumberPickerExtensions
+	{
+		/// <summary>Colours the picker's text (its child text fields).</summary>
+		public static void SetNumberPickerTextColorAndSize(this NumberPicker picker, Color color)
+		{
+			for (int i = 0; i < picker.ChildCount; i++)
+				(picker.GetChildAt(i) as EditText)?.SetTextColor(color);
+		}
+	}
+}
