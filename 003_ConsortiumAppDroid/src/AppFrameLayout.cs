@@ -27,13 +27,13 @@ namespace Consortium.App.Droid
 
 		public string Title
 		{
-			get { return (string)GetTag(Resource.Id.bar_title); }
+			get { return (string)GetTag(Resource.Id.navbar_title); }
 			set { SetTag(Resource.Id.navbar_title, value); }
 		}
 
 		public string Subtitle
 		{
-			get { return (string)GetTag(Resource.Id.bar_subtitle); }
+			get { return (string)GetTag(Resource.Id.navbar_subtitle); }
 			set { SetTag(Resource.Id.navbar_subtitle, value); }
 		}
 
