@@ -40,6 +40,22 @@ namespace Consortium.App.Core
 			InvalidURL = 11,
 			SSLCertificateError = 12,
 			Other = 13,
+			Success = 14,
+			NotSignedIn = 15,
+			Cookie = 16,
+			IdentityProviderAuthenticationFailed = 17,
+			// The names the session services use for the reasons above.
+			Username = InvalidCredentials,
+			UnAuthorized = InvalidCredentials,
+			Expired = PasswordExpired,
+			LockedOut = AccountLocked,
+			InvalidCredentialsTooManyAttempts = AccountLocked,
+			Network = NetworkError,
+			Unreachable = ConnectionError,
+			ConnectionFailure = ConnectionError,
+			Certificate = SSLCertificateError,
+			ServerError = DataError,
+			InvalidInitiationURL = InvalidURL,
 		}
 	}
 }

@@ -11,5 +11,6 @@ namespace PELDAVIK.WFM.API
 		Denied = 3,
 		Cancelled = 4,
 		Expired = 5,
+		Created = 6,
 	}
 }

@@ -4,5 +4,6 @@ namespace PELDAVIK.WFM.API
 	{
 		General = 0,
 		Preferred = 1,
+		Available = 2,
 	}
 }

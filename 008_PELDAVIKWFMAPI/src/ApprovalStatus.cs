@@ -34,7 +34,10 @@ namespace PELDAVIK.WFM.API
         ApprovedWaitlae = HistoricalError,
         // A time-off cancellation the manager has answered; ApprovalStatus has no such values.
         CancellationApproved = 20,
-        CancellationDenied = 21
+        CancellationDenied = 21,
+        // A time-off request waiting in the approval workflow, as submitted.
+        Approved_Workflow = Pending,
+        Submitted = Pending
     }
 
     public enum ApprovalStatus
@@ -51,6 +54,12 @@ namespace PELDAVIK.WFM.API
         Rejected = 9,
         None = 10,
         Error = 11,
-        HistoricalError = 12
+        HistoricalError = 12,
+        // The names the time-off audit screens use.
+        APPROVED = Approved,
+        DELETED = Deleted,
+        NOT_SET = None,
+        DENIED = Denied,
+        REVIEW = Pending
     }
 }

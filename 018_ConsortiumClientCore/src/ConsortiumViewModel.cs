@@ -77,19 +77,28 @@ namespace Consortium.Client.Core
 		public virtual void OnViewDidReturn(IConfiguration values) { }
 
 		/// <summary>
-		/// Called on this view model when the one above it closed: OnViewWillReturn, then a public
-		/// OnReturn taking the typed result if there is one, then OnViewDidReturn.
+		/// Called on this view model when the one above it closed: a public OnEarlyReturn taking the
+		/// typed result, OnViewWillReturn, a public OnReturn taking it, then OnViewDidReturn. A
+		/// <see cref="Params"/> result is passed as separate arguments.
 		/// </summary>
 		public void DeliverReturn(ConsortiumViewModel closed)
 		{
 			var values = closed.ReturnParameters ?? new ConfigurationStore();
+			if (!values.HasValue("from"))
+				values.SetString("from", closed.GetType().Name);
+			var args = closed.ReturnValue is Params list ? list.Values : closed.ReturnValue == null ? null : new[] { closed.ReturnValue };
+			InvokeReturn("OnEarlyReturn", args);
 			OnViewWillReturn(values);
-			if (closed.ReturnValue != null)
-			{
-				GetType().GetMethods().FirstOrDefault(m => m.Name == "OnReturn" && m.GetParameters().Length == 1 &&
-					m.GetParameters()[0].ParameterType.IsInstanceOfType(closed.ReturnValue))?.Invoke(this, new[] { closed.ReturnValue });
-			}
+			InvokeReturn("OnReturn", args);
 			OnViewDidReturn(values);
+		}
+
+		private void InvokeReturn(string name, object[] args)
+		{
+			if (args == null)
+				return;
+			GetType().GetMethods().FirstOrDefault(m => m.Name == name && m.GetParameters().Length == args.Length &&
+				m.GetParameters().Select((p, i) => p.ParameterType.IsInstanceOfType(args[i])).All(x => x))?.Invoke(this, args);
 		}
 
 		protected void RaisePropertyChanged(string propertyName)
@@ -108,9 +117,13 @@ namespace Consortium.Client.Core
 			RaisePropertyChanged(string.Empty);
 		}
 
+		/// <summary>The values for the view model below; a <see cref="Params"/> goes to its OnReturn instead.</summary>
 		protected void SetReturnParameters(object parameters)
 		{
-			ReturnParameters = new ConfigurationStore(MethodUtility.ToJsonParameters(this, parameters));
+			if (parameters is Params)
+				ReturnValue = parameters;
+			else
+				ReturnParameters = new ConfigurationStore(MethodUtility.ToJsonParameters(this, parameters));
 		}
 
 		protected void ShowViewModel<T>(object parameters = null, ViewShowType show = ViewShowType.Auto) where T : ConsortiumViewModel

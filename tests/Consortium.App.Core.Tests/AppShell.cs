@@ -113,9 +113,9 @@ namespace Consortium.App.Core.Tests
 
 		public void Close(ConsortiumViewModel viewModel, ViewCloseType closeType)
 		{
-			lock (Stack) Stack.Remove(viewModel);
 			viewModel.OnViewClosed();
-			Stack.LastOrDefault()?.DeliverReturn(viewModel);
+			Stack.TakeWhile(v => v != viewModel).LastOrDefault()?.DeliverReturn(viewModel);
+			lock (Stack) Stack.Remove(viewModel);
 			viewModel.Dispose();
 		}
 

@@ -35,6 +35,17 @@ namespace PELDAVIK.WFM.API.Tests
 		}
 
 		[Fact]
+		public async Task AvailabilityRequestIsPostedAndAccepted()
+		{
+			using var s = new Loopback("{\"status\":0,\"data\":{}}");
+			var request = new Shared.Models.TimeOff.PELDAVIKEmployeeCreateAvailabilityRequest { Start = Day };
+			var reply = await new PELDAVIKMyAvailabilityService(V(PELDAVIKVersion.V2020_1)).PostMyAvailabilityRequestAsync(s.Client, "12", request, CancellationToken.None);
+			Assert.Equal("POST /data/ess/api/myavailabilityrequest?siteId=12", s.Method + " " + s.Url);
+			Assert.Contains("\"Start\":\"2024-03-05", s.Body);
+			Assert.True(reply.Object);
+		}
+
+		[Fact]
 		public async Task ScheduleGetsTheWeek()
 		{
 			using var s = new Loopback("{\"status\":0,\"data\":{\"ID\":\"w1\",\"NetScheduledHours\":32.5}}");

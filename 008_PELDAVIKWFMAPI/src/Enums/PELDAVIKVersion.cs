@@ -45,6 +45,11 @@ namespace PELDAVIK.WFM.API.Enums
         _2012_1 = V2012, Version_2012 = V2012, PELDAVIK_Reflex_2012R1Patch21 = V2012,
         PELDAVIK2017_1 = V2017, PELDAVIK_Reflex_17R2Patch9 = V2017, _2018_2 = V2018_2,
         V5 = Version_5, V10 = Version_10, TenX = Version_10, Version2017 = V2017,
+        // Release names of the schedule-allocation rules; each its own release, so kept apart.
+        J13_2_2016 = V2016, J13_2_2017 = V2017, J13_2_2017_R4 = V2017_2, J13_2_2018 = V2018,
+        Focus_12_3_2017 = V2018_1, Focus_12_3_2018 = V2018_2,
+        // The private 3.1.0 API, which takes no site name parameter.
+        Private3_1_0 = 21,
 
         /// <summary>
         /// These sit at the top of the int range, so they compare greater than every real version.

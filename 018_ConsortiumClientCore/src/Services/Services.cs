@@ -9,8 +9,8 @@ namespace Consortium.Client.Core
 		/// <summary>The localised text for the key, or the key itself when it has none.</summary>
 		string Get(string key);
 
-		/// <summary>The localised text for the key, or <paramref name="value"/> when it has none.</summary>
-		string Get(string key, string value);
+		/// <summary>The localised text for the key, or <paramref name="defaultValue"/> when it has none.</summary>
+		string Get(string key, string defaultValue);
 	}
 
 	/// <summary>A day shown in a calendar grid.</summary>

@@ -20,6 +20,6 @@ namespace Consortium.Client.Core
 
 		public string Get(string key) => Get(key, key);
 
-		public string Get(string key, string value) => key != null && m_strings.TryGetValue(key, out var text) ? text : value;
+		public string Get(string key, string defaultValue) => key != null && m_strings.TryGetValue(key, out var text) ? text : defaultValue;
 	}
 }

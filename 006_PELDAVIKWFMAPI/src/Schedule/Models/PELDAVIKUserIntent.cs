@@ -70,6 +70,12 @@ namespace PELDAVIK.WFM.API
         MaxTimeBeforeRest = 41,
         MaxConsecutiveDaysCross = 44,
         UnassignedRole = 54,
-        MaxHoursWeek = 55
+        MaxHoursWeek = 55,
+        // The names the temporary (not yet saved) schedule's checks use.
+        TempUnavailable = GeneralUnavailability, TempMinHoursBetweenShifts = MinHoursBetweenShifts, TempTimeOff = TimeOffConflict,
+        TempMinHoursDay = MinHoursDay, TempMaxHoursDay = MaxHoursDay, TempMinHoursWeek = MinHoursWeek, TempMaxDaysWeek = MaxDaysWeek,
+        TempMaxConsecDaysWeek = MaxConsecutiveDays, TempMinHoursBetweenSplits = MinHoursBetweenSplit,
+        TempMaxHoursBetweenSplits = MaxHoursBetweenSplit, TempMaxHoursBeforeRest = MaxTimeBeforeRest,
+        TempMaxConsecDaysAcrossWeeks = MaxConsecutiveDaysCross, TempNoRoleAssigned = UnassignedRole, TempMaxHoursWeek = MaxHoursWeek
     }
 }

@@ -16,6 +16,7 @@ namespace PELDAVIK.WFM.API.Shared.Enums
     public enum EmployeeScheduleRequirementStatus
     {
         AwaitingApproval = 1,
+        Awaiting = AwaitingApproval,
         Approved = 2,
         Denied = 3,
         Cancelled = 4,

@@ -12,8 +12,6 @@ namespace PELDAVIK.WFM.API.Extensions { }
 namespace PELDAVIK.WFM.API.Shared.Configuration { }
 namespace PELDAVIK.WFM.API.Model { }
 namespace PELDAVIK.WFM.API.ConfigurationApi { }
-namespace PELDAVIK.WFM.API.CustomServices.Commands { }
-namespace PELDAVIK.WFM.API.CustomServices.Models { }
 namespace PELDAVIK.WFM.API.Shared.Models.Schedule { }
 namespace PELDAVIK.WFM.API.Shared.Models.SiteConfig { }
 namespace PELDAVIK.WFM.API.Shared.Models.TimeAndAttendance { }

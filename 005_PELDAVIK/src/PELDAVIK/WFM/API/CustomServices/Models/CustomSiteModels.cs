@@ -3,12 +3,6 @@ using Siesta;
 
 namespace PELDAVIK.WFM.API.CustomServices.Models
 {
-    /// <summary>The same limits, in force from StartDate.</summary>
-    public class PELDAVIKEmployeeBrivoNorCustomAvailabilityScheduleConstraints : PELDAVIKCustomEmployeeAvailabilityConstraints
-    {
-        public DateTime StartDate { get; set; }
-    }
-
     /// <summary>The customer's descriptions of the stores a module may open.</summary>
     [RestRoute("/data/ess/customservices/Sites.asmx/GetSites", "POST")]
     public class CustomGetSitesRequest
