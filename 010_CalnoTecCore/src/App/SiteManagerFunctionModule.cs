@@ -1,5 +1,5 @@
 using PELDAVIK.WFM.API;
-using PELDAVIK.WFM.API.PELDAVIKModule;
+using static PELDAVIK.WFM.API.PELDAVIKModule;
 using Consortium.App.Core;
 using System;
 using System.Threading.Tasks;

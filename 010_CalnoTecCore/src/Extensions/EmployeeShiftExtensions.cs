@@ -4,7 +4,6 @@ using System.Linq;
 
 using CalnoTec.Core.Models.Schedule;
 
-using Shift = PELDAVIK.WFM.API.Shift;
 
 namespace CalnoTec.Core.Extensions
 {

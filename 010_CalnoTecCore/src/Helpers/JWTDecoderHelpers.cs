@@ -1,4 +1,5 @@
 using JWT;
+using JWT.Builder;
 using System;
 using CalnoTec.Core.Models.Authentication;
 using CalnoTec.Core.Services;
@@ -18,13 +19,13 @@ namespace CalnoTec.Core.Helpers
             {
                 // The empty key with verification turned off means the payload is read without
                 // checking the signature.
-                accessTokenPayload = JsonWebToken.DecodeToObject<OpenIDConnectAccessToken>(accessToken, string.Empty, false);
+                accessTokenPayload = JwtBuilder.Create().DoNotVerifySignature().Decode<OpenIDConnectAccessToken>(accessToken);
             }
             catch
             {
                 try
                 {
-                    var obj = JsonWebToken.DecodeToObject<OpenIDConnectAccessTokenChina>(accessToken, string.Empty, false);
+                    var obj = JwtBuilder.Create().DoNotVerifySignature().Decode<OpenIDConnectAccessTokenChina>(accessToken);
                     if (obj != null)
                     {
                         accessTokenPayload = new OpenIDConnectAccessToken(obj);

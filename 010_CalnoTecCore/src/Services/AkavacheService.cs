@@ -9,6 +9,7 @@ using Splat;
 using CalnoTec.Core.Cryptography;
 using Consortium.Client.Core;
 using Consortium.Client.Core.Utility;
+using ILogger = Consortium.Client.Core.Utility.ILogger;
 
 namespace CalnoTec.Core.Services
 {

@@ -5,7 +5,6 @@ using Consortium.Client.Core;
 using Newtonsoft.Json;
 using CalnoTec.Core.Cryptography;
 using CalnoTec.Core.Models.Authentication;
-using CalnoTec.Core.Models.Security;
 using CalnoTec.Core.Services.Abstract;
 
 namespace CalnoTec.Core.Services

@@ -497,7 +497,7 @@ namespace CalnoTec.Core.Services
         // Manager TOR changes
         bool IndicateMinorsOnMyTeamsPage { get; }
 
-        bool IsREPLFilteringEnabled { get; }
+        bool IsPELBETOFilteringEnabled { get; }
 
         string PasswordResetUrl { get; }
 
@@ -653,6 +653,8 @@ namespace CalnoTec.Core.Services
         Success,
         ErrorRetrievingLocation,
         RunningOnNonPhysicalDevice,
+        GPS_IS_DISABLED,
+        NoPermissions,
     }
 
     public interface IGeocoderService

@@ -1,5 +1,5 @@
 using Consortium.Client.Core;
-using PELDAVIK.WFM.API.PELDAVIKModule;
+using static PELDAVIK.WFM.API.PELDAVIKModule;
 using PELDAVIK.WFM.API.Services.Abstract;
 using Siesta;
 using System.Threading.Tasks;

@@ -1,6 +1,7 @@
 using Consortium.App.Core;
 using Consortium.Client.Core;
 using PELDAVIK.WFM.API;
+using PELDAVIK.WFM.API.Enums;
 using PELDAVIK.WFM.API.CustomServices;
 using PELDAVIK.WFM.API.CustomServices.Models;
 using PELDAVIK.WFM.API.Services.Abstract;
@@ -21,7 +22,6 @@ using CalnoTec.Core.Constants;
 using CalnoTec.Core.Models.Authentication;
 using CalnoTec.Core.Services.Abstract;
 using WFMPlus.API;
-using IContentFactory = Siesta.IContentFactory;
 using RestMethod = Siesta.RestMethod;
 using RestRequest = Siesta.RestRequest;
 using ISessionService = PELDAVIK.WFM.API.Services.Abstract.ISessionService;
@@ -765,7 +765,7 @@ namespace CalnoTec.Core.Services
 
             var response = await Client.Send<SessionKeepAliveRequest>(new RestRequest()
             {
-                Method = RestMethod.Post,
+                Method = RestMethod.POST,
                 BodyObject = new SessionKeepAliveRequest()
                 {
                     lastActivity = DateTime.Now.Ticks
@@ -784,7 +784,7 @@ namespace CalnoTec.Core.Services
         {
             var response = await Client.Send<SessionKeepAliveRequest>(new RestRequest()
             {
-                Method = RestMethod.Post,
+                Method = RestMethod.POST,
                 BodyObject = new SessionKeepAliveRequest()
                 {
                     lastActivity = DateTime.Now.Ticks
@@ -806,7 +806,7 @@ namespace CalnoTec.Core.Services
         {
             public FormRequest()
             {
-                Method = RestMethod.Post;
+                Method = RestMethod.POST;
                 Headers = new Dictionary<string, string>()
                 {
                     { "Accept", "*/*" },
@@ -850,7 +850,7 @@ namespace CalnoTec.Core.Services
             }
             var changePass = await Client.Send<PELDAVIKChangePasswordResponse>(new RestRequest()
             {
-                Method = RestMethod.Post,
+                Method = RestMethod.POST,
                 BodyObject = request,
                 Headers = new Dictionary<string, string>
                 {

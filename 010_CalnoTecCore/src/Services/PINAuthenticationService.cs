@@ -7,11 +7,9 @@ using JWT;
 using Microsoft.AppCenter.Crashes;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using CalnoTec.Core.DependencyServices;
 using CalnoTec.Core.Models;
 using CalnoTec.Core.Models.Authentication;
 using CalnoTec.Core.Services.Abstract;
-using static CalnoTec.Core.BuildConfig;
 
 namespace CalnoTec.Core.Services
 {
@@ -144,6 +142,14 @@ namespace CalnoTec.Core.Services
             bool writeSuccess = await m_credentialStoreService.WriteCredentialsToKeyChainAsync(credentials);
             if (writeSuccess)
                 m_settingsService.AutoLoginMode = AutoLoginMode.PIN;
+        }
+
+        /// <summary>
+        /// Has the user set up a PIN, then stores the credentials behind it.
+        /// </summary>
+        public Task StoreLoginDataAsync(WfmSignInUserPass credentials)
+        {
+            return AuthenticateAsync(() => StoreLoginDataWithoutAuthenticatingAsync(credentials), null, null);
         }
 
         public void Authenticate(Func<Task> onSuccess, Action<AuthenticationErrorResponse> onFail, Action<string> onHelp)

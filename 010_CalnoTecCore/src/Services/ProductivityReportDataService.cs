@@ -1,17 +1,13 @@
-using PELDAVIK.WFM.API.DistrictManager.Models;
 using PELDAVIK.WFM.API.Productivity.Models;
-using CalnoTec.Core.Abstract;
 using CalnoTec.Core.Extensions;
 using CalnoTec.Core.ProductivityReport.Models;
 using CalnoTec.Core.Services.Abstract;
 using CalnoTec.Core.Sortable;
-using CalnoTec.ESS;
 using Consortium.App.Core;
 using Consortium.Client.Core;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using CalnoTec.Core.Themes;
 
 namespace CalnoTec.Core.Services
 {

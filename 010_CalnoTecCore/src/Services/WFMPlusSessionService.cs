@@ -3,13 +3,10 @@ using System.Threading.Tasks;
 using CalnoTec.Core.App.Services;
 using Consortium.App.Core;
 using Consortium.Client.Core;
-using Consortium.Client.Core.Attributes;
-using Consortium.Client.Core.Attributes.PerDependency;
 using TinyIoC;
 using Siesta;
 using Consortium.Client.Core.Extensions;
 using PELDAVIK.WFM.API;
-using CalnoTec.Core.GlobalData;
 using WFMPlus.API;
 using Newtonsoft.Json;
 

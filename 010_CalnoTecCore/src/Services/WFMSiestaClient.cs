@@ -105,7 +105,7 @@ namespace CalnoTec.Core.Services
         public async override Task<RestReply<T>> Send<T>(RestRequest request)
         {
             DateTime start = DateTime.Now;
-            if (m_versionService.Version != PELDAVIK.WFM.API.PELDAVIKVersion.Private3_1_0)
+            if (m_versionService.Version != PELDAVIK.WFM.API.Enums.PELDAVIKVersion.Private3_1_0)
             {
                 if (request.Method == RestMethod.GET && request.Parameters != null)
                 {

@@ -1,5 +1,4 @@
 using System;
-using CalnoTec.Core.Models.BusinessModels;
 
 namespace CalnoTec.Core.Services
 {

@@ -11,5 +11,6 @@ namespace CalnoTec.Core.ViewModels
 	{
 		Successful,
 		Unsuccessful,
+		Cancelled,
 	}
 }

@@ -1,6 +1,6 @@
 using System;
 using Consortium.Client.Core;
-using PELDAVIK.WFM.API.PELDAVIKModule;
+using static PELDAVIK.WFM.API.PELDAVIKModule;
 using System.Collections.Generic;
 using System.Linq;
 using Consortium.App.Core;

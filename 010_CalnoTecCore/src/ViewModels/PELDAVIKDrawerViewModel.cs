@@ -7,7 +7,7 @@ using Consortium.App.Core;
 using Consortium.Client.Core;
 using Consortium.Client.Core.Extensions;
 using Consortium.App.Core.Services;
-using PELDAVIK.WFM.API.PELDAVIKModule;
+using static PELDAVIK.WFM.API.PELDAVIKModule;
 using TinyIoC;
 using CalnoTec.Core.App;
 using CalnoTec.Core.Models;

@@ -6,7 +6,6 @@ using System.Threading.Tasks;
 using Consortium.App.Core;
 using Consortium.App.Core.Services;
 using Consortium.Client.Core;
-using PELDAVIK.WFM.API.Abstract;
 using PELDAVIK.WFM.API.ConfigurationApi;
 using PELDAVIK.WFM.API.Services.Abstract;
 using Siesta;

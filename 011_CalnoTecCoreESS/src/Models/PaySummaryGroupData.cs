@@ -5,7 +5,6 @@ using PELDAVIK.WFM.API;
 using PELDAVIK.WFM.API.Shared.Models.TimeOff;
 
 using CalnoTec.Core.Common;
-using CalnoTec.Core.Enumerations;
 using CalnoTec.Core.Services.Abstract;
 
 namespace CalnoTec.Core.ESS.Models

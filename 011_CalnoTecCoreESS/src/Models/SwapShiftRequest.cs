@@ -81,7 +81,7 @@ namespace CalnoTec.Core.ESS.Models
             // The name goes through LimitSurnameConverter before it is stored, so EmployeeName
             // never holds the raw name from the request.
             this.EmployeeName = LimitSurnameConverter.Convert(request.SwappeeName);
-            this.RequestedStatus = request.GetApprovalStatus();
+            this.RequestedStatus = (RequestStatus)request.GetApprovalStatus();
             this.StartOfWeek = request.StartOfWeek;
             this.IsMine = true;
 
@@ -112,7 +112,7 @@ namespace CalnoTec.Core.ESS.Models
             // Populate the simple fields.
             this.SwapID = approval.SwapID;
             this.EmployeeName = LimitSurnameConverter.Convert(approval.SwapperName);
-            this.RequestedStatus = approval.GetApprovalStatus();
+            this.RequestedStatus = (RequestStatus)approval.GetApprovalStatus();
             this.StartOfWeek = approval.StartOfWeek;
             this.IsMine = false;
 

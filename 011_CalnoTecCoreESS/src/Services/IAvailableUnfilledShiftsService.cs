@@ -6,7 +6,6 @@ using PELDAVIK.WFM.API.Models;
 using CalnoTec.Core.ESS.Common;
 using TinyIoC;
 using PELDAVIK.WFM.API;
-using PELDAVIK.WFM.MGR.Services;
 	
 namespace CalnoTec.Core.ESS.Services
 {

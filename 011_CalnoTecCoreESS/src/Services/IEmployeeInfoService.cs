@@ -7,10 +7,8 @@ using PELDAVIK.WFM.API.Employee.Models;
 using CalnoTec.Core.ESS.Common;
 using PELDAVIK.WFM.API.Models;
 using PELDAVIK.WFM.API;
-using PELDAVIK.WFM.API.Avalon;
 using TinyIoC;
 using PELDAVIK.WFM.API.Shared.Models.Employee;
-using PELDAVIK.WFM.API.Shared.Models.SiteConfig;
 using CalnoTec.Core.Models.Availability;
 using PELDAVIK.WFM.API.Shared.Models.TimeOff;
 

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using CalnoTec.Core.ESS.Models;
 using PELDAVIK.WFM.API;
 using PELDAVIK.WFM.API.Shared.Models.Employee;
-using PELDAVIK.WFM.API.Shared.Models.TimeAndAttendance;
 
 namespace CalnoTec.Core.ESS.Services
 {

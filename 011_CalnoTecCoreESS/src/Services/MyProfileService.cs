@@ -13,6 +13,7 @@ using CalnoTec.Core.ESS.Models;
 using CalnoTec.Core.Services;
 using CalnoTec.Core.Services.Abstract;
 using PELDAVIK.WFM.API.Common;
+using PELDAVIK.WFM.API.Enums;
 using CalnoTec.Core.Models;
 
 namespace CalnoTec.Core.ESS.Services
@@ -378,7 +379,7 @@ namespace CalnoTec.Core.ESS.Services
                 new MyProfileEntry
                 {
                     Name = _localiser.Get("my_profile_pay_rate"),
-                    Value = _currencyConverter.Convert(employmentData.PayRate)
+                    Value = _currencyConverter.Convert(employmentData.PayRate, null)
                 }
             };
 

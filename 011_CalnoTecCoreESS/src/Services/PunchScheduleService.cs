@@ -79,10 +79,10 @@ namespace CalnoTec.Core.ESS.Services
             }
             else if (date.Date > DateTime.Now.Date)
             {
-                // A future day with a shift still reports PastScheduled; only a day with no shift
-                // reports Future.
+                // A future day with a shift reports ShiftInFuture; a day with no shift reports
+                // NoShiftInFuture.
                 var showAsPast = schedule != null && schedule.Any(x => x.IsShift);
-                foundStatus = showAsPast ? ClockingStatus.PastScheduled : ClockingStatus.Future;
+                foundStatus = showAsPast ? ClockingStatus.ShiftInFuture : ClockingStatus.NoShiftInFuture;
             }
             else
             {

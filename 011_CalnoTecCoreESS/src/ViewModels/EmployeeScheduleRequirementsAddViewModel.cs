@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 
-using Siesta.Client.Core.Auth;
 using Consortium.App.Core;
 using Consortium.Client.Core;
 
@@ -17,6 +16,7 @@ using PELDAVIK.WFM.API;
 using PELDAVIK.WFM.API.Shared.Models.TimeOff;
 using System.Threading.Tasks;
 using CalnoTec.Core.Helpers;
+using CalnoTec.Core.ViewModels;
 using Consortium.Controls.Core;
 using System.Linq;
 using PELDAVIK.WFM.API.CustomServices.Commands;

@@ -15,7 +15,6 @@ using CalnoTec.Core.Common;
 using CalnoTec.Core.ESS.Services;
 using CalnoTec.Core.Services;
 using CalnoTec.Core.ViewModels;
-using CalnoTec.Core.ViewModels.Analytics;
 
 namespace CalnoTec.Core.ESS.ViewModels
 {

@@ -1,6 +1,4 @@
 using PELDAVIK.WFM.API;
-using PELDAVIK.WFM.API.Extensions;
-using PELDAVIK.WFM.Extensions;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -10,10 +8,8 @@ using TinyIoC;
 using CalnoTec.Core.Common;
 using CalnoTec.Core.Converters;
 using CalnoTec.Core.Employee;
-using CalnoTec.Core.Infrastructure;
 using CalnoTec.Core.Models.Schedule;
 using CalnoTec.Core.Services;
-using CalnoTec.Core.Services.Settings;
 using Consortium.Client.Core;
 
 

@@ -45,7 +45,7 @@ namespace CalnoTec.Core.Models.Holiday
             this.ForWholeDays = request.IsTrackedAsWholeDays;
             this.Audits = request.Audits;
             this.RequestType = request.TORTypeName;
-			this.RequestStatus = request.GetApprovalStatus();
+			this.RequestStatus = (RequestStatus)request.GetApprovalStatus();
             this.ID = (int)request.ID.Value;
             this.EmployeeID = request.EmployeeID;
 			// The last audit with status code "r" wins, so a later matching audit overwrites an
@@ -76,7 +76,7 @@ namespace CalnoTec.Core.Models.Holiday
 			this.ForWholeDays = false;
 			this.Audits = null;
 			this.RequestType = request.PayAdjustmentCategoryName;
-			this.RequestStatus = request.GetApprovalStatus();
+			this.RequestStatus = (RequestStatus)request.GetApprovalStatus();
 			this.ID = request.TimeOffID.Value;
 
 			if (this.Audits != null)

@@ -4,7 +4,6 @@ using System.Linq;
 using Consortium.App.Core;
 using Consortium.Client.Core;
 using PELDAVIK.WFM.API;
-using PELDAVIK.WFM.API.RequestObjects;
 using Newtonsoft.Json;
 using CalnoTec.Core.Models.TimeAndAttendance;
 using TinyIoC;

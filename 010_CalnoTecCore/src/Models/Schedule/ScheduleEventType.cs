@@ -16,5 +16,9 @@ namespace CalnoTec.Core.Models.Schedule
         UnavailableUnknown,
         Punch,
         FixedShift,
+        Work,
+        NonWork,
+        NoShifts,
+        Borrow,
     }
 }

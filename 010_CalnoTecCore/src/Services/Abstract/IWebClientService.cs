@@ -1,4 +1,3 @@
-using Consortium.Client.Core.Services.WebClient.WebClient;
 using System;
 
 namespace CalnoTec.Core.Services.Abstract

@@ -1,5 +1,4 @@
 using System;
-using PELDAVIK.WFM.API.Devices;
 
 namespace CalnoTec.Core.ESS.ClockManager.DTO
 {

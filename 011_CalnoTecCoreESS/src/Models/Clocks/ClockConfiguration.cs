@@ -13,6 +13,7 @@ namespace CalnoTec.Core.ESS.Models.Clocks
 		public Tuple<double, double> ClockCoordinates { get; set; }
 		public string ClockLocation { get; set; }
 		public int GeofenceRadiusMeters { get; set; }
+		public System.Collections.Generic.List<string> IgnoreLocationJobs { get; set; }
 
         public ClockConfiguration()
         {

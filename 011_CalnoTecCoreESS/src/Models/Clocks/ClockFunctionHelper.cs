@@ -130,7 +130,7 @@ namespace CalnoTec.Core.ESS.Models.Clocks
 		}
 
 
-		public static string GetCapitalisedFunctionString(ClockFunction function)
+		public static string GetCapitalisedFunctionString(this ClockFunction function)
 		{
 			switch (function)
 			{

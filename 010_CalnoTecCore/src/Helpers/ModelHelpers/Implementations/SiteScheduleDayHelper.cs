@@ -14,7 +14,7 @@ namespace CalnoTec.Core.Helpers.ModelHelpers.Implementations
         /// Keeps only details that lie wholly inside the window, bounds inclusive, and wraps each
         /// one for the manager view.
         /// </summary>
-        public ScheduleDetail[] GetScheduleDetails(DateTime start, DateTime end, ScheduleData.TempShiftData mainShift)
+        public ScheduleDetail[] GetScheduleDetails(DateTime start, DateTime end, Models.ScheduleData.TempShiftData mainShift)
         {
             var details = mainShift.Details.Where(x => x.Start >= start && x.Start <= end && x.End >= start && x.End <= end)
                             .Select(detail => new ManagerScheduleDetail(detail)).ToArray();

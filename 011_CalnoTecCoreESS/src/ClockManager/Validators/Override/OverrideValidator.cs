@@ -3,7 +3,6 @@ using CalnoTec.Core.ESS.ClockManager.DTO;
 using System;
 using CalnoTec.Core.ESS.ClockManager.API;
 using Consortium.App.Core;
-using PELDAVIK.WFM.API.Model;
 using CalnoTec.Core.ESS.ClockManager.Constants.API;
 
 namespace CalnoTec.Core.ESS.ClockManager.Validators.Override

@@ -2,7 +2,6 @@ using CalnoTec.Core.ESS.ClockManager.DTO;
 using System.Linq;
 using CalnoTec.Core.ESS.ClockManager.API;
 using CalnoTec.Core.ESS.Models.Clocks;
-using PELDAVIK.WFM.API.Model;
 using CalnoTec.Core.ESS.ClockManager.Utilities;
 using CalnoTec.Core.ESS.Models;
 

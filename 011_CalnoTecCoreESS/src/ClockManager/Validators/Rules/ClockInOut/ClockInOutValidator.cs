@@ -320,7 +320,7 @@ namespace CalnoTec.Core.ESS.ClockManager.Validators.Rules.ClockInOut
                 if (graceInEarly != null)
                 {
                     result.Punch.ValidationCode =
-                        checkAgainstShiftStart ? PunchValidationCode.Early1 : PunchValidationCode.Early2;
+                        checkAgainstShiftStart ? PunchValidationCode.Accepted_InEarly : PunchValidationCode.Accepted_OutEarly;
                     // Appends to the existing message; if Message is null the result is just ",
                     // but early".
                     result.Message = result.Message + ", but early";
@@ -336,7 +336,7 @@ namespace CalnoTec.Core.ESS.ClockManager.Validators.Rules.ClockInOut
                 if (graceInLate != null)
                 {
                     result.Punch.ValidationCode =
-                        checkAgainstShiftStart ? PunchValidationCode.Late1 : PunchValidationCode.Late2;
+                        checkAgainstShiftStart ? PunchValidationCode.Accepted_InLate : PunchValidationCode.Accepted_OutLate;
                     result.Message = result.Message + ", but late";
                 }
                 else

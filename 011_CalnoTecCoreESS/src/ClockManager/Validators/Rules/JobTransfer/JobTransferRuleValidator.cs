@@ -69,7 +69,7 @@ namespace CalnoTec.Core.ESS.ClockManager.Validators.Rules.JobTransfer
 				li.State = ClockFunctionHelper.getFunctionString(ClockFunction.CLOCK_IN);
 				// The failure code stays JobTransferFailure, but the message comes from the
 				// already-clocked-in entry.
-				li.StateId = (int) PunchValidationCode.Rejected_AlreadyClockedIn;
+				li.StateId = (int) PunchValidationCode.Rejected_AlreadyOnClock;
 
 				result = MessageRetriever.retrieveResultMessage(result, li);
 			}

@@ -1,0 +1,19 @@
+using Consortium.App.Core;
+using Consortium.Client.Core;
+using CalnoTec.Core.Services;
+
+namespace CalnoTec.Core.ViewModels
+{
+    /// <summary>
+    /// The careers web page shown from the sign-in screen.
+    /// </summary>
+    public class CareersWebPageViewModel : BaseWebViewModel
+    {
+        protected override string AnalyticsViewModelName => "Careers Page";
+
+        public CareersWebPageViewModel(IConfigurationService configService, IStringService stringService, IESSConfigurationService essConfigService)
+            : base(null, configService, stringService, essConfigService)
+        {
+        }
+    }
+}

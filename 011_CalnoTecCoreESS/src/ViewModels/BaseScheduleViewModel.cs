@@ -1,0 +1,79 @@
+using System.Collections.Generic;
+using System.Linq;
+using Consortium.App.Core;
+using Consortium.Client.Core;
+using PELDAVIK.WFM.API.Common;
+using CalnoTec.Core.Common;
+using CalnoTec.Core.Controls;
+using CalnoTec.Core.ESS.Services;
+using CalnoTec.Core.Models.Schedule;
+using CalnoTec.Core.Services;
+using CalnoTec.Core.ViewModels;
+
+namespace CalnoTec.Core.ESS.ViewModels
+{
+	/// <summary>
+	/// Base for schedule screens: the date spinner picks the period, RetrieveData loads it and OnLoad takes
+	/// the days in, cached ones first.
+	/// </summary>
+	public abstract class BaseScheduleViewModel : WFMViewModel
+	{
+		protected readonly ResultHandler m_resultHandler;
+		protected readonly ESSModuleSettingsService m_moduleSettings;
+		protected BaseScheduleDay[] m_days;
+
+		public IDateSpinnerHandler DateSpinner { get; protected set; }
+
+		public virtual BaseScheduleDay[] Days {
+			get { return m_days; }
+			set {
+				m_days = value;
+				RaisePropertyChanged(() => Days);
+			}
+		}
+
+		protected BaseScheduleViewModel(ResultHandler resultHandler, ESSModuleSettingsService moduleSettings, IConfigurationService configService, IStringService stringService)
+			: base(configService, stringService)
+		{
+			m_resultHandler = resultHandler;
+			m_moduleSettings = moduleSettings;
+			DateSpinner = new DateSpinnerHandler(stringService, configService, moduleSettings);
+			DateSpinner.OnUpdatedDate = OnViewReload;
+		}
+
+		protected abstract void RetrieveData();
+
+		public override void OnViewInit(IConfiguration values)
+		{
+			base.OnViewInit(values);
+			RetrieveData();
+		}
+
+		public override void OnViewReload()
+		{
+			base.OnViewReload();
+			RetrieveData();
+		}
+
+		/// <summary>
+		/// A cached answer shows at once and keeps BackgroundLoading set until the current one arrives;
+		/// a failure goes to the result handler and keeps the days shown.
+		/// </summary>
+		protected void OnLoad(Result<IEnumerable<BaseScheduleDay>> result, CacheType cacheType)
+		{
+			if (result == null || !result.Success) {
+				if (result != null) {
+					m_resultHandler.TryHandleResponse(result);
+				}
+				return;
+			}
+			BackgroundLoading = cacheType == CacheType.Cached;
+			Days = result.Object?.ToArray();
+			OnRetrievedData();
+		}
+
+		public virtual void OnRetrievedData()
+		{
+		}
+	}
+}
