@@ -46,6 +46,12 @@ namespace PELDAVIK.WFM.API.Tests
 		}
 
 		[Fact]
+		public void BlockedEndpointsComeFromTheShippedList()
+		{
+			Assert.Empty(new Services.BlockedApiEndpoints.BlockedApiEndpointsService().GetBlockedApiEndpoints(new Version(2020, 1)));
+		}
+
+		[Fact]
 		public async Task ScheduleGetsTheWeek()
 		{
 			using var s = new Loopback("{\"status\":0,\"data\":{\"ID\":\"w1\",\"NetScheduledHours\":32.5}}");
