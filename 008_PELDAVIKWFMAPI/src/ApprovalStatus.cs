@@ -37,7 +37,16 @@ namespace PELDAVIK.WFM.API
         CancellationDenied = 21,
         // A time-off request waiting in the approval workflow, as submitted.
         Approved_Workflow = Pending,
-        Submitted = Pending
+        Submitted = Pending,
+        // The names the swap and time-off screens use.
+        InProgress = Pending,
+        DeniedM = Denied,
+        DeniedME = DeniedByManager,
+        DeniedMS = EmployeeDenied,
+        MgrDeniedCancel = CancellationDenied,
+        MgrCancelPending = 22,
+        NoBalance = 23,
+        MgrApproveCancelPending = 24
     }
 
     public enum ApprovalStatus

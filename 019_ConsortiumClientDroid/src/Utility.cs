@@ -42,10 +42,15 @@ namespace Consortium.Client.Droid
 	public static class ColorUtility
 	{
 		/// <summary>"#RGB", "#RRGGBB" or "#AARRGGBB" (the '#' may be left out).</summary>
-		public static Color FromHexString(string hex)
+		public static Color FromHexString(this string hex)
 		{
 			return Color.ParseColor("#" + (hex ?? string.Empty).Trim().TrimStart('#'));
 		}
+	}
+
+	public static class ThreadUtility
+	{
+		public static void InvokeMain(Action action) => ConsortiumBindings.OnMainThread(action);
 	}
 
 	/// <summary>Visible for true; false gives Gone, or Invisible with the parameter "invisible".</summary>

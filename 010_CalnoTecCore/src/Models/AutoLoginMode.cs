@@ -13,5 +13,6 @@ namespace CalnoTec.Core.Models
         /// NotSet sits apart from Disabled, so "never chosen" can be told apart from "turned off".
         /// </summary>
         NotSet,
+        Fingerprint = Biometrics,
     }
 }

@@ -655,6 +655,8 @@ namespace CalnoTec.Core.Services
         RunningOnNonPhysicalDevice,
         GPS_IS_DISABLED,
         NoPermissions,
+        ErrorBackend = ErrorRetrievingLocation,
+        Emulator = RunningOnNonPhysicalDevice,
     }
 
     public interface IGeocoderService

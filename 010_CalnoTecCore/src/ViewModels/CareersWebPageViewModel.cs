@@ -11,9 +11,15 @@ namespace CalnoTec.Core.ViewModels
     {
         protected override string AnalyticsViewModelName => "Careers Page";
 
+        /// <summary>
+        /// The careers page the configuration names.
+        /// </summary>
+        public System.Uri StartURL { get; private set; }
+
         public CareersWebPageViewModel(IConfigurationService configService, IStringService stringService, IESSConfigurationService essConfigService)
             : base(null, configService, stringService, essConfigService)
         {
+            StartURL = new System.Uri(essConfigService.CareersPageUrl);
         }
     }
 }

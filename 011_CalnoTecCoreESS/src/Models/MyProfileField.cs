@@ -15,6 +15,20 @@ namespace CalnoTec.Core.ESS.Models
 		EmergencyContactPhoneNumber,
 		EmergencyContactRelationship,
         ShiftPickup,
-        ShiftChange
+        ShiftChange,
+        // The kinds of editor a profile row shows.
+        ReadOnly,
+        Text,
+        Decimal,
+        PositiveInteger,
+        Integer,
+        Number,
+        Phone,
+        Time12Hour,
+        Time24Hour,
+        MultiLine,
+        Date,
+        DateTime,
+        Picker
     }
 }

@@ -89,7 +89,7 @@ namespace CalnoTec.Core.ESS.ViewModels
         /// <summary>
         /// A day shows one entry per time span; an all-day or unavailable day one entry without times.
         /// </summary>
-        List<EmployeeAvailabilityRequestWeekColumnDetail> CreateDays(List<EmployeeAvailabilityRequestDayRow> rows, int week)
+        List<EmployeeAvailabilityRequestDayRowDetailSection> CreateDays(List<EmployeeAvailabilityRequestDayRow> rows, int week)
         {
             return (rows ?? new List<EmployeeAvailabilityRequestDayRow>()).Select(row =>
             {
@@ -97,9 +97,9 @@ namespace CalnoTec.Core.ESS.ViewModels
                 var spans = column?.TimeSpans?.Where(t => t != null).ToList() ?? new List<EmployeeAvailabilityRequestDayRange>();
                 var allDay = column?.AvailabilityRangeType == AvailabilityRangeType.AllDay;
                 var entries = column?.AvailabilityRangeType == AvailabilityRangeType.Session && spans.Count > 0
-                    ? spans.Select(t => new EmployeeAvailabilityRequestWeekColumnDetailEntry { AvailabilityRangeType = EmployeeAvailabilityRangeType.Partial, TimeSpans = new List<EmployeeAvailabilityRequestDayRange> { t }, From = t.Start ?? TimeSpan.Zero, To = t.End ?? TimeSpan.Zero }).ToList()
+                    ? spans.Select(t => new EmployeeAvailabilityRequestWeekColumnDetailEntry { AvailabilityRangeType = EmployeeAvailabilityRangeType.Partial, TimeSpans = new List<EmployeeAvailabilityRequestDayRange> { t }, From = t.Start ?? TimeSpan.Zero, To = t.End ?? TimeSpan.Zero, IsFixedShift = t.IsFixedShift, JobList = t.JobList }).ToList()
                     : new List<EmployeeAvailabilityRequestWeekColumnDetailEntry> { new EmployeeAvailabilityRequestWeekColumnDetailEntry { AvailabilityRangeType = allDay ? EmployeeAvailabilityRangeType.AllDay : EmployeeAvailabilityRangeType.None, IsEmptyEntry = !allDay, EmptyString = allDay ? null : Localiser.Get("employeeschedulerequirements_unavailable") } };
-                return new EmployeeAvailabilityRequestWeekColumnDetail { Day = row.DayOfWeek, IsAllDay = allDay, Entries = entries };
+                return new EmployeeAvailabilityRequestDayRowDetailSection { Day = row.DayOfWeek, IsAllDay = allDay, Entries = entries };
             }).ToList();
         }
 

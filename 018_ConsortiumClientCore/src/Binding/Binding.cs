@@ -35,7 +35,7 @@ namespace Consortium.Client.Core
 		public object ConvertValue(object value, object parameter) => ((IBindingValueConverter)this).Convert(value, parameter);
 	}
 
-	public abstract class BindingValueConverter<TFrom, TTo, TParam> : IBindingValueConverter
+	public abstract class BindingValueConverter<TFrom, TParam, TTo> : IBindingValueConverter
 	{
 		protected abstract TTo Convert(TFrom source, TParam parameter);
 

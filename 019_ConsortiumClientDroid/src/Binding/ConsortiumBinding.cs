@@ -184,7 +184,7 @@ namespace Consortium.Client.Droid
 		/// <summary>Sets a property, or calls SetX(value) when X is no writable property.</summary>
 		public static void SetMember(object target, string name, object value)
 		{
-			var property = target.GetType().GetProperty(name);
+			var property = target.GetType().GetProperty(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
 			if (property != null && property.CanWrite)
 			{
 				property.SetValue(target, ConvertTo(value, property.PropertyType));

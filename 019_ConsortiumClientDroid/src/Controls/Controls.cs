@@ -28,6 +28,8 @@ namespace Consortium.Controls.Droid
 			var style = text.Contains("bold") ? (text.Contains("italic") ? TypefaceStyle.BoldItalic : TypefaceStyle.Bold) : text.Contains("italic") ? TypefaceStyle.Italic : TypefaceStyle.Normal;
 			SetTypeface(Typeface, style);
 		}
+
+		public void SetTypefaceFormat(TypefaceStyle style) => SetTypeface(Typeface, style);
 	}
 
 	public class ButtonControl : Button

@@ -46,7 +46,15 @@ namespace Consortium.Client.Droid
 
 		public NavigationBar NavBar { get; private set; }
 
+		/// <summary>The orientation the screen asks for.</summary>
+		protected virtual Android.Content.PM.ScreenOrientation Orientation { get { return Android.Content.PM.ScreenOrientation.Portrait; } }
+
 		protected ViewGroup Content { get; private set; }
+
+		public ConsortiumViewState ViewState { get; private set; }
+
+		/// <summary>The framework's refresh icon, for a screen's refresh bar button.</summary>
+		protected int RefreshIcon { get { return Android.Runtime.ResourceIdManager.GetId("Drawable", "consortium_icon_refresh"); } }
 
 		public ConsortiumBindingSet<TView, TViewModel> CreateBindingSet<TView, TViewModel>()
 		{
@@ -57,7 +65,9 @@ namespace Consortium.Client.Droid
 		{
 			base.OnCreate(savedInstanceState);
 			m_bindContext = DroidPresenter.TakeViewModel(Intent);
-			var root = new LinearLayout(this) { Orientation = Orientation.Vertical };
+			RequestedOrientation = Orientation;
+			ViewState = ConsortiumViewState.Created;
+			var root = new LinearLayout(this) { Orientation = Android.Widget.Orientation.Vertical };
 			NavBar = new NavigationBar(this);
 			Content = new FrameLayout(this) { Id = ContentId };
 			root.AddView(NavBar);
@@ -79,6 +89,7 @@ namespace Consortium.Client.Droid
 		protected override void OnResume()
 		{
 			base.OnResume();
+			ViewState = ConsortiumViewState.Active;
 			if (m_paused)
 				(BindContext as ConsortiumViewModel)?.OnViewReload();
 			m_paused = false;
@@ -87,6 +98,7 @@ namespace Consortium.Client.Droid
 		protected override void OnPause()
 		{
 			base.OnPause();
+			ViewState = ConsortiumViewState.Paused;
 			m_paused = true;
 			(BindContext as ConsortiumViewModel)?.OnViewPaused();
 		}
@@ -94,6 +106,7 @@ namespace Consortium.Client.Droid
 		protected override void OnDestroy()
 		{
 			ConsortiumBindings.Clear(this);
+			ViewState = ConsortiumViewState.Destroyed;
 			base.OnDestroy();
 		}
 

@@ -27,7 +27,7 @@ namespace Consortium.Client.Droid
 
 		protected override View CreateBody(ViewGroup content)
 		{
-			var body = new LinearLayout(this) { Orientation = Orientation.Horizontal };
+			var body = new LinearLayout(this) { Orientation = Android.Widget.Orientation.Horizontal };
 			Drawer = new CollectionControl(this);
 			if (DrawerCell != null)
 				typeof(CollectionControl).GetMethod("RegisterView").MakeGenericMethod(DrawerCell).Invoke(Drawer, null);

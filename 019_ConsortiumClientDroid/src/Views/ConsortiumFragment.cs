@@ -46,6 +46,11 @@ namespace Consortium.Client.Droid
 
 		public string Title { get; set; }
 
+		public ConsortiumViewModel ViewModel { get { return BindContext as ConsortiumViewModel; } }
+
+		/// <summary>The framework's refresh icon, for a screen's refresh bar button.</summary>
+		protected int RefreshIcon { get { return Android.Runtime.ResourceIdManager.GetId("Drawable", "consortium_icon_refresh"); } }
+
 		protected IStringService Localiser { get { return m_localiser ?? (m_localiser = TinyIoCContainer.Current.Resolve<IStringService>()); } }
 
 		public ConsortiumBindingSet<TView, TViewModel> CreateBindingSet<TView, TViewModel>()

@@ -256,6 +256,7 @@ namespace Android.App
 		protected Fragment (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
 		public Bundle Arguments { get; set; }
+		public bool RetainInstance { get; set; }
 		public View View { get; private set; }
 		public string Tag { get; internal set; }
 		public int Id { get; internal set; }

@@ -195,6 +195,10 @@ namespace Android.Webkit
 			Progress = 100;
 			m_chrome?.OnProgressChanged (this, 100);
 		}
+		/// <summary>Pausing stops the page's timers and media; there are none here, so it is only kept.</summary>
+		public bool Paused { get; private set; }
+		public void OnPause () => Paused = true;
+		public void OnResume () => Paused = false;
 		public bool CanGoBack () => m_index > 0;
 		public bool CanGoForward () => m_index < m_history.Count - 1;
 		public void GoBack () { if (CanGoBack ()) { m_index--; Load (); } }

@@ -117,6 +117,7 @@ namespace WfmStub
 		{
 			var meta = new JsonObject { ["ess"] = new JsonArray(Site()) };
 			if ((bool?)me["manager"] == true) meta["sitemgr"] = new JsonArray(Site());
+			foreach (var module in me["modules"]?.AsObject() ?? new JsonObject()) meta[module.Key] = module.Value.DeepClone();
 			var js = new StringBuilder("window['_globals'] = {};\n");
 			void Set(string key, JsonNode value) => js.Append($"window['_globals']['{key}'] = {value.ToJsonString()};\n");
 			Set("SITEID", SiteId);

@@ -55,6 +55,8 @@ namespace WfmStub
 			MapSession(m_app);
 			MapEss(m_app);
 			MapClock(m_app);
+			MapMgr(m_app);
+			MapDm(m_app);
 			m_app.StartAsync().GetAwaiter().GetResult();
 			var address = m_app.Services.GetRequiredService<IServer>().Features.Get<IServerAddressesFeature>().Addresses.First();
 			BaseUri = new Uri(address.TrimEnd('/') + "/");

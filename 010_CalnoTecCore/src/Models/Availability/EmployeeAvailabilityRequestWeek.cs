@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Consortium.Controls.Core;
 
 namespace CalnoTec.Core.Models.Availability
 {
@@ -11,8 +12,8 @@ namespace CalnoTec.Core.Models.Availability
     public class EmployeeAvailabilityRequestWeek
     {
         public int WeekId { get; set; }
-        public List<EmployeeAvailabilityRequestWeekColumnDetail> AssociatedWeekData { get; set; }
-        public List<EmployeeAvailabilityRequestWeekColumnDetail> FixedShiftWeekData { get; set; }
+        public List<EmployeeAvailabilityRequestDayRowDetailSection> AssociatedWeekData { get; set; }
+        public List<EmployeeAvailabilityRequestDayRowDetailSection> FixedShiftWeekData { get; set; }
 
         /// <summary>
         /// False when a day has an entry whose span ends before it starts.
@@ -23,11 +24,15 @@ namespace CalnoTec.Core.Models.Availability
         }
     }
 
-    public class EmployeeAvailabilityRequestWeekColumnDetail
+    /// <summary>
+    /// A weekday of the week, shown as a section whose rows are its entries.
+    /// </summary>
+    public class EmployeeAvailabilityRequestDayRowDetailSection : ISection
     {
         public DayOfWeek Day { get; set; }
         public bool IsAllDay { get; set; }
         public List<EmployeeAvailabilityRequestWeekColumnDetailEntry> Entries { get; set; }
+        System.Collections.IList ISection.Items => Entries;
     }
 
     /// <summary>
@@ -42,6 +47,8 @@ namespace CalnoTec.Core.Models.Availability
         public string EmptyString { get; set; }
         public bool IsEmptyEntry { get; set; }
         public bool DayIsModified { get; set; }
+        public bool IsFixedShift { get; set; }
+        public string JobList { get; set; }
     }
 
     /// <summary>

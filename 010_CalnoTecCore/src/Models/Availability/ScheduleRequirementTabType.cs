@@ -9,5 +9,7 @@ namespace CalnoTec.Core.Models.Availability
         General = 1,
         Requests = 2,
         Fixed = 3,
+        Weekly = Current,
+        FixedTimes = Fixed,
     }
 }

@@ -20,5 +20,6 @@ namespace CalnoTec.Core.Models.Schedule
         NonWork,
         NoShifts,
         Borrow,
+        NonAttendance = TimeOff,
     }
 }

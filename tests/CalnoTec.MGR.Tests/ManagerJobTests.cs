@@ -1,0 +1,143 @@
+using System;
+using System.Linq;
+using System.Threading.Tasks;
+using CalnoTec.Core.MGR.Services.Abstract;
+using CalnoTec.Core.MGR.ViewModels;
+using TinyIoC;
+using Xunit;
+
+namespace CalnoTec.MGR.Tests
+{
+	[Collection("container")]
+	public class ManagerJobTests
+	{
+		static DateTime Week => DateTime.Today.AddDays(-(((int)DateTime.Today.DayOfWeek - 1 + 7) % 7));
+
+		[Fact]
+		public async Task MyTeamListsTheSiteEmployees()
+		{
+			using var shell = new ManagerShell();
+			var vm = shell.Open<ManagerMyTeamViewModel>();
+			await ManagerShell.Until(() => vm.Items.Count == 4);
+			vm.SearchText = "Arch";
+			Assert.Equal("Archer, Alice", vm.Data[0].Data.Single().Columns[0]);
+		}
+
+		[Fact]
+		public async Task ScheduleShowsTheDaysShifts()
+		{
+			using var shell = new ManagerShell();
+			var vm = shell.Open<ManagerScheduleViewModel>();
+			vm.Date = Week;
+			vm.Load();
+			await ManagerShell.Until(() => vm.Items.Any(s => s.Employee.EmployeeID == 1001));
+			Assert.Equal("0%", vm.ScheduleCoverage);
+		}
+
+		[Fact]
+		public async Task ApprovingATimeOffRequestStoresTheDecisionAndASecondIsRefused()
+		{
+			using var shell = new ManagerShell();
+			var list = shell.Open<ManagerApprovalsViewModel>();
+			await ManagerShell.Until(() => list.Items.Any(r => r.Request.ID == 703));
+			var vm = shell.Open<ManagerTimeOffDetailsViewModel>(new { employeeId = 1002, requestId = 703 });
+			await ManagerShell.Until(() => vm.AllowApproval);
+			await vm.Approve();
+			Assert.Contains(vm, shell.Closed);
+			Assert.Equal(0, shell.Server.State.TimeOff.Single(r => r.Id == 703).Status);
+			await vm.Deny();
+			Assert.Single(shell.Closed);
+			Assert.Contains("already been decided", shell.Alerts.Single());
+		}
+
+		[Fact]
+		public async Task DenyingATimeOffRequestStoresIt()
+		{
+			using var shell = new ManagerShell();
+			var vm = shell.Open<ManagerTimeOffDetailsViewModel>(new { employeeId = 1002, requestId = 703 });
+			await ManagerShell.Until(() => vm.AllowApproval);
+			await vm.Deny();
+			Assert.Equal(2, shell.Server.State.TimeOff.Single(r => r.Id == 703).Status);
+		}
+
+		[Fact]
+		public async Task TimecardAndPaySummariesAddUpTheWeek()
+		{
+			using var shell = new ManagerShell();
+			var vm = shell.Open<ManagerPaySummaryViewModel>();
+			vm.WeekStart = Week.AddDays(-7);
+			vm.Load();
+			await ManagerShell.Until(() => vm.Items.Count == 3 && vm.Items[0].Columns[1] != "0.00");
+			Assert.Equal((17.0 + 1 / 60.0 - 9 - 2 / 60.0).ToString("0.00"), vm.Items[0].Columns[1]);
+		}
+
+		[Fact]
+		public async Task EditingPunchesMovesThePunchAndAnEndBeforeTheStartIsRefused()
+		{
+			using var shell = new ManagerShell();
+			var start = shell.Server.State.Punches.First(p => p.Function == "START_SHIFT");
+			var vm = shell.Open<ManagerEditPunchesViewModel>(new { punchedShiftId = start.Id });
+			await ManagerShell.Until(() => vm.Punches.Count == 2 && vm.Punches[0].Actual.HasValue);
+			vm.OnEditShift();
+			vm.SetPunchTime(vm.Punches[1], start.Time.AddHours(-1));
+			Assert.False(await vm.Save());
+			Assert.Single(shell.Alerts);
+			vm.SetPunchTime(vm.Punches[1], start.Time.AddHours(9));
+			Assert.True(await vm.Save());
+			Assert.Contains(shell.Server.State.Punches, p => p.Function == "END_SHIFT" && p.Time == start.Time.AddHours(9));
+		}
+
+		[Fact]
+		public async Task FillingAnUnfilledShiftAssignsItAndAnEmployeeWhoCannotWorkItIsRefused()
+		{
+			using var shell = new ManagerShell();
+			var list = shell.Open<ManagerUnfilledShiftsViewModel>();
+			await ManagerShell.Until(() => list.NumberOfAvailableShifts + list.NumberOfExpiredShifts == 2);
+			var refused = shell.Open<ManagerFillShiftViewModel>(new { shiftId = 601, employeeId = 1003 });
+			await refused.FillShift();
+			Assert.Empty(shell.Closed);
+			var vm = shell.Open<ManagerFillShiftViewModel>(new { shiftId = 601, employeeId = 1002 });
+			await vm.FillShift();
+			Assert.Contains(vm, shell.Closed);
+			Assert.Equal(1002, shell.Server.State.Shifts.Single(s => s.Id == 601).EmployeeId);
+		}
+
+		[Fact]
+		public async Task AvailableEmployeesAreThoseWhoWorkTheShiftsJob()
+		{
+			using var shell = new ManagerShell();
+			var vm = shell.Open<ManagerAvailableEmployeesViewModel>(new { shiftId = 603, start = Week.ToString("o"), end = Week.ToString("o"), jobNames = "Host" });
+			await ManagerShell.Until(() => vm.Items.Count == 1);
+			Assert.Equal("Chen, Carol", vm.Items[0].Columns[0]);
+		}
+
+		[Fact]
+		public async Task EmployeeDetailsListTheJobsTheEmployeeCanWork()
+		{
+			using var shell = new ManagerShell();
+			var vm = shell.Open<ManagerEmployeeDetailsViewModel>(new { employeeId = 1001 });
+			await ManagerShell.Until(() => vm.Details.Jobs.Count == 2);
+			Assert.Equal(new[] { "Cashier", "Host" }, vm.Details.Jobs);
+		}
+
+		[Fact]
+		public async Task DailyOverviewShowsTheDaysPunches()
+		{
+			using var shell = new ManagerShell();
+			var vm = shell.Open<ManagerDailyOverviewViewModel>();
+			vm.Date = Week.AddDays(-6);
+			vm.Load();
+			await ManagerShell.Until(() => vm.Items.Count == 1);
+			Assert.Equal(Week.AddDays(-6).AddHours(9).AddMinutes(2), vm.Items[0].Timecard.ShiftStartActual);
+		}
+
+		[Fact]
+		public async Task AnEmployeeWhoIsNoManagerIsRefusedTheTeam()
+		{
+			using var shell = new ManagerShell("alice", "Password1");
+			var vm = shell.Open<ManagerMyTeamViewModel>();
+			await ManagerShell.Until(() => shell.Alerts.Count == 1);
+			Assert.Empty(vm.Items);
+		}
+	}
+}
