@@ -31,6 +31,8 @@ namespace CalnoTec.Core.MGR.Models
     /// <summary>The store's week in figures for the KPI overview; the first entry is the overview header.</summary>
     public class KPIData
     {
+        /// <summary>The row's caption (the cell's kpititle).</summary>
+        public string Title { get; set; }
         public bool IsOverview { get; set; }
         public bool IsLoaded { get; set; }
         public int ScheduleEdits { get; set; }
@@ -140,6 +142,8 @@ namespace CalnoTec.Core.MGR.Models.WeeklyReport
 
     public class MetricReportData
     {
+        /// <summary>The report's caption (the cell's title).</summary>
+        public string Title { get; set; }
         public bool IsOverview { get; set; }
         public bool IsLoaded { get; set; }
         public List<MetricReportEntry> Data { get; set; } = new List<MetricReportEntry>();
