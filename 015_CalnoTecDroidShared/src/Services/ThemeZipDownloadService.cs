@@ -7,6 +7,7 @@ using Consortium.Client.Droid;
 using Newtonsoft.Json;
 using CalnoTec.Core.ConfigPortal.Model;
 using CalnoTec.Core.Services;
+using CalnoTec.Core;
 using CalnoTec.Core.Services.Abstract;
 
 namespace CalnoTec.Droid.Shared.Services

@@ -16,6 +16,7 @@ using CalnoTec.Core.ProductivityReport.Models;
 using CalnoTec.Core.ViewModels;
 using CalnoTec.Droid.Shared.Cells;
 using CalnoTec.Droid.Shared.Converters;
+using ProductivityModule.Droid.Shared.Cells;
 
 namespace CalnoTec.Droid.Shared.Views
 {

@@ -7,6 +7,7 @@ using Android.Widget;
 using Consortium.Client.Core;
 using Consortium.Controls.Droid;
 using TinyIoC;
+using CalnoTec.Droid.Shared;
 using CalnoTec.Droid.Shared.Cells;
 
 namespace ProductivityModule.Droid.Shared.Cells

@@ -1,0 +1,219 @@
+#pragma warning disable 1591
+
+namespace CalnoTec.Droid.ESS {
+	
+	
+	/// <summary>Resource designer of the employee screens; names the shared project also has keep its values.</summary>
+	[global::System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "1.0.0.0")]
+	public class Resource {
+		
+		static Resource() {
+			global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+		}
+		
+		public Resource() {
+		}
+		
+		public class Drawable {
+			
+			// aapt resource value: 0x7f060001
+			public static int AvailabilityRequestsWhite = 2131099649;
+			
+			// aapt resource value: 0x7f060027
+			public static int EditIcon = 2131099687;
+			
+			static Drawable() {
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Drawable() {
+			}
+		}
+		
+		public class Id {
+			
+			// aapt resource value: 0x7f7a0000
+			public static int addIcon = 2138701824;
+			
+			// aapt resource value: 0x7f7a0001
+			public static int allDayLabel = 2138701825;
+			
+			// aapt resource value: 0x7f7a0002
+			public static int allDaySwitch = 2138701826;
+			
+			// aapt resource value: 0x7f7a0003
+			public static int createClockingText = 2138701827;
+			
+			// aapt resource value: 0x7f7a0004
+			public static int deleteIcon = 2138701828;
+			
+			// aapt resource value: 0x7f07005b
+			public static int emptyRow = 2131165275;
+			
+			// aapt resource value: 0x7f7a0005
+			public static int endText = 2138701829;
+			
+			// aapt resource value: 0x7f7a0006
+			public static int endcontrollayout = 2138701830;
+			
+			// aapt resource value: 0x7f7a0007
+			public static int fromDateArrow = 2138701831;
+			
+			// aapt resource value: 0x7f7a0008
+			public static int fromDateFrame = 2138701832;
+			
+			// aapt resource value: 0x7f7a0009
+			public static int fromLabel = 2138701833;
+			
+			// aapt resource value: 0x7f7a000a
+			public static int indicator_image = 2138701834;
+			
+			// aapt resource value: 0x7f7a000b
+			public static int itemValueContainer = 2138701835;
+			
+			// aapt resource value: 0x7f7a000c
+			public static int jobArrow = 2138701836;
+			
+			// aapt resource value: 0x7f7a000d
+			public static int jobFrame = 2138701837;
+			
+			// aapt resource value: 0x7f7a000e
+			public static int jobLabel = 2138701838;
+			
+			// aapt resource value: 0x7f070079
+			public static int jobRow = 2131165305;
+			
+			// aapt resource value: 0x7f7a000f
+			public static int profiletable = 2138701839;
+			
+			// aapt resource value: 0x7f7a0010
+			public static int punchHistoryLoadingRoot = 2138701840;
+			
+			// aapt resource value: 0x7f0700ac
+			public static int requestOffFrame = 2131165356;
+			
+			// aapt resource value: 0x7f7a0011
+			public static int scheduleConstraintsTable = 2138701841;
+			
+			// aapt resource value: 0x7f7a0012
+			public static int scheduleTable = 2138701842;
+			
+			// aapt resource value: 0x7f0700ba
+			public static int scheduleventmyswaproot = 2131165370;
+			
+			// aapt resource value: 0x7f0700bb
+			public static int scheduleventotherswaproot = 2131165371;
+			
+			// aapt resource value: 0x7f7a0013
+			public static int scheduleweekfittedcollection = 2138701843;
+			
+			// aapt resource value: 0x7f0700c0
+			public static int sectionTitle = 2131165376;
+			
+			// aapt resource value: 0x7f7a0014
+			public static int startText = 2138701844;
+			
+			// aapt resource value: 0x7f0700d3
+			public static int swapShiftFrame = 2131165395;
+			
+			// aapt resource value: 0x7f7a0015
+			public static int text_edit = 2138701845;
+			
+			// aapt resource value: 0x7f7a0016
+			public static int text_readonly = 2138701846;
+			
+			// aapt resource value: 0x7f0700de
+			public static int timeRow = 2131165406;
+			
+			// aapt resource value: 0x7f7a0017
+			public static int timecardtotal = 2138701847;
+			
+			// aapt resource value: 0x7f7a0018
+			public static int toDateArrow = 2138701848;
+			
+			// aapt resource value: 0x7f7a0019
+			public static int toDateFrame = 2138701849;
+			
+			// aapt resource value: 0x7f7a001a
+			public static int toLabel = 2138701850;
+			
+			// aapt resource value: 0x7f0700f6
+			public static int weekDetailControl = 2131165430;
+			
+			// aapt resource value: 0x7f7a001b
+			public static int weeksTable = 2138701851;
+			
+			// aapt resource value: 0x7f0700f7
+			public static int whoelseisworkingframe = 2131165431;
+			
+			static Id() {
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Id() {
+			}
+		}
+		
+		public class Layout {
+			
+			// aapt resource value: 0x7f7a1100
+			public static int CellEmployeeScheduleRequirementWeekEntry = 2138706176;
+			
+			// aapt resource value: 0x7f7a1101
+			public static int CellEmployeeScheduleRequirementWeekSection = 2138706177;
+			
+			// aapt resource value: 0x7f7a1102
+			public static int CellMyProfileItem = 2138706178;
+			
+			// aapt resource value: 0x7f7a1103
+			public static int CellPunchSchedule = 2138706179;
+			
+			// aapt resource value: 0x7f7a1104
+			public static int CellScheduleDay = 2138706180;
+			
+			// aapt resource value: 0x7f7a1000
+			public static int EmployeeScheduleConstraintsView = 2138705920;
+			
+			// aapt resource value: 0x7f7a1001
+			public static int EmployeeScheduleRequirementsAddView = 2138705921;
+			
+			// aapt resource value: 0x7f7a1002
+			public static int EmployeeScheduleRequirementsAddWeekDetailView = 2138705922;
+			
+			// aapt resource value: 0x7f7a1003
+			public static int EmployeeScheduleRequirementsRequestsView = 2138705923;
+			
+			// aapt resource value: 0x7f7a1004
+			public static int EmployeeScheduleRequirementsView = 2138705924;
+			
+			// aapt resource value: 0x7f7a1005
+			public static int MyProfileEditView = 2138705925;
+			
+			// aapt resource value: 0x7f7a1006
+			public static int MyProfileView = 2138705926;
+			
+			// aapt resource value: 0x7f7a1007
+			public static int MyPunchesView = 2138705927;
+			
+			// aapt resource value: 0x7f7a1008
+			public static int ScheduleWeekView = 2138705928;
+			
+			// aapt resource value: 0x7f7a1009
+			public static int ShiftPickupListView = 2138705929;
+			
+			// aapt resource value: 0x7f7a100a
+			public static int SwapShiftRequestView = 2138705930;
+			
+			// aapt resource value: 0x7f7a100b
+			public static int WhoElseIsWorkingView = 2138705931;
+			
+			static Layout() {
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Layout() {
+			}
+		}
+	}
+}
+#pragma warning restore 1591

@@ -1,0 +1,77 @@
+using System;
+using System.IO;
+using System.Linq;
+using Android.Content;
+using Android.Widget;
+using Consortium.App.Core;
+using Consortium.Client.Core;
+using Consortium.Client.Droid;
+using TinyIoC;
+using CalnoTec.Core.Models;
+using CalnoTec.Core.Services.Abstract;
+using CalnoTec.Core.ViewModels;
+using Xunit;
+using Shared = CalnoTec.Droid.Shared;
+using ESSViewModels = CalnoTec.Core.ESS.ViewModels;
+
+namespace CalnoTec.Droid.Tests
+{
+	/// <summary>015's and 013's screens on the Android stand-in, started with the app's registrations (SharedSetup).</summary>
+	public class DroidScreenTests
+	{
+		private readonly DroidPresenter _presenter;
+
+		public DroidScreenTests()
+		{
+			ActivityHost.Stack.Clear();
+			new Android.App.Application();
+			foreach (var (type, project) in new[] { (typeof(Shared.Resource), "CalnoTec.Droid"), (typeof(Shared.Resource), "CalnoTec.Droid.Shared"), (typeof(ESS.Resource), "CalnoTec.Droid.ESS"), (typeof(Consortium.App.Droid.Resource), "Consortium.App.Droid") })
+				ConsortiumResources.Register(type, Path.Combine(AppContext.BaseDirectory, project, "Resources"));
+			ConsortiumDroidStartup.Start(null, typeof(Consortium.App.Droid.AppFramework).Assembly, typeof(AppService).Assembly, typeof(WFMViewModel).Assembly, typeof(Shared.SharedSetup).Assembly);
+			var root = Path.Combine(Path.GetTempPath(), "calnotec-droid-" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(Path.Combine(root, "Themes", "Default"));
+			File.WriteAllText(Path.Combine(root, "Themes", "Default", "Theme.json"), "{\"PrimaryColor\":\"#1F4E79\",\"PrimaryTextColor\":\"#FFFFFF\",\"LightSeparatorColor\":\"#DDDDDD\",\"LinkableTextColor\":\"#0000FF\"}");
+			var files = TinyIoCContainer.Current.Resolve<FileService>();
+			files.RegisterScheme("documents", new FileSchemeLocal(Path.Combine(root, "documents")));
+			files.RegisterScheme("theme", new FileSchemeLocal(Path.Combine(root, "Themes")));
+			_presenter = (DroidPresenter)TinyIoCContainer.Current.Resolve<IConsortiumPresenter>();
+		}
+
+		private T Show<T>() where T : ConsortiumViewModel
+		{
+			_presenter.Show(typeof(T), null, ViewShowType.Push, null, null);
+			return (T)_presenter.ViewModels.Last();
+		}
+
+		[Fact]
+		public void AppSettingsShowsSignInModeAndPinSwitchTurnsPinOn()
+		{
+			var settings = TinyIoCContainer.Current.Resolve<ISettingsService>();
+			settings.AutoLoginMode = AutoLoginMode.Biometrics;
+			var viewModel = Show<AppSettingsViewModel>();
+			var activity = ActivityHost.Current;
+
+			Assert.True(activity.FindViewById<Switch>(Shared.Resource.Id.biometrics_toggle_switch).Checked);
+			activity.FindViewById<Switch>(Shared.Resource.Id.pin_toggle_switch).Checked = true;
+			Assert.Equal(AutoLoginMode.PIN, settings.AutoLoginMode);
+			Assert.False(activity.FindViewById<Switch>(Shared.Resource.Id.biometrics_toggle_switch).Checked);
+		}
+	
+		[Fact]
+		public void AvailabilityShowsItsWeeksAndRequestsButtonOpensRequests()
+		{
+			var viewModel = Show<ESSViewModels.EmployeeScheduleRequirementsViewModel>();
+			var weeks = new System.Collections.Generic.List<CalnoTec.Core.Models.Availability.EmployeeAvailabilityRequestWeek> { new CalnoTec.Core.Models.Availability.EmployeeAvailabilityRequestWeek { WeekId = 1 }, new CalnoTec.Core.Models.Availability.EmployeeAvailabilityRequestWeek { WeekId = 2 } };
+			viewModel.Weeks = weeks;
+			var table = ActivityHost.Current.FindViewById<Consortium.Controls.Droid.CollectionControl>(ESS.Resource.Id.weeksTable);
+			Assert.Equal(2, table.Items.Count);
+
+			table.PerformItemClick(null, 1, 1);
+			Assert.Same(weeks[1], viewModel.WeekData);
+
+			var view = (ESS.Views.EmployeeScheduleRequirementsView)((ConsortiumActivity)ActivityHost.Current).SupportFragmentManager.Fragments.Last();
+			view.RequestsButton.PerformClick();
+			Assert.IsType<ESSViewModels.EmployeeScheduleRequirementsRequestsViewModel>(_presenter.ViewModels.Last());
+		}
+	}
+}
