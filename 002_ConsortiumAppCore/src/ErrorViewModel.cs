@@ -11,9 +11,9 @@ namespace Consortium.App.Core
 		{
 		}
 
-		public void Init(string text)
+		public void Init(string message)
 		{
-			Text = text;
+			Text = message;
 			// Rebuilt on every Init, so the logo follows whichever theme is current then.
 			Logo = string.Format("theme://{0}/Logo1.png", Theme.Name);
 		}

@@ -65,6 +65,9 @@ namespace Consortium.App.Droid {
 			// aapt resource value: 0x7F070011
 			public static int appFrameLayoutFullLoadingProgress = 2131165201;
 
+			// aapt resource value: 0x7F070000
+			public static int AppLogo = 2131165184;
+
 			// aapt resource value: 0x7F070016
 			public static int background = 2131165206;
 
@@ -89,6 +92,9 @@ namespace Consortium.App.Droid {
 			// aapt resource value: 0x7F070055
 			public static int drawer_item_name = 2131165269;
 
+			// aapt resource value: 0x7F070057
+			public static int drawerheaderimage = 2131165271;
+
 			// aapt resource value: 0x7F070058
 			public static int editText = 2131165272;
 
@@ -104,11 +110,17 @@ namespace Consortium.App.Droid {
 			// aapt resource value: 0x7F7D2003
 			public static int errorMessage = 2138906627;
 
+			// aapt resource value: 0x7F070001
+			public static int ErrorLabel = 2131165185;
+
 			// aapt resource value: 0x7F070069
 			public static int forgotpassword_button = 2131165289;
 
 			// aapt resource value: 0x7F07006F
 			public static int icon = 2131165295;
+
+			// aapt resource value: 0x7F070002
+			public static int InstallButton = 2131165186;
 
 			// aapt resource value: 0x7F070081
 			public static int listNumberPicker = 2131165313;
@@ -140,14 +152,29 @@ namespace Consortium.App.Droid {
 			// aapt resource value: 0x7F0700C7
 			public static int signinbutton = 2131165383;
 
+			// aapt resource value: 0x7F0700C8
+			public static int signout_container = 2131165384;
+
+			// aapt resource value: 0x7F070003
+			public static int SkipButton = 2131165187;
+
 			// aapt resource value: 0x7F0700D1
 			public static int submitButton = 2131165393;
+
+			// aapt resource value: 0x7F0700D8
+			public static int text = 2131165400;
+
+			// aapt resource value: 0x7F070004
+			public static int TextLabel = 2131165188;
 
 			// aapt resource value: 0x7F0700EB
 			public static int username = 2131165419;
 
 			// aapt resource value: 0x7F0700EC
 			public static int versionText = 2131165420;
+
+			// aapt resource value: 0x7F070005
+			public static int VersionLabel = 2131165189;
 
 			static Id() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -164,6 +191,12 @@ namespace Consortium.App.Droid {
 			// aapt resource value: 0x7F090003
 			public static int AppDrawerHeaderCell = 2131296259;
 
+			// aapt resource value: 0x7F090005
+			public static int AppDrawerView = 2131296261;
+
+			// aapt resource value: 0x7F090007
+			public static int AppUpdateView = 2131296263;
+
 			// aapt resource value: 0x7F090027
 			public static int ChangePasswordView = 2131296295;
 
@@ -172,6 +205,9 @@ namespace Consortium.App.Droid {
 
 			// aapt resource value: 0x7F090038
 			public static int EnvironmentCell = 2131296312;
+
+			// aapt resource value: 0x7F090039
+			public static int ErrorView = 2131296313;
 
 			// aapt resource value: 0x7F09004E
 			public static int ResetPasswordView = 2131296334;

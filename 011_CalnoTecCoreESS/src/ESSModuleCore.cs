@@ -4,6 +4,7 @@ using Consortium.Client.Core;
 using TinyIoC;
 using CalnoTec.Core.App;
 using CalnoTec.Core.ESS.Services;
+using CalnoTec.Core.ESS.ViewModels;
 
 namespace CalnoTec.Core.ESS
 {
@@ -14,6 +15,21 @@ namespace CalnoTec.Core.ESS
     public abstract class ESSModuleCore : SiteManagerFunctionModule
     {
         public override string Id => "ess";
+        public override string Title => "Employee";
+        public override Type FirstViewModel => null;
+        public override Type EditEnvironmentVM => null;
+
+        /// <summary>The server's session: signing in goes through it.</summary>
+        public override IAppSession[] Sessions => new IAppSession[] { TinyIoCContainer.Current.Resolve<IJDASessionService>() };
+
+        public override IAppDrawer[] Drawers => new IAppDrawer[]
+        {
+            new AppDrawer("ess_schedule", "ess_schedule", typeof(ScheduleWeekViewModel), Id, true),
+            new AppDrawer("ess_punches", "ess_punches", typeof(MyPunchesViewModel), Id),
+            new AppDrawer("ess_shiftpickup", "ess_shiftpickup", typeof(ShiftPickupListViewModel), Id),
+            new AppDrawer("ess_availability", "ess_availability", typeof(EmployeeScheduleRequirementsViewModel), Id),
+            new AppDrawer("ess_profile", "ess_profile", typeof(MyProfileViewModel), Id),
+        };
 
         protected override void SetupModuleSettingsService()
         {
@@ -22,6 +38,13 @@ namespace CalnoTec.Core.ESS
 
         protected override void Init()
         {
+        }
+
+        /// <summary>The site's self-service features are read with the site.</summary>
+        protected override async System.Threading.Tasks.Task<bool> SetupModuleForNewSite()
+        {
+            await TinyIoCContainer.Current.Resolve<CalnoTec.Core.Services.IJDAConfigurationService>().LoadESSFeatures(Client, CurrentSite);
+            return true;
         }
     }
 }

@@ -7,6 +7,7 @@ using Android.Widget;
 using Consortium.Client.Core;
 using Consortium.Client.Droid;
 using Consortium.Controls.Droid;
+using Consortium.Controls.Core;
 using TinyIoC;
 using CalnoTec.Core.MGR.ViewModels;
 using CalnoTec.Core.Models;

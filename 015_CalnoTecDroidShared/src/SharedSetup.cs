@@ -54,6 +54,8 @@ namespace CalnoTec.Droid.Shared
             // Paths under the "filter" scheme resolve to a Filters folder inside the app's
             // personal folder.
             shared.RegisterScheme("filter", new FileSchemeLocal(Path.Combine(personalFolder, "Filters")));
+            // The shared drawer's icons (peldavik://Icons/...) are read from resources embedded in this assembly.
+            shared.RegisterScheme("peldavik", new FileSchemeEmbedded(typeof(SharedSetup)));
             TinyIoCContainer.Current.Register<IMobileDevice, CalnoTec.Droid.Shared.Services.DroidTabletMobileDevice>().AsSingleton();
 
             TinyIoCContainer.Current.Register<IResetPasswordService, CalnoTec.Core.Services.ResetPasswordService>().AsSingleton();

@@ -25,6 +25,7 @@ namespace CalnoTec.Droid
 			Register(typeof(Shared.Resource), "CalnoTec.Droid");
 			Register(typeof(Shared.Resource), "CalnoTec.Droid.Shared");
 			Register(typeof(ESS.Resource), "CalnoTec.Droid.ESS");
+			Register(typeof(MGR.Resource), "CalnoTec.Droid.MGR");
 			Register(typeof(Consortium.App.Droid.Resource), "Consortium.App.Droid");
 		}
 

@@ -60,10 +60,16 @@ namespace Consortium.Client.Core
 		/// <summary>A typed result from Close, passed to the returned-to view model's OnReturn(T).</summary>
 		public object ReturnValue { get; private set; }
 
-		/// <summary>Resolves the view model with its services and hands it the parameters.</summary>
+		/// <summary>
+		/// Resolves the view model with its services and hands it the parameters: first to its public
+		/// Init, if it has one, by parameter name (any case), then to OnViewInit.
+		/// </summary>
 		public static ConsortiumViewModel Create(Type viewModelType, IDictionary<string, string> parameters)
 		{
 			var viewModel = (ConsortiumViewModel)TinyIoCContainer.Current.Resolve(viewModelType);
+			var init = viewModelType.GetMethods().FirstOrDefault(m => m.Name == "Init" && !m.IsStatic);
+			init?.Invoke(viewModel, init.GetParameters().Select(p => parameters?.FirstOrDefault(e => string.Equals(e.Key, p.Name, StringComparison.OrdinalIgnoreCase)).Value is string v
+				? Convert.ChangeType(v, Nullable.GetUnderlyingType(p.ParameterType) ?? p.ParameterType) : p.ParameterType.IsValueType ? Activator.CreateInstance(p.ParameterType) : null).ToArray());
 			viewModel.OnViewInit(new ConfigurationStore(parameters));
 			return viewModel;
 		}

@@ -20,6 +20,7 @@ namespace Consortium.Client.Droid
 		private static readonly Dictionary<string, ConsortiumViewModel> s_pending = new Dictionary<string, ConsortiumViewModel>();
 		private readonly List<Assembly> m_assemblies;
 		private readonly List<Entry> m_stack = new List<Entry>();
+		private List<Action> m_deferred;
 
 		private class Entry
 		{
@@ -61,7 +62,30 @@ namespace Consortium.Client.Droid
 			throw new InvalidOperationException("No view found for " + viewModelType.FullName);
 		}
 
+		/// <summary>
+		/// A view model that shows another while it is set up (a drawer its landing screen) has its
+		/// own view up first: the inner show waits until the outer one is done.
+		/// </summary>
 		public void Show(Type viewModelType, IDictionary<string, string> parameters, ViewShowType showType, Type attachTarget, ConsortiumViewModel source)
+		{
+			if (m_deferred != null)
+			{
+				m_deferred.Add(() => Show(viewModelType, parameters, showType, attachTarget, source));
+				return;
+			}
+			var deferred = m_deferred = new List<Action>();
+			try
+			{
+				ShowNow(viewModelType, parameters, showType, attachTarget, source);
+			}
+			finally
+			{
+				m_deferred = null;
+			}
+			deferred.ForEach(show => show());
+		}
+
+		private void ShowNow(Type viewModelType, IDictionary<string, string> parameters, ViewShowType showType, Type attachTarget, ConsortiumViewModel source)
 		{
 			var viewModel = ConsortiumViewModel.Create(viewModelType, parameters);
 			var viewType = FindView(viewModelType);
@@ -91,16 +115,22 @@ namespace Consortium.Client.Droid
 		{
 			foreach (var activity in Enumerable.Reverse(ActivityHost.Stack))
 			{
-				if (activity.GetType() == targetType && activity is IConsortiumViewTarget target)
+				if (Is(activity, targetType) && activity is IConsortiumViewTarget target)
 					return target;
 				if (activity is Android.Support.V4.App.FragmentActivity host)
 				{
-					var fragment = host.SupportFragmentManager.Fragments.LastOrDefault(f => f.GetType() == targetType && f is IConsortiumViewTarget);
+					var fragment = host.SupportFragmentManager.Fragments.LastOrDefault(f => Is(f, targetType) && f is IConsortiumViewTarget);
 					if (fragment != null)
 						return (IConsortiumViewTarget)fragment;
 				}
 			}
 			return null;
+		}
+
+		/// <summary>A target of that type or one made from it (the app's drawer for ConsortiumDrawerView); the plain activity only as itself.</summary>
+		private static bool Is(object view, Type targetType)
+		{
+			return view.GetType() == targetType || targetType != typeof(ConsortiumActivity) && targetType.IsInstanceOfType(view);
 		}
 
 		private static Activity Start(Type activityType, ConsortiumViewModel viewModel, bool resetting)

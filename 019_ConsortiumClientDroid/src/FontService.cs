@@ -23,6 +23,12 @@ namespace Consortium.Client.Droid
 				return font;
 			}
 		}
+
+		/// <summary>A font by its file name under the assets' Fonts folder.</summary>
+		public Typeface Get(string fontName)
+		{
+			return Typeface.CreateFromAsset(Application.Context.Assets, "Fonts/" + fontName);
+		}
 	}
 
 	/// <summary>A date to Java's milliseconds since 1970 (UTC), as Android's date pickers take it.</summary>

@@ -53,6 +53,12 @@ namespace Consortium.Client.Droid
 		public static void InvokeMain(Action action) => ConsortiumBindings.OnMainThread(action);
 	}
 
+	public static class JavaObjectExtensions
+	{
+		/// <summary>True for a missing object or one already disposed.</summary>
+		public static bool IsDisposedOrNull(this Java.Lang.Object value) => value == null || value.IsDisposed;
+	}
+
 	/// <summary>Visible for true; false gives Gone, or Invisible with the parameter "invisible".</summary>
 	public class VisibilityConverter : BindingValueConverter<bool, ViewStates>
 	{
@@ -81,6 +87,15 @@ namespace Consortium.Client.Droid
 			return string.IsNullOrWhiteSpace(source) ? Color.Transparent : ColorUtility.FromHexString(source);
 		}
 	}
+
+	/// <summary>A date in the parameter's format (else the short date) of the current culture; none gives an empty text.</summary>
+	public class StringFromNullableLocalisedDateTimeConverter : BindingValueConverter<DateTime?, string>
+	{
+		protected override string Convert(DateTime? source, object parameter)
+		{
+			return source?.ToString(parameter as string ?? "d", CultureInfo.CurrentCulture) ?? string.Empty;
+		}
+	}
 }
 
 namespace Consortium.Controls.Droid
@@ -92,6 +107,22 @@ namespace Consortium.Controls.Droid
 		{
 			for (int i = 0; i < picker.ChildCount; i++)
 				(picker.GetChildAt(i) as EditText)?.SetTextColor(color);
+		}
+	}
+
+	public static class ControlsUtility
+	{
+		/// <summary>Colours the time picker's text (the text fields of its number pickers).</summary>
+		public static void SetTimePickerTextColorAndSize(this ViewGroup picker, Color color)
+		{
+			for (int i = 0; i < picker.ChildCount; i++)
+			{
+				var child = picker.GetChildAt(i);
+				if (child is NumberPicker number)
+					number.SetNumberPickerTextColorAndSize(color);
+				else if (child is ViewGroup group)
+					group.SetTimePickerTextColorAndSize(color);
+			}
 		}
 	}
 }

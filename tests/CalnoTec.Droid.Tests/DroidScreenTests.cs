@@ -17,27 +17,22 @@ using ESSViewModels = CalnoTec.Core.ESS.ViewModels;
 namespace CalnoTec.Droid.Tests
 {
 	/// <summary>015's and 013's screens on the Android stand-in, started with the app's registrations (SharedSetup).</summary>
-	public class DroidScreenTests
+	public partial class DroidScreenTests
 	{
 		private readonly DroidPresenter _presenter;
 
 		public DroidScreenTests()
 		{
 			ActivityHost.Stack.Clear();
+			Environment.SetEnvironmentVariable("HOME", Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "calnotec-droid-" + Guid.NewGuid().ToString("N"), "Documents")).Parent.FullName);
 			new Android.App.Application();
 			foreach (var (type, project) in new[] { (typeof(Shared.Resource), "CalnoTec.Droid"), (typeof(Shared.Resource), "CalnoTec.Droid.Shared"), (typeof(ESS.Resource), "CalnoTec.Droid.ESS"), (typeof(Consortium.App.Droid.Resource), "Consortium.App.Droid") })
 				ConsortiumResources.Register(type, Path.Combine(AppContext.BaseDirectory, project, "Resources"));
-			ConsortiumDroidStartup.Start(null, typeof(Consortium.App.Droid.AppFramework).Assembly, typeof(AppService).Assembly, typeof(WFMViewModel).Assembly, typeof(Shared.SharedSetup).Assembly);
-			var root = Path.Combine(Path.GetTempPath(), "calnotec-droid-" + Guid.NewGuid().ToString("N"));
-			Directory.CreateDirectory(Path.Combine(root, "Themes", "Default"));
-			File.WriteAllText(Path.Combine(root, "Themes", "Default", "Theme.json"), "{\"PrimaryColor\":\"#1F4E79\",\"PrimaryTextColor\":\"#FFFFFF\",\"LightSeparatorColor\":\"#DDDDDD\",\"LinkableTextColor\":\"#0000FF\"}");
-			var files = TinyIoCContainer.Current.Resolve<FileService>();
-			files.RegisterScheme("documents", new FileSchemeLocal(Path.Combine(root, "documents")));
-			files.RegisterScheme("theme", new FileSchemeLocal(Path.Combine(root, "Themes")));
+			Consortium.App.Droid.AppFramework.Start(null, typeof(PELDAVIKDrawerViewModel), typeof(Shared.SharedSetup).Assembly, typeof(WFMViewModel).Assembly);
 			_presenter = (DroidPresenter)TinyIoCContainer.Current.Resolve<IConsortiumPresenter>();
 		}
 
-		private T Show<T>() where T : ConsortiumViewModel
+		internal T Show<T>() where T : ConsortiumViewModel
 		{
 			_presenter.Show(typeof(T), null, ViewShowType.Push, null, null);
 			return (T)_presenter.ViewModels.Last();

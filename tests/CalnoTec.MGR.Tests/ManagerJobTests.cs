@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Threading.Tasks;
+using CalnoTec.Core.MGR;
 using CalnoTec.Core.MGR.Services.Abstract;
 using CalnoTec.Core.MGR.ViewModels;
 using TinyIoC;

@@ -64,6 +64,7 @@ namespace Consortium.App.Droid.Tests
 		{
 			var environment = new ServerEnvironment { Name = "Prod", Editable = false, InEditMode = true };
 			var cell = new EnvironmentCell(Android.App.Application.Context, environment);
+			cell.Inflate(Resource.Layout.EnvironmentCell);
 
 			var name = cell.FindViewById<TextView>(Resource.Id.environmentName);
 			var icon = cell.FindViewById<ImageView>(Resource.Id.icon);

@@ -9,6 +9,13 @@ namespace PELDAVIK.WFM.API.TnA
         Job = 1,
         Break = 2,
         Meal = 3,
-        Unknown = 4
+        Unknown = 4,
+
+        // The names the manager's punch edit (014) uses for the same codes.
+        ShiftStart = Shift,
+        JobChangeStart = Job,
+        BreakStart = Break,
+        MealStart = Meal,
+        Other = Unknown
     }
 }

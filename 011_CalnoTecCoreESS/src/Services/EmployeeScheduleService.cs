@@ -18,7 +18,7 @@ namespace CalnoTec.Core.ESS.Services
 {
     /// <summary>
     /// The employee's schedule days from startDate up to endDate (a week more with extraWeek), one
-    /// week request at a time, with the open shift swaps marked on their shifts.
+    /// week request at a time, with the week's timecard on its days and the open shift swaps marked on their shifts.
     /// </summary>
     [ConsortiumService]
     public class EmployeeScheduleService : IEmployeeScheduleService
@@ -31,9 +31,10 @@ namespace CalnoTec.Core.ESS.Services
         private readonly IStringService _localiser;
         private readonly ITimeFormatService _timeFormat;
         private readonly PELDAVIKSessionService _session;
+        private readonly IMyTimecardsService _timecards;
 
         public EmployeeScheduleService(ISiestaClient client, IMyScheduleService schedule, IJDAVersionService version, ISwapShiftService swaps, IESSConfigurationService essConfig,
-                                       IStringService localiser, ITimeFormatService timeFormat, PELDAVIKSessionService session)
+                                       IStringService localiser, ITimeFormatService timeFormat, PELDAVIKSessionService session, IMyTimecardsService timecards)
         {
             _client = client;
             _schedule = schedule;
@@ -43,6 +44,7 @@ namespace CalnoTec.Core.ESS.Services
             _localiser = localiser;
             _timeFormat = timeFormat;
             _session = session;
+            _timecards = timecards;
         }
 
         public Task GetShiftsBetween(DateTime startDate, DateTime endDate, Action<Result<IEnumerable<BaseScheduleDay>>, CacheType> callback, bool extraWeek, CancellationToken token)
@@ -64,15 +66,19 @@ namespace CalnoTec.Core.ESS.Services
             Result<PELDAVIKEmployeeSchedule> result = null;
             for (var week = startDate.Date; week < last || result == null; week = week.AddDays(7))
             {
-                result = (await _schedule.CreateScheduleRequest(_client, siteId, week, _essConfig.UseCustomESSScheduleEndpoints, token)).ConstructResultObject<PELDAVIKEmployeeSchedule, MyScheduleResponse>(_version.Version);
+                var reply = await _schedule.CreateScheduleRequest(_client, siteId, week, _essConfig.UseCustomESSScheduleEndpoints, token);
+                result = reply.ConstructResultObject<PELDAVIKEmployeeSchedule, MyScheduleResponse>(_version.Version);
+                result.Object = reply.Object?.data;
                 if (!result.Success)
                 {
                     callback(new Result<IEnumerable<BaseScheduleDay>>(result), CacheType.Current);
                     return;
                 }
+                var timecard = (await _timecards.CreateTimecardRequest(_client, siteId, week, token)).Object?.data;
                 foreach (var day in result.Object?.Days?.Where(d => d.BusinessDate.Date >= startDate.Date && d.BusinessDate.Date < last) ?? Enumerable.Empty<PELDAVIKEmployeeScheduleDay>())
                 {
-                    days[day.BusinessDate.Date] = new EmployeeScheduleDay(siteNumber, day, null, mine, other, _localiser, _timeFormat, _essConfig);
+                    var card = timecard?.Days?.FirstOrDefault(t => t.BusinessDate.Date == day.BusinessDate.Date);
+                    days[day.BusinessDate.Date] = new EmployeeScheduleDay(siteNumber, day, card == null ? null : new PELDAVIKEmployeeTimecardDay(card), mine, other, _localiser, _timeFormat, _essConfig);
                 }
             }
             callback(new Result<IEnumerable<BaseScheduleDay>>(result) { Object = days.Values.ToList() }, CacheType.Current);

@@ -7,6 +7,7 @@ using PELDAVIK.WFM.API.TnA;
 using Android.Graphics;
 using CalnoTec.Core;
 using CalnoTec.Core.MGR.Models.EditPunches;
+using CalnoTec.Core.Converters;
 using Consortium.Client.Droid;
 using Java.Lang;
 using Android.Util;

@@ -7,7 +7,7 @@ namespace CalnoTec.Droid.Shared.Extensions
 {
     public static class SpannableStringBuilderExtensions
     {
-        public static void AppendApiSafe(this SpannableStringBuilder stringBuilder, string text, ForegroundColorSpan colorSpan, SpanTypes spanType)
+        public static void AppendApiSafe(this SpannableStringBuilder stringBuilder, string text, ForegroundColorSpan colorSpan, SpanTypes spanType = SpanTypes.ExclusiveExclusive)
         {
             int sdkApiLevel = (int)Build.VERSION.SdkInt;
             // Appending with a span needs API 21; below that the text is appended without colour.

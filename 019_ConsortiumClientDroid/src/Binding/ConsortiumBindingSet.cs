@@ -81,6 +81,9 @@ namespace Consortium.Client.Droid
 			return this;
 		}
 
+		/// <summary>The context itself ("this").</summary>
+		public ConsortiumBindingBuilder<TView, TViewModel, TTarget> ToViewModel() => To("this");
+
 		public ConsortiumBindingBuilder<TView, TViewModel, TTarget> WithConversion(string converterName, object parameter = null)
 		{
 			m_binding.ConverterName = converterName;

@@ -22,19 +22,13 @@ namespace Consortium.Controls.Droid
 	/// </summary>
 	public class CollectionItemView : FrameLayout, IBindTarget
 	{
-		[ThreadStatic]
-		internal static int t_layoutId;
-
 		private object m_bindContext;
 		private bool m_selected;
 
+		/// <summary>The cell is empty until its creator calls <see cref="Inflate"/>, after the derived constructor has run.</summary>
 		public CollectionItemView(Context context, object dataContext) : base(context)
 		{
 			m_bindContext = dataContext;
-			var layoutId = t_layoutId != 0 ? t_layoutId : ConsortiumResources.LayoutFor(GetType());
-			t_layoutId = 0;
-			if (layoutId != 0)
-				Inflate(layoutId);
 		}
 
 		/// <summary>Puts the layout in the cell, binds it to the item and shows it.</summary>
@@ -46,6 +40,11 @@ namespace Consortium.Controls.Droid
 			OnFinishInflate();
 			ConsortiumBindings.BindLayout(this, GetChildAt(0), layoutId);
 			OnShow();
+		}
+
+		public ConsortiumBindingSet<TView, TViewModel> CreateBindingSet<TView, TViewModel>()
+		{
+			return new ConsortiumBindingSet<TView, TViewModel>(this);
 		}
 
 		/// <summary>Called when the cell has its views and item, and again for each new item.</summary>
@@ -149,8 +148,10 @@ namespace Consortium.Controls.Droid
 			var row = m_rows[position];
 			if (row.Item2 == null)
 				return new TextView(m_owner.Context) { Text = row.Item1?.ToString() };
-			CollectionItemView.t_layoutId = row.Item3;
 			var cell = (CollectionItemView)Activator.CreateInstance(row.Item2, m_owner.Context, row.Item1);
+			var layoutId = row.Item3 != 0 ? row.Item3 : ConsortiumResources.LayoutFor(row.Item2);
+			if (layoutId != 0)
+				cell.Inflate(layoutId);
 			cell.CustomCommand1 = m_owner.CustomCommand1;
 			cell.CustomCommand2 = m_owner.CustomCommand2;
 			cell.CustomCommand3 = m_owner.CustomCommand3;

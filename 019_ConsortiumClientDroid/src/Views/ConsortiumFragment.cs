@@ -46,6 +46,9 @@ namespace Consortium.Client.Droid
 
 		public string Title { get; set; }
 
+		/// <summary>The screen's subtitle under its title; a report that shows none clears it.</summary>
+		public string Subtitle { get; set; }
+
 		public ConsortiumViewModel ViewModel { get { return BindContext as ConsortiumViewModel; } }
 
 		/// <summary>The framework's refresh icon, for a screen's refresh bar button.</summary>

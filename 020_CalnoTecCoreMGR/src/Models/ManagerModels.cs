@@ -79,7 +79,7 @@ namespace CalnoTec.Core.MGR.Models.EditPunches
     public class EditShiftPunchData
     {
         public bool IsStart { get; set; }
-        public string PunchCode { get; set; }
+        public PELDAVIK.WFM.API.TnA.PunchCodes PunchCode { get; set; }
         public DateTime? Scheduled { get; set; }
         public DateTime? Actual { get; set; }
         public bool ActualEdited { get; set; }
@@ -124,6 +124,9 @@ namespace CalnoTec.Core.MGR.Models.DailyOverview
     {
         public SiteTimecardEntry Timecard { get; set; }
         public bool HasException => Timecard != null && Timecard.Exceptions.Count > 0;
+        public string Exceptions => Timecard == null ? string.Empty : string.Join(", ", Timecard.Exceptions.Select(x => x.Text));
+        public bool AcknowledgeEnabled { get; set; }
+        public bool HasUnacknowledgedException { get; set; }
     }
 }
 

@@ -139,8 +139,8 @@ namespace CalnoTec.Core.MGR.ViewModels
                 m_punchedShiftId = shift.ShiftID.Value;
             Punches = new List<EditShiftPunchData>
             {
-                new EditShiftPunchData { IsStart = true, PunchCode = "START_SHIFT", Scheduled = shift.ScheduledStartTime, Actual = shift.Start },
-                new EditShiftPunchData { IsStart = false, PunchCode = "END_SHIFT", Scheduled = shift.ScheduledEndTime, Actual = shift.End },
+                new EditShiftPunchData { IsStart = true, PunchCode = PELDAVIK.WFM.API.TnA.PunchCodes.ShiftStart, Scheduled = shift.ScheduledStartTime, Actual = shift.Start },
+                new EditShiftPunchData { IsStart = false, PunchCode = PELDAVIK.WFM.API.TnA.PunchCodes.ShiftStart, Scheduled = shift.ScheduledEndTime, Actual = shift.End },
             };
             Changed();
         }

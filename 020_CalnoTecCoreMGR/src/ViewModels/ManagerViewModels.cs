@@ -163,6 +163,13 @@ namespace CalnoTec.Core.MGR.ViewModels
         }
     }
 
+}
+
+// The timecard and pay summary screens (014) import only CalnoTec.Core.MGR.
+namespace CalnoTec.Core.MGR
+{
+    using CalnoTec.Core.MGR.ViewModels;
+
     /// <summary>Hours of each employee over the pay week: scheduled, worked, exceptions.</summary>
     public class ManagerTimecardSummaryViewModel : ManagerListViewModel<ManagerDataRow>
     {
@@ -255,6 +262,10 @@ namespace CalnoTec.Core.MGR.ViewModels
         }
     }
 
+}
+
+namespace CalnoTec.Core.MGR.ViewModels
+{
     /// <summary>Each timecard of the day: planned and punched times with exceptions; an employee opens the punch edit.</summary>
     public class ManagerDailyOverviewViewModel : ManagerListViewModel<DailyOverviewDetails>
     {

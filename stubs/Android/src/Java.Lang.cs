@@ -25,7 +25,8 @@ namespace Java.Lang
 		public static T GetObject<T> (IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject => null;
 		public static T GetObject<T> (IntPtr jnienv, IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject => null;
 
-		public void Dispose () { Dispose (true); GC.SuppressFinalize (this); }
+		public bool IsDisposed { get; private set; }
+		public void Dispose () { Dispose (true); IsDisposed = true; GC.SuppressFinalize (this); }
 		protected virtual void Dispose (bool disposing) { }
 
 		public static implicit operator Object (int value) => new Integer (value);

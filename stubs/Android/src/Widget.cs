@@ -58,6 +58,8 @@ namespace Android.Widget
 		public void SetText (string text, BufferType type) => TextFormatted = type == BufferType.Normal ? (ICharSequence) new Java.Lang.String (text ?? "") : new SpannableStringBuilder (text ?? "");
 		public void SetText (ICharSequence text, BufferType type) => TextFormatted = text;
 		public void SetText (int resid) => Text = Resources.GetString (resid);
+		public bool SingleLine { get; private set; }
+		public void SetSingleLine (bool singleLine) => SingleLine = singleLine;
 		public void Append (string text) => Text = Text + text;
 		protected virtual void OnTextChanged (ICharSequence text, int start, int lengthBefore, int lengthAfter) { }
 

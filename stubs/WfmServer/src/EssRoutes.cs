@@ -346,7 +346,8 @@ namespace WfmStub
 			if (end < start) return Error(400, "InvalidDateRange", "The end is before the start");
 			if (start.Date < DateTime.Today) return Error(400, "TimeOffInPast", "Time off cannot start in the past");
 			if (State.TimeOff.Any(r => r.EmployeeId == Store.Id(me) && r.Status != Store.Cancelled && r.Start.Date <= end.Date && r.End.Date >= start.Date))
-				return Error(409, "TimeOffOverlap", "The dates overlap another request");
+				// Refused as the app reads it (RaiseHolidayRequestViewModel.CheckErrorCode): HTTP 200, a non-zero status and the rule's name.
+				return Json(new JsonObject { ["status"] = 9, ["message"] = $"TimeOffRequestCannotOverlapExistingTimeOffRequestFor{(start.Date == end.Date ? "Single" : "Multiple")}Day" });
 			var rec = new TimeOffRec { Id = State.NextId(), EmployeeId = Store.Id(me), TypeId = typeId, Start = start, End = end, Comment = (string)body["Comment"] ?? "" };
 			Audit(rec, me, Store.Pending, rec.Comment);
 			State.TimeOff.Add(rec);

@@ -20,6 +20,7 @@ namespace CalnoTec.Core.Models.Schedule
         NonWork,
         NoShifts,
         Borrow,
+        DayOff,
         NonAttendance = TimeOff,
     }
 }

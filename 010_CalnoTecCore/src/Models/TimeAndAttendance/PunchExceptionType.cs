@@ -19,5 +19,11 @@ namespace CalnoTec.Core.Models.TimeAndAttendance
         InLate = 4,
         OutLate = 8,
         Unknown = 16,
+        Ignore = 32,
+        MissingOut = 64,
+        Other = 128,
+        // The names the manager's punch-time converter uses.
+        EarlyIn = InEarly,
+        LateOut = OutLate,
     }
 }

@@ -1,0 +1,62 @@
+using System;
+using System.Linq;
+using System.Threading.Tasks;
+using Android.Content;
+using Android.Widget;
+using Consortium.Client.Droid;
+using Consortium.Controls.Droid;
+using CalnoTec.Core.Models.Schedule;
+using Xunit;
+using ESSViewModels = CalnoTec.Core.ESS.ViewModels;
+
+namespace CalnoTec.Droid.Tests
+{
+	/// <summary>013's employee screens, signed in to the server replacement.</summary>
+	public partial class DroidScreenTests
+	{
+		private T Fragment<T>() => Assert.IsType<T>(((ConsortiumActivity)ActivityHost.Current).SupportFragmentManager.Fragments.Last());
+
+		[Fact]
+		public async Task ScheduleWeekOpensOnTheWeekAndShowsEachDay()
+		{
+			using var server = await SignIn();
+			var viewModel = Show<ESSViewModels.ScheduleWeekViewModel>();
+			await Until(() => !viewModel.Loading);
+			var week = viewModel.DateSpinner.CurrentDate;
+
+			Assert.Equal(week.AddDays(7), viewModel.DateSpinner.NextDate);
+			viewModel.Days = new[] { new BaseScheduleDay { Date = week }, new BaseScheduleDay { Date = week.AddDays(1) } };
+			var table = ActivityHost.Current.FindViewById<CollectionControl>(ESS.Resource.Id.scheduleweekfittedcollection);
+			Assert.Equal(2, table.Items.Count);
+			var cell = table.ItemAdapter.GetView(1, null, table);
+			Assert.Equal(week.AddDays(1).ToString("d"), cell.FindViewById<TextView>(Shared.Resource.Id.datetext).Text);
+		}
+
+		[Fact]
+		public async Task ProfileShowsItsSectionsAndEditButtonOpensTheEditor()
+		{
+			using var server = await SignIn();
+			var viewModel = Show<ESSViewModels.MyProfileViewModel>();
+			await Until(() => viewModel.Items != null);
+
+			Assert.Equal(viewModel.Items.Count, ActivityHost.Current.FindViewById<CollectionControl>(ESS.Resource.Id.profiletable).Items.Count);
+			Fragment<ESS.Views.MyProfileView>().EditButton.PerformClick();
+			Assert.IsType<ESSViewModels.MyProfileEditViewModel>(_presenter.ViewModels.Last());
+			Fragment<ESS.Views.MyProfileEditView>();
+		}
+
+		[Fact]
+		public async Task PunchesShowEachShiftsTimes()
+		{
+			using var server = await SignIn();
+			var viewModel = Show<ESSViewModels.MyPunchesViewModel>();
+			await Until(() => !viewModel.Loading);
+			var start = DateTime.Today.AddHours(9);
+			viewModel.ShiftEvents = new System.Collections.Generic.List<ScheduleEvent> { new ScheduleEvent { Start = start, End = start.AddHours(8) } };
+
+			var table = ActivityHost.Current.FindViewById<CollectionControl>(ESS.Resource.Id.scheduleTable);
+			var cell = table.ItemAdapter.GetView(0, null, table);
+			Assert.Equal(new CalnoTec.Core.Converters.NullableDateTimeToCustomTimeStringConverter().ConvertValue(start, null), cell.FindViewById<TextView>(ESS.Resource.Id.startText).Text);
+		}
+	}
+}

@@ -1,0 +1,73 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using CalnoTec.Core.Models.Authentication;
+using CalnoTec.Core.ViewModels;
+using Android.Content;
+using Android.Views;
+using Android.Widget;
+using Consortium.App.Core;
+using Consortium.Client.Core;
+using Consortium.Client.Droid;
+using TinyIoC;
+using Xunit;
+using ESSViewModels = CalnoTec.Core.ESS.ViewModels;
+
+namespace CalnoTec.Droid.Tests
+{
+	/// <summary>The signed-in shell's screens (003) over the app's modules.</summary>
+	public partial class DroidScreenTests
+	{
+		/// <summary>Signs in to the server replacement as the sign-in screen does, so the screens have the employee's site.</summary>
+		internal static async Task<WfmStub.WfmServer> SignIn(string user = "alice")
+		{
+			var server = WfmStub.WfmServer.Start(0);
+			TinyIoCContainer.Current.Resolve<IConfigurationService>().SetEnvironment(new ServerEnvironment { Name = "Test", Address = server.BaseUri.ToString(), Theme = "Default" });
+			Assert.True((await TinyIoCContainer.Current.Resolve<SessionService>().SignIn(new WfmSignInUserPass { Username = user, Password = "Password1" })).Success);
+			return server;
+		}
+
+		internal static async Task Until(System.Func<bool> done)
+		{
+			for (var i = 0; i < 200 && !done(); i++)
+				await Task.Delay(25);
+			Assert.True(done());
+		}
+
+		[Fact]
+		public async Task DrawerAfterSignInListsEmployeeScreensOpensScheduleAndATapOpensProfile()
+		{
+			using var server = await SignIn();
+			_presenter.Show(typeof(PELDAVIKDrawerViewModel), null, ViewShowType.Resetting, null, null);
+			var view = Assert.IsType<Consortium.App.Droid.AppDrawerView>(ActivityHost.Current);
+
+			var rows = view.Drawer.ItemAdapter.Rows.ToList();
+			Assert.Equal(new[] { typeof(ESSViewModels.ScheduleWeekViewModel), typeof(ESSViewModels.MyPunchesViewModel), typeof(ESSViewModels.ShiftPickupListViewModel), typeof(ESSViewModels.EmployeeScheduleRequirementsViewModel), typeof(ESSViewModels.MyProfileViewModel), typeof(AppSettingsViewModel) }, rows.OfType<IAppDrawer>().Select(d => d.Model));
+			Assert.IsType<ESS.Views.ScheduleWeekView>(view.SupportFragmentManager.Fragments.Last());
+			var profile = rows.FindIndex(r => (r as IAppDrawer)?.Model == typeof(ESSViewModels.MyProfileViewModel));
+			view.Drawer.PerformItemClick(null, profile, profile);
+			Assert.IsType<ESSViewModels.MyProfileViewModel>(_presenter.ViewModels.Last());
+			Assert.IsType<ESS.Views.MyProfileView>(view.SupportFragmentManager.Fragments.Last());
+		}
+
+		[Fact]
+		public void ErrorScreenShowsTheMessageItWasOpenedWith()
+		{
+			_presenter.Show(typeof(ErrorViewModel), new Dictionary<string, string> { ["Message"] = "No supported modules were found" }, ViewShowType.Push, null, null);
+
+			Assert.Equal("No supported modules were found", ActivityHost.Current.FindViewById<TextView>(Consortium.App.Droid.Resource.Id.text).Text);
+		}
+
+		[Fact]
+		public void UpdateScreenShowsItsStateAndHidesTheButtonsItCannotOffer()
+		{
+			Show<ErrorViewModel>();
+			var viewModel = Show<AppUpdateViewModel>();
+			var activity = ActivityHost.Current;
+
+			Assert.Equal(viewModel.LabelText, activity.FindViewById<TextView>(Consortium.App.Droid.Resource.Id.TextLabel).Text);
+			Assert.Equal(viewModel.Error, activity.FindViewById<TextView>(Consortium.App.Droid.Resource.Id.ErrorLabel).Text);
+			Assert.Equal(viewModel.ShowInstall ? ViewStates.Visible : ViewStates.Gone, activity.FindViewById<Button>(Consortium.App.Droid.Resource.Id.InstallButton).Visibility);
+		}
+	}
+}
