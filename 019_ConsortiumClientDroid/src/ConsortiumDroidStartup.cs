@@ -63,6 +63,7 @@ namespace Consortium.Client.Droid
 			converters.AddValueConverter("Visibility", new VisibilityConverter());
 			converters.AddValueConverter("InvertedVisibility", new InvertedVisibilityConverter());
 			converters.AddValueConverter("ColorFromHex", new ColorFromHexConverter());
+			converters.AddValueConverter("IsFalse", new IsFalseConverter());
 		}
 	}
 

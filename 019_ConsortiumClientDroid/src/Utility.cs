@@ -79,6 +79,15 @@ namespace Consortium.Client.Droid
 		}
 	}
 
+	/// <summary>The opposite of a flag, as a button enabled while its screen is not loading.</summary>
+	public class IsFalseConverter : BindingValueConverter<bool, bool>
+	{
+		protected override bool Convert(bool source, object parameter)
+		{
+			return !source;
+		}
+	}
+
 	/// <summary>A hex colour string to a colour; an empty one gives transparent.</summary>
 	public class ColorFromHexConverter : BindingValueConverter<string, Color>
 	{

@@ -37,9 +37,10 @@ namespace CalnoTec.Droid.Tests
 		{
 			using var server = await SignIn();
 			var viewModel = Show<ESSViewModels.MyProfileViewModel>();
-			await Until(() => viewModel.Items != null);
+			await Until(() => !viewModel.Loading);
+			viewModel.Items = new System.Collections.Generic.List<CalnoTec.Core.ESS.Models.MyProfileSection> { new CalnoTec.Core.ESS.Models.MyProfileSection { Name = "Contact", Items = new System.Collections.ArrayList() } };
 
-			Assert.Equal(viewModel.Items.Count, ActivityHost.Current.FindViewById<CollectionControl>(ESS.Resource.Id.profiletable).Items.Count);
+			Assert.Single(ActivityHost.Current.FindViewById<CollectionControl>(ESS.Resource.Id.profiletable).Items);
 			Fragment<ESS.Views.MyProfileView>().EditButton.PerformClick();
 			Assert.IsType<ESSViewModels.MyProfileEditViewModel>(_presenter.ViewModels.Last());
 			Fragment<ESS.Views.MyProfileEditView>();

@@ -73,7 +73,8 @@ namespace CalnoTec.Core.ESS.Services
             var reply = _client.Post<MyAvailabilityResponse>(new MyAvailabilityRequest { siteId = SiteId });
             await reply;
             var result = reply.ConstructResultObject<PELDAVIKEmployeeAvailabilityRequestInfo, MyAvailabilityResponse>(_version.Version);
-            return new Result<EmployeeAvailabilityRequestModel>(result) { Object = result.Object == null ? null : new EmployeeMyAvailabilityRequest(result.Object) };
+            var data = reply.Result.Object?.data;
+            return new Result<EmployeeAvailabilityRequestModel>(result) { Object = data == null ? null : new EmployeeMyAvailabilityRequest(data) };
         }
 
         public async Task<Result<bool>> RaiseRequestAvailability(PELDAVIKRequestAvailabilityDetail[] requestDetails)
@@ -97,7 +98,7 @@ namespace CalnoTec.Core.ESS.Services
             var reply = _client.Post<MyAvailabilityRequestsListResponse>(new MyAvailabilityRequestsListRequest { siteId = SiteId });
             await reply;
             var result = reply.ConstructResultObject<IEnumerable<PELDAVIKEmployeeAvailablilityRequestData>, MyAvailabilityRequestsListResponse>(_version.Version);
-            return new Result<List<EmployeeAvailabilityRequestData>>(result) { Object = result.Object?.Select(x => new EmployeeAvailabilityRequestData()).ToList() };
+            return new Result<List<EmployeeAvailabilityRequestData>>(result) { Object = reply.Result.Object?.data?.Select(x => new EmployeeAvailabilityRequestData()).ToList() };
         }
 
         private static Result<bool> Succeeded(Result<bool> result)

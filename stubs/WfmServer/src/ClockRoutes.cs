@@ -107,7 +107,7 @@ namespace WfmStub
 			}
 		}
 
-		/// <summary>ClockUser: the employee, their jobs, the site's punch, meal and break rules and their latest status first in History.</summary>
+		/// <summary>ClockUser: the employee, their jobs, the site's meal and break rules (no punch rule: clock-ins are not held to a schedule) and their latest status first in History.</summary>
 		JsonObject ClockUser(JsonObject me)
 		{
 			var last = LastPunch(me);
@@ -120,7 +120,7 @@ namespace WfmStub
 				{
 					["JobId"] = ((int)j).ToString(), ["Name"] = (string)State.Job((int)j)["name"], ["DepartmentId"] = ((int)State.Job((int)j)["departmentId"]).ToString(), ["IsPrimary"] = i == 0, ["UserId"] = Store.Id(me).ToString()
 				}).ToArray()),
-				["PunchRule"] = State.Seed["clockRules"]["PunchRule"].DeepClone(), ["MealRule"] = State.Seed["clockRules"]["MealRule"].DeepClone(), ["BreakRule"] = State.Seed["clockRules"]["BreakRule"].DeepClone(),
+				["MealRule"] = State.Seed["clockRules"]["MealRule"].DeepClone(), ["BreakRule"] = State.Seed["clockRules"]["BreakRule"].DeepClone(),
 				["Shifts"] = new JsonArray(), ["PunchEdits"] = new JsonArray(), ["Timecards"] = new JsonArray(), ["Schedules"] = new JsonArray()
 			};
 		}

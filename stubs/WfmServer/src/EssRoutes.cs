@@ -143,6 +143,20 @@ namespace WfmStub
 				}
 			}));
 
+			// Employment details: private API (PELDAVIKEmployeeInfoService below 2022.1), read with the profile.
+			app.MapGet("/data/ess/api/EmploymentDetails", Auth((ctx, me) =>
+			{
+				lock (State)
+				{
+					var last = State.Punches.Where(p => p.EmployeeId == Store.Id(me) && p.Function == "START_SHIFT").OrderBy(p => p.Time).LastOrDefault();
+					return Ok(new JsonObject
+					{
+						["ID"] = Store.Id(me), ["HireDate"] = (string)me["hireDate"], ["IsActive"] = true, ["IsSalaried"] = false, ["IsMinor"] = false, ["PayRate"] = (double)State.Seed["labor"]["hourlyRate"],
+						["LastPunchedShiftDate"] = last == null ? null : Store.Stamp(last.Time.Date), ["Uri"] = $"/employees/{Store.Id(me)}/employment"
+					});
+				}
+			}));
+
 			// Availability: private API (GetMyAvailability and the 2018 request list/create, above 2016.1).
 			app.MapPost("/data/ess/services/Employee.asmx/GetMyAvailability", Auth((ctx, me) => { lock (State) return Ok(Availability(me)); }));
 			app.MapGet("/data/ess/api/myavailabilityrequest", Auth((ctx, me) => { lock (State) return Ok(AvailabilityRequests(me)); }));
