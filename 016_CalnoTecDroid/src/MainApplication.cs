@@ -26,6 +26,8 @@ namespace CalnoTec.Droid
 			Register(typeof(Shared.Resource), "CalnoTec.Droid.Shared");
 			Register(typeof(ESS.Resource), "CalnoTec.Droid.ESS");
 			Register(typeof(MGR.Resource), "CalnoTec.Droid.MGR");
+			Register(typeof(DM.Resource), "CalnoTec.Droid.DM");
+			Register(typeof(DEMO.Resource), "CalnoTec.Droid");
 			Register(typeof(Consortium.App.Droid.Resource), "Consortium.App.Droid");
 		}
 

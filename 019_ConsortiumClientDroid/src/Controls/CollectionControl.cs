@@ -184,6 +184,10 @@ namespace Consortium.Controls.Droid
 		{
 			m_adapter = new CollectionAdapter(this);
 			Initialize(attrs, defStyle);
+			// A layout may name its rows' layout (itemLayout="@layout/X") where the view registers no cell.
+			var itemLayout = attrs?.GetAttributeValue(null, "itemLayout");
+			if (itemLayout != null)
+				RegisterViewWithResourceID<CollectionItemView>(ResourceIdManager.GetId("Layout", itemLayout.Substring(itemLayout.IndexOf('/') + 1)));
 			Adapter = m_adapter;
 			ItemClick += OnItemClick;
 		}
