@@ -38,7 +38,7 @@ namespace Consortium.App.Droid
 		{
 			base.OnCreate(bundle);
 
-			MenuButton = new BarButton(this) { Text = "\u2630" };
+			MenuButton = new BarButton(this) { Text = "\u2630", Id = Resource.Id.consortium_drawer_menu };
 			MenuButton.Click += (sender, e) => { var viewModel = BindContext as AppDrawerViewModel; if (viewModel != null) viewModel.DrawerOpen = !viewModel.DrawerOpen; };
 			NavBar.AppendLeftBarButton(MenuButton);
 

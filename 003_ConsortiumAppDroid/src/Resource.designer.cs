@@ -62,6 +62,12 @@ namespace Consortium.App.Droid {
 			// aapt resource value: 0x7F070010
 			public static int appFrameLayoutBackgroundLoadingProgress = 2131165200;
 
+			// aapt resource value: 0x7F07003D
+			public static int consortium_drawer_menu = 2131165245;
+
+			// aapt resource value: 0x7F07008B
+			public static int messageText = 2131165323;
+
 			// aapt resource value: 0x7F070011
 			public static int appFrameLayoutFullLoadingProgress = 2131165201;
 

@@ -32,6 +32,9 @@ namespace CalnoTec.Droid.ESS {
 		
 		public class Id {
 			
+			// aapt resource value: 0x7f7a001c
+			public static int approveButton = 2138701852;
+			
 			// aapt resource value: 0x7f7a0000
 			public static int addIcon = 2138701824;
 			
@@ -41,14 +44,23 @@ namespace CalnoTec.Droid.ESS {
 			// aapt resource value: 0x7f7a0002
 			public static int allDaySwitch = 2138701826;
 			
+			// aapt resource value: 0x7f07002b
+			public static int cancelButton = 2131165227;
+			
 			// aapt resource value: 0x7f7a0003
 			public static int createClockingText = 2138701827;
+			
+			// aapt resource value: 0x7f7a001d
+			public static int denyButton = 2138701853;
 			
 			// aapt resource value: 0x7f7a0004
 			public static int deleteIcon = 2138701828;
 			
 			// aapt resource value: 0x7f07005b
 			public static int emptyRow = 2131165275;
+			
+			// aapt resource value: 0x7f07005c
+			public static int emptyText = 2131165276;
 			
 			// aapt resource value: 0x7f7a0005
 			public static int endText = 2138701829;
@@ -71,6 +83,9 @@ namespace CalnoTec.Droid.ESS {
 			// aapt resource value: 0x7f7a000b
 			public static int itemValueContainer = 2138701835;
 			
+			// aapt resource value: 0x7f070078
+			public static int job = 2131165304;
+			
 			// aapt resource value: 0x7f7a000c
 			public static int jobArrow = 2138701836;
 			
@@ -88,6 +103,9 @@ namespace CalnoTec.Droid.ESS {
 			
 			// aapt resource value: 0x7f7a0010
 			public static int punchHistoryLoadingRoot = 2138701840;
+			
+			// aapt resource value: 0x7f7a001e
+			public static int requestsTable = 2138701854;
 			
 			// aapt resource value: 0x7f0700ac
 			public static int requestOffFrame = 2131165356;
@@ -109,6 +127,9 @@ namespace CalnoTec.Droid.ESS {
 			
 			// aapt resource value: 0x7f0700c0
 			public static int sectionTitle = 2131165376;
+			
+			// aapt resource value: 0x7f0700cd
+			public static int start = 2131165389;
 			
 			// aapt resource value: 0x7f7a0014
 			public static int startText = 2138701844;
@@ -155,6 +176,9 @@ namespace CalnoTec.Droid.ESS {
 		}
 		
 		public class Layout {
+			
+			// aapt resource value: 0x7f7a1105
+			public static int CellAvailableShift = 2138706181;
 			
 			// aapt resource value: 0x7f7a1100
 			public static int CellEmployeeScheduleRequirementWeekEntry = 2138706176;

@@ -12,14 +12,14 @@ using PELDAVIK.WFM.API.Services.Abstract;
 namespace CalnoTec.Core.MGR
 {
     /// <summary>
-    /// The site manager module ("sitemgr"): its drawer of manager screens, opening on the team list, and the
+    /// The site manager module ("sitemgr"): its drawer of manager screens, landing on the team list, and the
     /// manager services pointed at the module's current site.
     /// </summary>
     public class SiteMgrModuleCore : SiteManagerFunctionModule
     {
         public override string Id => "sitemgr";
         public override string Title => "Site Manager";
-        public override Type FirstViewModel => typeof(ManagerMyTeamViewModel);
+        public override Type FirstViewModel => null;
         public override Type EditEnvironmentVM => null;
         public override IAppSession[] Sessions => new IAppSession[0];
         public override string ChangeSiteLocalisationKey => "change_store";

@@ -53,9 +53,10 @@ namespace CalnoTec.Droid.Tests
 		}
 	
 		[Fact]
-		public void AvailabilityShowsItsWeeksAndRequestsButtonOpensRequests()
+		public async System.Threading.Tasks.Task AvailabilityShowsItsWeeksAndRequestsButtonOpensRequests()
 		{
 			var viewModel = Show<ESSViewModels.EmployeeScheduleRequirementsViewModel>();
+			await Until(() => !viewModel.Loading);
 			var weeks = new System.Collections.Generic.List<CalnoTec.Core.Models.Availability.EmployeeAvailabilityRequestWeek> { new CalnoTec.Core.Models.Availability.EmployeeAvailabilityRequestWeek { WeekId = 1 }, new CalnoTec.Core.Models.Availability.EmployeeAvailabilityRequestWeek { WeekId = 2 } };
 			viewModel.Weeks = weeks;
 			var table = ActivityHost.Current.FindViewById<Consortium.Controls.Droid.CollectionControl>(ESS.Resource.Id.weeksTable);

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Threading.Tasks;
 using CalnoTec.Core.Common;
 using CalnoTec.Core.ESS.Models;
@@ -25,6 +26,9 @@ namespace CalnoTec.Core.ESS.ViewModels
 
 		public SwapShiftRequest SwapRequest { get; private set; }
 
+		/// <summary>The two shifts of the swap: the one given up, then the one asked for.</summary>
+		public PELDAVIKRequestShiftSwapScheduleDetail[] Shifts { get; private set; }
+
 		public bool CanRespond { get { return SwapRequest != null && !SwapRequest.IsMine && SwapRequest.RequestedStatus == RequestStatus.Approval; } }
 
 		public bool CanCancel { get { return SwapRequest != null && SwapRequest.IsMine && (SwapRequest.RequestedStatus == RequestStatus.New || SwapRequest.RequestedStatus == RequestStatus.Approval); } }
@@ -40,6 +44,7 @@ namespace CalnoTec.Core.ESS.ViewModels
 		{
 			base.OnViewInit(values);
 			SwapRequest = values.GetObject<SwapShiftRequest>("swapRequest");
+			Shifts = new[] { SwapRequest?.OriginalShift, SwapRequest?.RequestedShift }.Where(s => s != null).ToArray();
 		}
 
 		public Task OnApprove() { return Respond(m_swapShiftService.ApproveShiftSwap); }

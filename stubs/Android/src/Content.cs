@@ -241,7 +241,7 @@ namespace Android.Content.Res
 		public string GetString (int id) => Lookup ("string", id) ?? throw new NotFoundException ("String resource ID #0x" + id.ToString ("x"));
 		public string GetString (int id, params Java.Lang.Object[] formatArgs) => JavaFormat (GetString (id), formatArgs);
 
-		public Android.Graphics.Color GetColor (int id) => new Android.Graphics.Color (ParseColor (Lookup ("color", id) ?? throw new NotFoundException ("Color resource ID #0x" + id.ToString ("x"))));
+		public Android.Graphics.Color GetColor (int id) => new Android.Graphics.Color (ParseColor (Lookup ("color", id) ?? Android.Resource.Color.ValueOf (id) ?? throw new NotFoundException ("Color resource ID #0x" + id.ToString ("x"))));
 		public Android.Graphics.Color GetColor (int id, Theme theme) => GetColor (id);
 		public float GetDimension (int id) => ParseDimension (Lookup ("dimen", id) ?? throw new NotFoundException ("Dimension resource ID #0x" + id.ToString ("x")), DisplayMetrics);
 		public int GetDimensionPixelSize (int id) => (int) Math.Round (GetDimension (id));

@@ -30,6 +30,8 @@ namespace Android
 		{
 			public const int Transparent = 17170445;
 			public const int PrimaryTextDark = 17170433;
+			/// <summary>The plain value of a framework colour listed here, or null.</summary>
+			internal static string ValueOf (int id) => id == Transparent ? "#00000000" : id == PrimaryTextDark ? "#FFFFFFFF" : null;
 		}
 		public static class Style
 		{

@@ -490,11 +490,18 @@ namespace Android.Views
 				if (s_types.TryGetValue (name, out var cached))
 					return cached;
 				var names = name.Contains ('.') ? new[] { name } : s_shortNamespaces.Select (n => n + name).ToArray ();
-				var type = AppDomain.CurrentDomain.GetAssemblies ()
+				Type Find () => AppDomain.CurrentDomain.GetAssemblies ()
 					.SelectMany (a => { try { return a.GetTypes (); } catch (ReflectionTypeLoadException e) { return e.Types.Where (t => t != null).ToArray (); } })
 					.Where (t => typeof (View).IsAssignableFrom (t))
 					.OrderBy (t => t.Assembly == typeof (View).Assembly ? 0 : 1)
 					.FirstOrDefault (t => names.Any (n => string.Equals (t.FullName, n, StringComparison.OrdinalIgnoreCase) || t.FullName.Replace ('+', '.') == n));
+				var type = Find ();
+				// A view class may live in an assembly the app references but has not loaded yet (a binding library).
+				if (type == null) {
+					foreach (var reference in AppDomain.CurrentDomain.GetAssemblies ().SelectMany (a => a.GetReferencedAssemblies ()).ToList ())
+						try { Assembly.Load (reference); } catch (Exception) { }
+					type = Find ();
+				}
 				return s_types [name] = type;
 			}
 		}

@@ -1,0 +1,78 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
+using Android.Content;
+using AndroidHost;
+using Consortium.App.Core;
+using Consortium.Client.Core;
+using Consortium.Client.Droid;
+using TinyIoC;
+using Xunit;
+
+namespace CalnoTec.ESS.Tests
+{
+	/// <summary>
+	/// The server in-process and the app started as the host starts it, with its selected environment (the app's
+	/// user environments file in its data folder, then chosen in its settings) pointing at the server.
+	/// </summary>
+	public sealed class EssApp : IDisposable
+	{
+		public readonly WfmStub.WfmServer Server = WfmStub.WfmServer.Start(0);
+		static readonly string Documents = Path.Combine(Path.GetTempPath(), "android-host", "data", "com.calnotec.wfm", "Documents");
+
+		public EssApp()
+		{
+			Directory.CreateDirectory(Documents);
+			var edits = Guid.NewGuid();
+			File.WriteAllText(Path.Combine(Documents, $"UserEdittedConfig_{edits}.json"), "{\"CanResetPassword\":\"true\"}");
+			File.WriteAllText(Path.Combine(Documents, "UserEnvironments.json"), $"[{{\"Name\":\"Test\",\"Address\":\"{Server.BaseUri}\",\"Theme\":\"Default\",\"Editable\":true,\"EditedConfigID\":\"{edits}\"}}]");
+			Device.Launch();
+			// Chosen as the settings screen chooses it, which also applies the environment's edited configuration.
+			var config = Resolve<IConfigurationService>();
+			config.SetEnvironment(config.Environments.Single(e => e.Name == "Test"));
+		}
+
+		public SessionService Session => TinyIoCContainer.Current.Resolve<SessionService>();
+
+		public T Resolve<T>() where T : class => TinyIoCContainer.Current.Resolve<T>();
+
+		public object Screen => ((ConsortiumActivity)ActivityHost.Current).BindContext;
+
+		/// <summary>Types the credentials into the sign-in screen and taps Sign In; true once signed in, false once refused.</summary>
+		public async Task<bool> SignIn(string user = "alice", string password = "Password1")
+		{
+			var session = Assert.IsAssignableFrom<SessionViewModel>(Screen);
+			Device.Type("username", user);
+			Device.Type("password", password);
+			Device.Tap("signinbutton");
+			await Until(() => Session.IsSignedIn || session.IsLoggingIn);
+			await Until(() => Session.IsSignedIn || !session.IsLoggingIn);
+			return Session.IsSignedIn;
+		}
+
+		/// <summary>Signs in through the app's session service, as the sign-in screen does, and leaves the screen where it is.</summary>
+		public async Task<bool> SignInSession(string user = "alice", string password = "Password1") =>
+			(await Session.SignIn(new CalnoTec.Core.Models.Authentication.WfmSignInUserPass { Username = user, Password = password })).Success;
+
+		public T Open<T>(object parameters = null) where T : ConsortiumViewModel =>
+			(T)ConsortiumViewModel.Create(typeof(T), Consortium.Client.Core.Utility.MethodUtility.ToJsonParameters(null, parameters));
+
+		public static async Task Until(Func<bool> done)
+		{
+			for (var i = 0; i < 400 && !done(); i++)
+				await Task.Delay(25);
+			Assert.True(done());
+		}
+
+		public void Dispose()
+		{
+			Session.SignOutAsync().Wait();
+			File.Delete(Path.Combine(Documents, "UserEnvironments.json"));
+			File.Delete(Path.Combine(Documents, "UserSettings.json"));
+			foreach (var edits in Directory.GetFiles(Documents, "UserEdittedConfig_*.json"))
+				File.Delete(edits);
+			Server.Dispose();
+		}
+	}
+}

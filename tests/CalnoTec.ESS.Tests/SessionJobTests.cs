@@ -1,0 +1,59 @@
+using System.Linq;
+using System.Threading.Tasks;
+using CalnoTec.Core.ESS;
+using CalnoTec.Core.Services;
+using CalnoTec.Core.Services.Abstract;
+using CalnoTec.Core.ViewModels;
+using Consortium.App.Core;
+using Xunit;
+
+namespace CalnoTec.ESS.Tests
+{
+	[Collection("app")]
+	public class SessionJobTests
+	{
+		[Fact]
+		public async Task SignInRefusesAWrongPasswordThenSignsInAndOut()
+		{
+			using var app = new EssApp();
+			Assert.False(await app.SignIn("alice", "wrong"));
+			Assert.NotEmpty(((SessionViewModel)app.Screen).Message);
+			Assert.True(await app.SignIn());
+			Assert.Single(app.Server.State.Sessions);
+			await app.Session.SignOutAsync();
+			Assert.Empty(app.Server.State.Sessions);
+		}
+
+		[Fact]
+		public async Task ChangePasswordStoresTheNewOneAndAWrongOldOneIsRefused()
+		{
+			using var app = new EssApp();
+			await app.SignInSession();
+			var vm = app.Open<PELDAVIKChangePasswordViewModel>();
+			vm.OldPassword = "nope"; vm.NewPassword = vm.ConfirmPassword = "Secret123";
+			vm.OnSubmitButton();
+			await EssApp.Until(() => !string.IsNullOrEmpty(vm.ErrorMessage));
+			vm.OldPassword = "Password1";
+			vm.OnSubmitButton();
+			await EssApp.Until(() => (string)app.Server.State.Employee(1001)["password"] == "Secret123");
+		}
+
+		[Fact]
+		public async Task ResetPasswordAsksTheServerToMailTheUser()
+		{
+			using var app = new EssApp();
+			var vm = app.Open<PELDAVIKResetPasswordViewModel>(new { username = "bob" });
+			await vm.OnSubmitButton();
+			await EssApp.Until(() => app.Server.State.ResetRequests.Contains("bob"));
+		}
+
+		[Fact]
+		public async Task SignInLoadsTheSiteSettingsAndFeatureConfiguration()
+		{
+			using var app = new EssApp();
+			await app.SignInSession();
+			Assert.Equal("MAIN", app.Resolve<PELDAVIKSessionService>().GetModule<ESSModuleCore>().SiteSettings.Name);
+			Assert.Equal("true", app.Resolve<IJDAConfigurationService>().ESSConfiguration.GetString("ESS-EnableShiftSwap"));
+		}
+	}
+}

@@ -1,0 +1,42 @@
+using System;
+using System.Linq;
+using System.Threading.Tasks;
+using Android.App;
+using CalnoTec.Core.ESS.Services;
+using CalnoTec.Core.ESS.ViewModels;
+using Xunit;
+
+namespace CalnoTec.ESS.Tests
+{
+	[Collection("app")]
+	public class ShiftJobTests
+	{
+		[Fact]
+		public async Task AnAvailableShiftIsListedAndPickedUp()
+		{
+			using var app = new EssApp();
+			await app.SignInSession();
+			var vm = app.Open<ShiftPickupListViewModel>();
+			await EssApp.Until(() => vm.Items != null);
+			vm.DateSpinner.Init(DateTime.Today.AddDays(7), CalnoTec.Core.Controls.DateSpinner.TimePeriod.Day);
+			await EssApp.Until(() => vm.Items?.Any(s => s.ShiftID == "603") == true);
+			vm.ShiftSelected(vm.Items.Single());
+			Dialog.Showing.Last().PerformButtonClick(DialogButtonType.Positive);
+			await EssApp.Until(() => app.Server.State.Shifts.Single(s => s.Id == 603).EmployeeId == 1001);
+		}
+
+		[Fact]
+		public async Task AShiftSwapIsSubmittedListedAndCancelled()
+		{
+			using var app = new EssApp();
+			await app.SignInSession();
+			var swaps = app.Resolve<ISwapShiftService>();
+			Assert.Contains((await swaps.GetAvailableShifts("503")).Object, s => s.ShiftID == 505);
+			Assert.True((await swaps.SubmitShiftSwap(503, 505)).Success);
+			var mine = (await swaps.GetRequestedByMe()).Object.Single();
+			Assert.Equal(505, mine.RequestedShift.ShiftID);
+			Assert.True((await swaps.CancelShiftSwap(505, mine.SwapID)).Success);
+			Assert.Equal("SenderCanceled", app.Server.State.Swaps.Single().Status);
+		}
+	}
+}
