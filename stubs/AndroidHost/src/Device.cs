@@ -47,8 +47,8 @@ namespace AndroidHost
 						yield return c;
 		}
 
-		/// <summary>A visible view of the current screen by its id name, or a dialog button by its kind (positive, negative, neutral).</summary>
-		public static View Find (string id) => Root == null ? null : Visible (Root).FirstOrDefault (v => Name (v) == id);
+		/// <summary>A visible view of the current screen by its id name, else by its text (as a list row's is printed).</summary>
+		public static View Find (string id) => Root == null ? null : Visible (Root).FirstOrDefault (v => Name (v) == id) ?? Visible (Root).FirstOrDefault (v => (v as TextView)?.Text == id);
 
 		/// <summary>The current screen: each visible view with an id name or a text, in tree order, then the dialog's buttons.</summary>
 		public static string Screen ()
@@ -70,7 +70,7 @@ namespace AndroidHost
 			return string.Join (Environment.NewLine, lines);
 		}
 
-		/// <summary>Taps a view, or a button of the top dialog; false if there is none by that name.</summary>
+		/// <summary>Taps a view (a list row through its item click), or a button of the top dialog; false if there is none by that name.</summary>
 		public static bool Tap (string id)
 		{
 			var dialog = Dialog.Showing.LastOrDefault ();
@@ -79,8 +79,16 @@ namespace AndroidHost
 				return true;
 			}
 			var view = Find (id);
-			view?.PerformClick ();
-			return view != null;
+			if (view == null)
+				return false;
+			// A view inside a list's row taps the row, as a finger on the row does.
+			for (var row = view; row.Parent is View parent; row = parent)
+				if (parent is AdapterView list) {
+					list.PerformItemClick (row, list.IndexOfChild (row), row.Id);
+					return true;
+				}
+			view.PerformClick ();
+			return true;
 		}
 
 		/// <summary>Types into a text field, as the keyboard does; false if there is none by that name.</summary>
