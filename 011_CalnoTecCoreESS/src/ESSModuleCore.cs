@@ -22,13 +22,15 @@ namespace CalnoTec.Core.ESS
         /// <summary>The server's session: signing in goes through it.</summary>
         public override IAppSession[] Sessions => new IAppSession[] { TinyIoCContainer.Current.Resolve<IJDASessionService>() };
 
+        private static string Localise(string key) => TinyIoCContainer.Current.Resolve<IStringService>().Get(key);
+
         public override IAppDrawer[] Drawers => new IAppDrawer[]
         {
-            new AppDrawer("ess_schedule", "ess_schedule", typeof(ScheduleWeekViewModel), Id, true),
-            new AppDrawer("ess_punches", "ess_punches", typeof(MyPunchesViewModel), Id),
-            new AppDrawer("ess_shiftpickup", "ess_shiftpickup", typeof(ShiftPickupListViewModel), Id),
-            new AppDrawer("ess_availability", "ess_availability", typeof(EmployeeScheduleRequirementsViewModel), Id),
-            new AppDrawer("ess_profile", "ess_profile", typeof(MyProfileViewModel), Id),
+            new AppDrawer(Localise("ess_schedule"), "ess_schedule", typeof(ScheduleWeekViewModel), Id, true),
+            new AppDrawer(Localise("ess_punches"), "ess_punches", typeof(MyPunchesViewModel), Id),
+            new AppDrawer(Localise("ess_shiftpickup"), "ess_shiftpickup", typeof(ShiftPickupListViewModel), Id),
+            new AppDrawer(Localise("ess_availability"), "ess_availability", typeof(EmployeeScheduleRequirementsViewModel), Id),
+            new AppDrawer(Localise("ess_profile"), "ess_profile", typeof(MyProfileViewModel), Id),
         };
 
         protected override void SetupModuleSettingsService()

@@ -39,7 +39,7 @@ namespace CalnoTec.Core.MGR
         };
 
         /// <summary>A drawer entry shown when the session lists this module (Visibility is the module id).</summary>
-        AppDrawer Drawer(string name, Type model, bool landing = false) => new AppDrawer(name, name, model, Id, landing);
+        AppDrawer Drawer(string name, Type model, bool landing = false) => new AppDrawer(TinyIoCContainer.Current.Resolve<IStringService>().Get(name), name, model, Id, landing);
 
         protected override void SetupModuleSettingsService()
         {
