@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Threading.Tasks;
+using Consortium.Client.Core;
 using CalnoTec.Core.MGR;
 using CalnoTec.Core.MGR.Services.Abstract;
 using CalnoTec.Core.MGR.ViewModels;
@@ -130,6 +131,51 @@ namespace CalnoTec.MGR.Tests
 			vm.Load();
 			await ManagerShell.Until(() => vm.Items.Count == 1);
 			Assert.Equal(Week.AddDays(-6).AddHours(9).AddMinutes(2), vm.Items[0].Timecard.ShiftStartActual);
+		}
+
+		[Fact]
+		public async Task EmployeeScheduleShowsTheEmployeesShiftsForTheDayWeekAndMonth()
+		{
+			using var shell = new ManagerShell();
+			var week = shell.Open<ManagerEmployeeScheduleWeekViewModel>(new { employeeId = 1001, date = Week.ToString("o") });
+			await ManagerShell.Until(() => week.Days.Count == 7);
+			Assert.Equal(new[] { "501 Cashier", "502 Host" }, week.Events.Where(e => e.IsShift).Select(e => $"{e.ShiftId} {e.ShiftRole}"));
+			var month = shell.Open<ManagerEmployeeScheduleMonthViewModel>(new { employeeId = 1001, date = Week.ToString("o") });
+			await ManagerShell.Until(() => month.Days.Count == DateTime.DaysInMonth(Week.Year, Week.Month));
+			Assert.Contains(month.Days.Single(d => d.Date == Week).Events, e => e.ShiftId == 501);
+			var day = shell.Open<ManagerEmployeeScheduleDayViewModel>(new { employeeId = 1001, date = Week.AddDays(1).ToString("o") });
+			await ManagerShell.Until(() => day.Events.Count == 1);
+			Assert.Equal(CalnoTec.Core.Models.Schedule.ScheduleEventType.DayOff, day.Events[0].EventType);
+		}
+
+		[Fact]
+		public async Task WeeklyReportAddsUpTheSitesHoursPerEmployee()
+		{
+			using var shell = new ManagerShell();
+			lock (shell.Server.State)
+				foreach (var (function, hour) in new[] { ("START_SHIFT", 6.0), ("END_SHIFT", 7.5) })
+					shell.Server.State.Punches.Add(new WfmStub.PunchRec { Id = shell.Server.State.NextId(), EmployeeId = 1002, Function = function, JobId = "11", Time = DateTime.Today.AddHours(hour) });
+			var vm = shell.Open<BaseManagerWeeklyReportViewModel>();
+			await ManagerShell.Until(() => vm.Data.Count > 1);
+			Assert.Equal(1.5m, vm.Data.Single(d => d.Title == "Baker, Bob").Data[1].Value);
+			Assert.Equal(vm.Data.Skip(1).Sum(d => d.Data[1].Value), vm.Data[0].Data[1].Value);
+		}
+
+		[Fact]
+		public async Task ScheduleRequirementShowsTheEmployeesAvailabilityByDay()
+		{
+			using var shell = new ManagerShell();
+			var details = shell.Open<ManagerEmployeeScheduleRequirementsDetailsViewModel>(new { employeeId = 1001 });
+			await ManagerShell.Until(() => details.Weeks.Count == 1);
+			Assert.True(details.HasNoEndDate);
+			details.ShowWeek(details.Weeks[0]);
+			var vm = (ManagerEmployeeScheduleRequirementWeekDetailViewModel)ConsortiumViewModel.Create(shell.Shown.Last().Item1, shell.Shown.Last().Item2);
+			await ManagerShell.Until(() => vm.Sections.Count == 7);
+			vm.OnTabSelected(ManagerEmployeeScheduleRequirementWeekDetailViewModel.ScheduleRequirementWeekType.General);
+			var monday = (CalnoTec.Core.MGR.Models.Availability.ScheduleRequirementAvailabilityEntry)vm.Sections[1].Items[0];
+			Assert.Equal(new TimeSpan?[] { TimeSpan.FromHours(8), TimeSpan.FromHours(18) }, new[] { monday.Start, monday.End });
+			Assert.True(vm.Sections[3].IsAllDay);
+			Assert.NotNull(((CalnoTec.Core.MGR.Models.Availability.ScheduleRequirementAvailabilityEntry)vm.Sections[0].Items[0]).EmptyString);
 		}
 
 		[Fact]

@@ -164,10 +164,12 @@ namespace CalnoTec.Core.MGR.Models.Availability
         public string EmptyString { get; set; }
     }
 
-    public class ScheduleRequirementAvailabilitySection
+    /// <summary>A day of a schedule requirement week; its entries are the section's items.</summary>
+    public class ScheduleRequirementAvailabilitySection : Consortium.Controls.Core.ISection
     {
         public DayOfWeek Day { get; set; }
         public bool IsAllDay { get; set; }
+        public System.Collections.IList Items { get; set; }
     }
 }
 

@@ -16,7 +16,7 @@ namespace CalnoTec.Core.MGR.Services.Abstract
     /// <summary>
     /// The site manager's requests for the module's current site (<see cref="SiteId"/>, set when the module
     /// changes site): team, timecards, time off and its approval, punches and their edits, unfilled shifts
-    /// and filling them.
+    /// and filling them, employees' availability.
     /// </summary>
     public interface ISiteMgrService
     {
@@ -34,6 +34,8 @@ namespace CalnoTec.Core.MGR.Services.Abstract
         Task<Result<bool>> EditPunchedShift(int punchedShiftId, DateTime? start, DateTime? end);
         Task<Result<List<PELDAVIKAvailableUnfilledShift>>> GetUnfilledShifts(DateTime weekDay);
         Task<Result<bool>> FillShift(int shiftId, int employeeId);
+        Task<Result<List<PELDAVIKEmployeeScheduleRequirementSummary>>> GetEmployeeAvailability(int employeeId);
+        Task<Result<PELDAVIKEmployeeScheduleRequirementDetails>> GetEmployeeAvailabilityDetail(int availabilityId);
     }
 }
 
@@ -139,6 +141,18 @@ namespace CalnoTec.Core.MGR.ServicesImplementation
 
         public Task<Result<bool>> FillShift(int shiftId, int employeeId) =>
             Process(new PELDAVIKChangeCommand { __TYPE = "SiteManager.Commands.Scheduling.AssignShift", SiteID = Site, ShiftID = shiftId, EmployeeToID = employeeId });
+
+        public async Task<Result<List<PELDAVIKEmployeeScheduleRequirementSummary>>> GetEmployeeAvailability(int employeeId)
+        {
+            var reply = await _client.Post<EmployeeAvailabilityResponse>(new EmployeeAvailabilityRequest { siteId = Site, employeeID = employeeId });
+            return ToResult(reply, r => r.data?.ToList() ?? new List<PELDAVIKEmployeeScheduleRequirementSummary>());
+        }
+
+        public async Task<Result<PELDAVIKEmployeeScheduleRequirementDetails>> GetEmployeeAvailabilityDetail(int availabilityId)
+        {
+            var reply = await _client.Post<EmployeeAvailabilityDetailResponse>(new EmployeeAvailabilityDetailRequest { siteId = Site, availabilityID = availabilityId });
+            return ToResult(reply, r => r.data);
+        }
 
         /// <summary>Sends change commands; a reply whose processing result is not OK fails with the server's message.</summary>
         private async Task<Result<bool>> Process(params PELDAVIKBaseChangeCommand[] commands)

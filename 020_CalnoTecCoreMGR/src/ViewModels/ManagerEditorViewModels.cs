@@ -2,12 +2,19 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
+using System.Threading.Tasks;
 using Consortium.App.Core;
 using Consortium.Client.Core;
+using PELDAVIK.WFM.API;
 using PELDAVIK.WFM.API.Schedule.Abstract;
 using PELDAVIK.WFM.API.Schedule.Models;
+using CalnoTec.Core.Common;
+using CalnoTec.Core.MGR.Models;
+using CalnoTec.Core.MGR.Models.Availability;
 using CalnoTec.Core.MGR.Models.Schedule;
+using CalnoTec.Core.MGR.Services.Abstract;
 using CalnoTec.Core.MGR.Models.WeeklyReport;
+using CalnoTec.Core.Models.Schedule;
 using CalnoTec.Core.ViewModels;
 
 namespace CalnoTec.Core.MGR.ViewModels.ShiftEdit
@@ -161,13 +168,47 @@ namespace CalnoTec.Core.MGR.ShiftEdit.ViewModels
 
 namespace CalnoTec.Core.MGR.ViewModels
 {
-    /// <summary>A weekly report of metrics in sections; the first is the overview.</summary>
-    public class BaseManagerWeeklyReportViewModel : WFMViewModel
+    /// <summary>
+    /// A weekly report of metrics in sections: the site's seven days up to today from its timecard summary,
+    /// the overview first, then each employee scheduled or worked in them.
+    /// </summary>
+    public class BaseManagerWeeklyReportViewModel : WFMViewModelWithService
     {
         protected override string AnalyticsViewModelName => "MGR: Weekly Report";
         public List<MetricReportData> Data { get; protected set; } = new List<MetricReportData>();
 
-        public BaseManagerWeeklyReportViewModel(IConfigurationService configuration, IStringService stringService) : base(configuration, stringService) { }
+        public BaseManagerWeeklyReportViewModel(ISiteMgrService service, ResultHandler resultHandler, IConfigurationService configuration, IStringService stringService)
+            : base(service, resultHandler, configuration, stringService) { }
+
+        protected override async Task LoadData()
+        {
+            var team = await m_service.GetTeam();
+            var week = await m_service.GetTimecardSummary(DateTime.Today.AddDays(-6), DateTime.Today);
+            if (!Check(team) || !Check(week))
+                return;
+            var active = week.Object.Where(s => s.ScheduledHours > 0 || s.TotalHours > 0).ToList();
+            string Name(int id) => team.Object.Where(e => e.EmployeeID == id).Select(e => $"{e.LastName}, {e.FirstName}").FirstOrDefault() ?? id.ToString();
+            Data = new[] { Report(Localiser.Get("manager_weeklyreport_overview"), active, true) }.Concat(active.Select(s => Report(Name(s.EmployeeID), new[] { s }, false))).ToList();
+            RaisePropertyChanged(() => Data);
+        }
+
+        MetricReportData Report(string title, IList<PELDAVIKEmployeeTimecardSummary> of, bool overview)
+        {
+            double scheduled = of.Sum(s => s.ScheduledHours ?? 0), worked = of.Sum(s => s.NetHours ?? 0);
+            MetricReportEntry Entry(string name, double value, ReportMetricFormat format = ReportMetricFormat.Number, bool summary = false) => new MetricReportEntry
+            {
+                Name = Localiser.Get(name), Value = Math.Round((decimal)value, 2), Format = format, IsSummary = summary, CurrencySymbol = CultureInfo.CurrentCulture.NumberFormat.CurrencySymbol
+            };
+            return new MetricReportData
+            {
+                Title = title, IsOverview = overview, IsLoaded = true,
+                Data = new List<MetricReportEntry>
+                {
+                    Entry("manager_metric_scheduled_hours", scheduled), Entry("manager_metric_worked_hours", worked), Entry("manager_metric_hours_variance", worked - scheduled, summary: true),
+                    Entry("manager_metric_punch_exceptions", of.Sum(s => s.ExceptionCount ?? 0)), Entry("manager_metric_paid_amount", of.Sum(s => s.PaidAmount ?? 0), ReportMetricFormat.Currency)
+                }
+            };
+        }
     }
 
     /// <summary>Groups of filter values chosen together; saving hands them back.</summary>
@@ -203,62 +244,196 @@ namespace CalnoTec.Core.MGR.ViewModels
         public bool CanClose() => true;
     }
 
-    /// <summary>An employee's schedule; the day, week and month screens show its events.</summary>
-    public class ManagerEmployeeScheduleDayViewModel : WFMViewModel
+    /// <summary>
+    /// An employee's schedule ("employeeId") for the day of "date" (today when absent): the employee's shifts
+    /// from the site's timecards of each day, a day without one as a day off. The week and month screens show
+    /// the days of the week or month around the date.
+    /// </summary>
+    public class ManagerEmployeeScheduleDayViewModel : WFMViewModelWithService
     {
         protected override string AnalyticsViewModelName => "MGR: Employee Schedule";
-        public List<CalnoTec.Core.Models.Schedule.ScheduleEvent> Events { get; protected set; } = new List<CalnoTec.Core.Models.Schedule.ScheduleEvent>();
+        /// <summary>Filled in place: the day screen takes this list once.</summary>
+        public List<ScheduleEvent> Events { get; protected set; } = new List<ScheduleEvent>();
+        public List<BaseScheduleDay> Days { get; private set; } = new List<BaseScheduleDay>();
         protected int EmployeeId { get; private set; }
+        protected DateTime Date { get; private set; }
+        protected virtual DateTime First => Date;
+        protected virtual DateTime End => First.AddDays(1);
 
-        public ManagerEmployeeScheduleDayViewModel(IConfigurationService configuration, IStringService stringService) : base(configuration, stringService) { }
+        public ManagerEmployeeScheduleDayViewModel(ISiteMgrService service, ResultHandler resultHandler, IConfigurationService configuration, IStringService stringService)
+            : base(service, resultHandler, configuration, stringService) { }
 
         public override void OnViewInit(IConfiguration values)
         {
-            base.OnViewInit(values);
             EmployeeId = values.GetInt("employeeId");
+            Date = DateTime.Parse(values.GetString("date", DateTime.Today.ToString("o")), CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind).Date;
+            base.OnViewInit(values);
+        }
+
+        protected override async Task LoadData()
+        {
+            var jobs = await m_service.GetEmployeeJobs(EmployeeId);
+            if (!Check(jobs))
+                return;
+            var days = new List<BaseScheduleDay>();
+            for (var day = First; day < End; day = day.AddDays(1))
+            {
+                var timecards = await m_service.GetSiteTimecards(day);
+                if (!Check(timecards))
+                    return;
+                var events = timecards.Object.Where(t => t.EmployeeID == EmployeeId && t.ScheduledShiftID.HasValue).OrderBy(t => t.ScheduledStart).Select(t => new ScheduleEvent
+                {
+                    EventType = ScheduleEventType.Shift, Start = t.ScheduledStart, End = t.ScheduledEnd, ShiftId = t.ScheduledShiftID.Value, PunchedShiftId = t.PunchedShiftID,
+                    ShiftPaidHours = t.NetScheduledHours, ShiftTimeLabel = $"{t.ScheduledStart:t} - {t.ScheduledEnd:t}", ShiftJobID = t.JobIDs?.FirstOrDefault() ?? 0,
+                    ShiftRole = jobs.Object.FirstOrDefault(j => j.ID == t.JobIDs?.FirstOrDefault())?.Name
+                }).ToList();
+                if (events.Count == 0)
+                    events.Add(new ScheduleEvent { EventType = ScheduleEventType.DayOff, IsAllDay = true });
+                days.Add(new BaseScheduleDay { Date = day, Events = events.ToArray() });
+            }
+            Days = days;
+            Events.Clear();
+            Events.AddRange(days.SelectMany(d => d.Events));
+            RaisePropertyChanged(() => Days);
+            RaisePropertyChanged(() => Events);
         }
     }
 
     public class ManagerEmployeeScheduleWeekViewModel : ManagerEmployeeScheduleDayViewModel
     {
-        public ManagerEmployeeScheduleWeekViewModel(IConfigurationService configuration, IStringService stringService) : base(configuration, stringService) { }
-        public void ShowMonth() => ShowViewModel<ManagerEmployeeScheduleMonthViewModel>(new { employeeId = EmployeeId });
+        protected override DateTime First => Date.AddDays(-(int)Date.DayOfWeek);
+        protected override DateTime End => First.AddDays(7);
+
+        public ManagerEmployeeScheduleWeekViewModel(ISiteMgrService service, ResultHandler resultHandler, IConfigurationService configuration, IStringService stringService)
+            : base(service, resultHandler, configuration, stringService) { }
+
+        public void ShowMonth() => ShowViewModel<ManagerEmployeeScheduleMonthViewModel>(new { employeeId = EmployeeId, date = Date.ToString("o") });
     }
 
     public class ManagerEmployeeScheduleMonthViewModel : ManagerEmployeeScheduleDayViewModel
     {
-        public ManagerEmployeeScheduleMonthViewModel(IConfigurationService configuration, IStringService stringService) : base(configuration, stringService) { }
+        protected override DateTime First => new DateTime(Date.Year, Date.Month, 1);
+        protected override DateTime End => First.AddMonths(1);
+
+        public ManagerEmployeeScheduleMonthViewModel(ISiteMgrService service, ResultHandler resultHandler, IConfigurationService configuration, IStringService stringService)
+            : base(service, resultHandler, configuration, stringService) { }
     }
 
-    /// <summary>An employee's schedule requirement: its cycle of weeks, from a start to an optional end date.</summary>
-    public class ManagerEmployeeScheduleRequirementsDetailsViewModel : WFMViewModel
+    /// <summary>
+    /// An employee's schedule requirement (availability): the one "availabilityId" names, else the employee's
+    /// ("employeeId") in force today, else the first; its cycle of weeks, from a start to an optional end date.
+    /// A week opens its detail.
+    /// </summary>
+    public class ManagerEmployeeScheduleRequirementsDetailsViewModel : WFMViewModelWithService
     {
+        private int m_employeeId, m_availabilityId;
         protected override string AnalyticsViewModelName => "MGR: Schedule Requirement";
+        public PELDAVIKEmployeeScheduleRequirementDetails Requirement { get; private set; }
+        public List<EmployeeScheduleRequirementCycleWeek> Weeks { get; private set; } = new List<EmployeeScheduleRequirementCycleWeek>();
         public bool HasNoEndDate { get; set; }
         public bool EndDateIsDisabled => HasNoEndDate;
         public bool HasChanges { get; set; }
 
-        public ManagerEmployeeScheduleRequirementsDetailsViewModel(IConfigurationService configuration, IStringService stringService) : base(configuration, stringService) { }
+        public ManagerEmployeeScheduleRequirementsDetailsViewModel(ISiteMgrService service, ResultHandler resultHandler, IConfigurationService configuration, IStringService stringService)
+            : base(service, resultHandler, configuration, stringService) { }
+
+        public override void OnViewInit(IConfiguration values)
+        {
+            m_employeeId = values.GetInt("employeeId");
+            m_availabilityId = values.GetInt("availabilityId");
+            base.OnViewInit(values);
+        }
+
+        protected override async Task LoadData()
+        {
+            var id = m_availabilityId;
+            if (id == 0)
+            {
+                var all = await m_service.GetEmployeeAvailability(m_employeeId);
+                if (!Check(all))
+                    return;
+                var current = all.Object.FirstOrDefault(a => a.StartDate <= DateTime.Today && (a.EndDate == null || a.EndDate >= DateTime.Today)) ?? all.Object.FirstOrDefault();
+                if (current == null)
+                    return;
+                id = current.ID;
+            }
+            var detail = await m_service.GetEmployeeAvailabilityDetail(id);
+            if (!Check(detail))
+                return;
+            Requirement = detail.Object;
+            HasNoEndDate = Requirement.EndDate == null;
+            Weeks = Enumerable.Range(1, Requirement.NumberOfWeeks).Select(w => new EmployeeScheduleRequirementCycleWeek { WeekNumber = w }).ToList();
+            RaiseModelChanged();
+        }
+
+        public void ShowWeek(EmployeeScheduleRequirementCycleWeek week)
+        {
+            if (Requirement != null && week != null)
+                ShowViewModel<ManagerEmployeeScheduleRequirementWeekDetailViewModel>(new { availabilityId = Requirement.ID, week = week.WeekNumber });
+        }
 
         public bool CanClose() => !HasChanges;
     }
 
-    /// <summary>One week of a schedule requirement, by kind: fixed shifts, preferred and general availability.</summary>
-    public class ManagerEmployeeScheduleRequirementWeekDetailViewModel : WFMViewModel
+    /// <summary>
+    /// One week ("week") of a schedule requirement ("availabilityId"), by kind: fixed shifts, preferred and general
+    /// availability; a section a day, its times as entries, an all-day flag, or an empty entry when there are none.
+    /// </summary>
+    public class ManagerEmployeeScheduleRequirementWeekDetailViewModel : WFMViewModelWithService
     {
         public enum ScheduleRequirementWeekType { Fixed, Preferred, General }
 
+        private int m_availabilityId, m_week;
+        private PELDAVIKEmployeeScheduleRequirementDetails m_requirement;
         protected override string AnalyticsViewModelName => "MGR: Schedule Requirement Week";
         public ScheduleRequirementWeekType[] Tabs => new[] { ScheduleRequirementWeekType.Fixed, ScheduleRequirementWeekType.Preferred, ScheduleRequirementWeekType.General };
         public ScheduleRequirementWeekType SelectedTab { get; private set; }
+        public List<ScheduleRequirementAvailabilitySection> Sections { get; private set; } = new List<ScheduleRequirementAvailabilitySection>();
         public bool HasChanges { get; set; }
 
-        public ManagerEmployeeScheduleRequirementWeekDetailViewModel(IConfigurationService configuration, IStringService stringService) : base(configuration, stringService) { }
+        public ManagerEmployeeScheduleRequirementWeekDetailViewModel(ISiteMgrService service, ResultHandler resultHandler, IConfigurationService configuration, IStringService stringService)
+            : base(service, resultHandler, configuration, stringService) { }
+
+        public override void OnViewInit(IConfiguration values)
+        {
+            m_availabilityId = values.GetInt("availabilityId");
+            m_week = values.GetInt("week", 1);
+            base.OnViewInit(values);
+        }
+
+        protected override async Task LoadData()
+        {
+            var detail = await m_service.GetEmployeeAvailabilityDetail(m_availabilityId);
+            if (!Check(detail))
+                return;
+            m_requirement = detail.Object;
+            BuildSections();
+        }
 
         public void OnTabSelected(ScheduleRequirementWeekType tab)
         {
             SelectedTab = tab;
             RaisePropertyChanged(() => SelectedTab);
+            BuildSections();
+        }
+
+        void BuildSections()
+        {
+            if (m_requirement == null)
+                return;
+            var times = SelectedTab == ScheduleRequirementWeekType.Fixed
+                ? (m_requirement.FixedShiftList ?? new PELDAVIKEmployeeScheduleFixedShiftCycleDay[0]).Where(d => d.WeekNumber == m_week).SelectMany(d => (d.JobSegments ?? new List<PELDAVIKEmployeeScheduleFixedShiftEntry>()).Select(j => new PELDAVIKEmployeeScheduleRequirementCycleDay { DayOfWeek = d.DayOfWeek, StartTime = j.StartTime, EndTime = j.EndTime }))
+                : ((SelectedTab == ScheduleRequirementWeekType.Preferred ? m_requirement.PreferredAvailList : m_requirement.GeneralAvailList) ?? new PELDAVIKEmployeeScheduleRequirementCycleDay[0]).Where(d => d.WeekNumber == m_week);
+            Sections = Enumerable.Range(0, 7).Select(day =>
+            {
+                var mine = times.Where(t => t.DayOfWeek == day).ToList();
+                var allDay = mine.Any(t => t.EndTime - t.StartTime >= TimeSpan.FromDays(1));
+                var entries = mine.Where(t => t.EndTime - t.StartTime < TimeSpan.FromDays(1)).Select(t => new ScheduleRequirementAvailabilityEntry { Start = t.StartTime, End = t.EndTime, HasJobSelection = SelectedTab == ScheduleRequirementWeekType.Fixed }).ToList();
+                if (entries.Count == 0 && !allDay)
+                    entries.Add(new ScheduleRequirementAvailabilityEntry { EmptyString = Localiser.Get("manager_schedulerequirements_weekdata_empty") });
+                return new ScheduleRequirementAvailabilitySection { Day = (DayOfWeek)day, IsAllDay = allDay, Items = entries };
+            }).ToList();
+            RaisePropertyChanged(() => Sections);
         }
 
         public bool CanClose() => !HasChanges;

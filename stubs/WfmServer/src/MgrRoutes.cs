@@ -1,6 +1,6 @@
 // Stand-in replacement of the workforce-management server, written from the app's request classes:
 // the site manager (MGR) routes - team, site timecards and their summary, time off and its approval,
-// punched shifts and their edits, unfilled shifts and filling them. Only managers may call them.
+// punched shifts and their edits, unfilled shifts and filling them, employees' availability. Only managers may call them.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -32,6 +32,16 @@ namespace WfmStub
 				var e = State.Employee((int?)body["employeeID"] ?? 0);
 				return e == null ? Error(404, "EmployeeNotFound", "No such employee") : Ok(new JsonArray(e["jobs"].AsArray().Select(j => (JsonNode)new JsonObject { ["ID"] = (int)j, ["IsPrimary"] = (int)j == (int)e["jobs"][0], ["Name"] = (string)State.Job((int)j)["name"] }).ToArray()));
 			}));
+			app.MapPost(Mgr + "Employee.asmx/GetEmployeeAvailabilityByEmployeeID", Manager((me, body) =>
+			{
+				var r = Requirement((int?)body["employeeID"] ?? 0);
+				return Ok(r == null ? new JsonArray() : new JsonArray(new JsonObject
+				{
+					["ID"] = r["ID"].DeepClone(), ["EmployeeID"] = r["EmployeeID"].DeepClone(), ["StartDate"] = r["StartDate"].DeepClone(), ["EndDate"] = null, ["NumberOfWeeks"] = 1, ["JobList"] = new JsonArray()
+				}));
+			}));
+			app.MapPost(Mgr + "Employee.asmx/GetEmployeeAvailabilityDetail", Manager((me, body) =>
+				Requirement((int?)body["availabilityID"] ?? 0) is JsonObject r ? Ok(r) : Error(404, "AvailabilityNotFound", "No such availability")));
 			app.MapPost(Mgr + "TimeAndAttendance/TimeCard.asmx/GetSiteTimecards", Manager((me, body) =>
 			{
 				var day = Store.ParseDate((string)body["date"] ?? Store.Stamp(DateTime.Today)).Date;
@@ -151,6 +161,27 @@ namespace WfmStub
 				return null;
 			}
 			return "Unknown command " + type;
+		}
+
+		/// <summary>
+		/// The employee's schedule requirement from the seeded availability: a one-week cycle from this week's start
+		/// with no end, its ID the employee's; all-day availability runs from 00:00 to 24:00. Null when the seed holds none.
+		/// </summary>
+		JsonObject Requirement(int employeeId)
+		{
+			var rows = State.Seed["availability"].AsArray().Where(a => (int)a["employeeId"] == employeeId).ToList();
+			if (rows.Count == 0) return null;
+			var start = Store.Stamp(State.WeekOf(DateTime.Today));
+			return new JsonObject
+			{
+				["ID"] = employeeId, ["EmployeeID"] = employeeId, ["StartDate"] = start, ["EndDate"] = null, ["CycleBaseDate"] = start, ["NumberOfWeeks"] = 1,
+				["GeneralAvailList"] = new JsonArray(rows.Select(a => (JsonNode)new JsonObject
+				{
+					["WeekNumber"] = 1, ["DayOfWeek"] = (int)a["dayOfWeek"],
+					["StartTime"] = (bool?)a["allDay"] == true ? "00:00:00" : (string)a["start"], ["EndTime"] = (bool?)a["allDay"] == true ? "1.00:00:00" : (string)a["end"]
+				}).ToArray()),
+				["PreferredAvailList"] = new JsonArray(), ["FixedShiftList"] = new JsonArray()
+			};
 		}
 
 		PunchRec EndOf(PunchRec start) => State.Punches.Where(p => p.EmployeeId == start.EmployeeId && p.Time > start.Time && (p.Function == "END_SHIFT" || p.Function == "START_SHIFT"))
