@@ -123,6 +123,28 @@ namespace CalnoTec.MGR.Tests
 		}
 
 		[Fact]
+		public async Task EmployeeDetailsOpenTheEmployeesTimeOff()
+		{
+			using var shell = new ManagerShell();
+			shell.Open<ManagerEmployeeDetailsViewModel>(new { employeeId = 1001 }).ShowTimeOff();
+			var vm = (ManagerEmployeeHolidayDetailsViewModel)ConsortiumViewModel.Create(shell.Shown.Last().Item1, shell.Shown.Last().Item2);
+			await ManagerShell.Until(() => vm.Items.Count > 0);
+			Assert.Equal(new int?[] { 1001 }, vm.Data[0].Data.Select(r => ((CalnoTec.Core.Models.Holiday.HolidayData)r).Request.EmployeeID).Distinct());
+		}
+
+		[Fact]
+		public async Task EmployeeDetailsOpenTheScheduleRequirementsAndARowItsDetails()
+		{
+			using var shell = new ManagerShell();
+			shell.Open<ManagerEmployeeDetailsViewModel>(new { employeeId = 1001 }).ShowScheduleRequirements();
+			var vm = (ManagerEmployeeScheduleRequirementsViewModel)ConsortiumViewModel.Create(shell.Shown.Last().Item1, shell.Shown.Last().Item2);
+			await ManagerShell.Until(() => vm.Items.Count == 1);
+			vm.RowSelected(vm.Items[0]);
+			var details = (ManagerEmployeeScheduleRequirementsDetailsViewModel)ConsortiumViewModel.Create(shell.Shown.Last().Item1, shell.Shown.Last().Item2);
+			await ManagerShell.Until(() => details.Weeks.Count == 1);
+		}
+
+		[Fact]
 		public async Task DailyOverviewShowsTheDaysPunches()
 		{
 			using var shell = new ManagerShell();

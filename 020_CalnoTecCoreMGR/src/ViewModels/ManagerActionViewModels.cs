@@ -401,6 +401,56 @@ namespace CalnoTec.Core.MGR.ViewModels
         }
 
         public void ShowJobs() => ShowViewModel<ManagerEmployeeDetailsJobListViewModel>(new { employeeId = m_employeeId });
+        public void ShowTimeOff() => ShowViewModel<ManagerEmployeeHolidayDetailsViewModel>(new { employeeId = m_employeeId });
+        public void ShowScheduleRequirements() => ShowViewModel<ManagerEmployeeScheduleRequirementsViewModel>(new { employeeId = m_employeeId });
+    }
+
+    /// <summary>The time off requests of one employee ("employeeId"), as the site's time off list shows them.</summary>
+    public class ManagerEmployeeHolidayDetailsViewModel : ManagerTimeOffViewModel
+    {
+        private int m_employeeId;
+        protected override string AnalyticsViewModelName => "MGR: Employee Time Off";
+
+        public ManagerEmployeeHolidayDetailsViewModel(ISiteMgrService service, ResultHandler resultHandler, IConfigurationService configuration, IStringService stringService)
+            : base(service, resultHandler, configuration, stringService) { }
+
+        public override void OnViewInit(IConfiguration values)
+        {
+            m_employeeId = values.GetInt("employeeId");
+            base.OnViewInit(values);
+        }
+
+        protected override bool Shows(HolidayData item) => base.Shows(item) && item.Request.EmployeeID == m_employeeId;
+    }
+
+    /// <summary>An employee's ("employeeId") schedule requirements, a row each from its start to its end; a row opens its details.</summary>
+    public class ManagerEmployeeScheduleRequirementsViewModel : ManagerListViewModel<ManagerDataRow>
+    {
+        private int m_employeeId;
+        protected override string AnalyticsViewModelName => "MGR: Schedule Requirements";
+        protected override string[] Headers => new[] { "manager_column_start", "manager_column_end" };
+
+        public ManagerEmployeeScheduleRequirementsViewModel(ISiteMgrService service, ResultHandler resultHandler, IConfigurationService configuration, IStringService stringService)
+            : base(service, resultHandler, configuration, stringService) { }
+
+        public override void OnViewInit(IConfiguration values)
+        {
+            m_employeeId = values.GetInt("employeeId");
+            base.OnViewInit(values);
+        }
+
+        protected override async Task LoadItems()
+        {
+            var requirements = await m_service.GetEmployeeAvailability(m_employeeId);
+            if (Check(requirements))
+                SetItems(requirements.Object.Select(r => new ManagerDataRow { Item = r, Columns = new[] { $"{r.StartDate:d}", $"{r.EndDate:d}" } }));
+        }
+
+        public void RowSelected(ManagerDataRow row)
+        {
+            if (row?.Item is PELDAVIKEmployeeScheduleRequirementSummary r)
+                ShowViewModel<ManagerEmployeeScheduleRequirementsDetailsViewModel>(new { employeeId = m_employeeId, availabilityId = r.ID });
+        }
     }
 
     /// <summary>The jobs an employee can work, one row each.</summary>

@@ -49,8 +49,9 @@ namespace AndroidHost
 				case "quit": return 0;
 				case "screen": screenOut.WriteLine (shown = Device.Screen ()); break;
 				case "back": Device.Back (); break;
-				case "tap" when parts.Length == 2:
-					if (!Device.Tap (parts [1])) screenOut.WriteLine ("no view " + parts [1]);
+				case "tap" when parts.Length >= 2:
+					var target = line.Trim ().Substring (3).Trim ();
+					if (!Device.Tap (target)) screenOut.WriteLine ("no view " + target);
 					break;
 				case "type" when parts.Length >= 2:
 					if (!Device.Type (parts [1], parts.Length == 3 ? parts [2] : "")) screenOut.WriteLine ("no text field " + parts [1]);
