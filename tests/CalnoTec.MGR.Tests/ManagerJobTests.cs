@@ -201,6 +201,19 @@ namespace CalnoTec.MGR.Tests
 		}
 
 		[Fact]
+		public async Task PunchExceptionsListAPunchAwayFromTheSchedule()
+		{
+			using var shell = new ManagerShell();
+			lock (shell.Server.State)
+				shell.Server.State.Punches.Add(new WfmStub.PunchRec { Id = shell.Server.State.NextId(), EmployeeId = 1001, Function = "START_SHIFT", JobId = "11", Time = Week.AddHours(9.5) });
+			var vm = shell.Open<ManagerPunchExceptionsViewModel>();
+			vm.WeekStart = Week;
+			vm.Load();
+			await ManagerShell.Until(() => vm.Items.Count == 1);
+			Assert.Equal(new[] { "Alice Archer", "In Late" }, new[] { vm.Items[0].Columns[0], vm.Items[0].Columns[2] });
+		}
+
+		[Fact]
 		public async Task AnEmployeeWhoIsNoManagerIsRefusedTheTeam()
 		{
 			using var shell = new ManagerShell("alice", "Password1");

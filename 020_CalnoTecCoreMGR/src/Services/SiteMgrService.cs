@@ -25,6 +25,7 @@ namespace CalnoTec.Core.MGR.Services.Abstract
         Task<Result<List<PELDAVIKAvailableJobSummary>>> GetEmployeeJobs(int employeeId);
         Task<Result<PELDAVIKSiteTimecard[]>> GetSiteTimecards(DateTime date);
         Task<Result<List<PELDAVIKEmployeeTimecardSummary>>> GetTimecardSummary(DateTime start, DateTime end);
+        Task<Result<List<PELDAVIKPunchException>>> GetPunchExceptions(DateTime start, DateTime end);
         Task<Result<PELDAVIKTimeOffRequest[]>> GetTimeOffRequests(DateTime start, DateTime end, bool pendingOnly);
         Task<Result<PELDAVIKDetailedTimeOffRequest>> GetTimeOffRequest(int employeeId, long requestId);
         Task<Result<bool>> ApproveTimeOff(long requestId, string comment);
@@ -90,6 +91,12 @@ namespace CalnoTec.Core.MGR.ServicesImplementation
         {
             var reply = await _client.Post<GetTimecardSummaryResponse>(new GetTimecardSummaryRequest { buID = SiteId, startDate = start, endDate = end });
             return ToResult(reply, r => r.data?.ToList() ?? new List<PELDAVIKEmployeeTimecardSummary>());
+        }
+
+        public async Task<Result<List<PELDAVIKPunchException>>> GetPunchExceptions(DateTime start, DateTime end)
+        {
+            var reply = await _client.Post<PayPeriodPunchExceptionsResponse>(new PayPeriodPunchExceptionsRequest { siteID = Site, startDate = start, endDate = end });
+            return ToResult(reply, r => r.data?.ToList() ?? new List<PELDAVIKPunchException>());
         }
 
         public async Task<Result<PELDAVIKTimeOffRequest[]>> GetTimeOffRequests(DateTime start, DateTime end, bool pendingOnly)

@@ -211,6 +211,15 @@ namespace CalnoTec.Core.MGR.ViewModels
         }
     }
 
+    /// <summary>The site's weekly metric report, under the name its screen (ManagerJasperMetricReportView) is found by.</summary>
+    public class ManagerJasperMetricReportViewModel : BaseManagerWeeklyReportViewModel
+    {
+        protected override string AnalyticsViewModelName => "MGR: Metric Report";
+
+        public ManagerJasperMetricReportViewModel(ISiteMgrService service, ResultHandler resultHandler, IConfigurationService configuration, IStringService stringService)
+            : base(service, resultHandler, configuration, stringService) { }
+    }
+
     /// <summary>Groups of filter values chosen together; saving hands them back.</summary>
     public class PELDAVIKFilterGroupViewModel : WFMViewModel
     {

@@ -287,6 +287,25 @@ namespace CalnoTec.Core.MGR.ViewModels
         }
     }
 
+    /// <summary>The punch exceptions of the site's pay week: employee, day and exception (the filter).</summary>
+    public class ManagerPunchExceptionsViewModel : ManagerListViewModel<ManagerDataRow>
+    {
+        protected override string AnalyticsViewModelName => "MGR: Punch Exceptions";
+        protected override string[] Headers => new[] { "manager_column_employee", "manager_column_date", "manager_column_exceptions" };
+        protected override int FilterColumn => 2;
+        public DateTime WeekStart { get; set; } = DateTime.Today.AddDays(-(int)DateTime.Today.DayOfWeek);
+
+        public ManagerPunchExceptionsViewModel(ISiteMgrService service, ResultHandler resultHandler, IConfigurationService configuration, IStringService stringService)
+            : base(service, resultHandler, configuration, stringService) { }
+
+        protected override async Task LoadItems()
+        {
+            var exceptions = await m_service.GetPunchExceptions(WeekStart, WeekStart.AddDays(6));
+            if (Check(exceptions))
+                SetItems(exceptions.Object.Select(x => new ManagerDataRow { Item = x, Columns = new[] { x.EmployeeFullName, x.BusinessDate.ToString("d", CultureInfo.CurrentCulture), x.ExceptionName } }));
+        }
+    }
+
     /// <summary>The store's week in figures from its timecards: punch exceptions, unpaired punches and schedule accuracy.</summary>
     public class ManagerKPIOverviewViewModel : WFMViewModelWithService
     {

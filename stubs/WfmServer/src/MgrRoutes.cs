@@ -78,6 +78,16 @@ namespace WfmStub
 				json["TORTypeName"] = json["PayAdjustmentCategoryName"]?.DeepClone();
 				return Ok(new JsonArray(json));
 			}));
+			app.MapPost(Mgr + "TimeAndAttendance/Punches.asmx/GetPayPeriodPunchExceptionsForSite", Manager((me, body) =>
+			{
+				var cards = SiteTimecards(Store.ParseDate((string)body["startDate"]).Date, Store.ParseDate((string)body["endDate"]).Date.AddDays(1)).ToList();
+				var site = (string)State.Seed["site"]["longName"];
+				return Ok(new JsonArray(cards.SelectMany(c => c["PunchExceptions"].AsArray().Select(x => (JsonNode)new JsonObject
+				{
+					["EmployeeID"] = c["EmployeeID"].DeepClone(), ["EmployeeFullName"] = c["EmployeeFullName"].DeepClone(), ["ShiftID"] = c["PunchedShiftID"].DeepClone(),
+					["BusinessDate"] = c["PunchedStart"].DeepClone(), ["ExceptionName"] = (string)x, ["HomeBusinessUnitName"] = site, ["WorkedBusinessUnitName"] = site
+				})).ToArray()));
+			}));
 			app.MapPost(Mgr + "TimeAndAttendance/Punches.asmx/GetPunchesForShift", Manager((me, body) =>
 			{
 				var shiftId = (int?)body["shiftID"] ?? 0;
