@@ -35,6 +35,8 @@ namespace CalnoTec.Core.MGR
             Drawer("manager_unfilledshifts", typeof(ManagerUnfilledShiftsViewModel)),
             Drawer("manager_dailyoverview", typeof(ManagerDailyOverviewViewModel)),
             Drawer("manager_kpioverview", typeof(ManagerKPIOverviewViewModel)),
+            Drawer("manager_punchexceptions", typeof(ManagerPunchExceptionsViewModel)),
+            Drawer("manager_weeklyreport", typeof(ManagerJasperMetricReportViewModel)),
             Drawer("manager_companyinfo", typeof(ManagerCompanyInfoViewModel)),
         };
 
