@@ -113,9 +113,12 @@ namespace CalnoTec.Droid.MGR
                             text.SetBackgroundColor(Color.Black);
                         }
 
+                        m_tabText.Add(text);
+                        m_tabRoot.AddView(text);
+
                         // Borders go between tabs only, so N tabs give N-1 borders and 2N-1
-                        // children; the border is added before its tab, so it sits to the left of
-                        // every tab but the first.
+                        // children; each border follows its tab, so the tabs sit at the even
+                        // child indexes the count setters read.
                         if (i < m_tabs.Length - 1)
                         {
                             var border = new FrameLayout(View.Context)
@@ -125,9 +128,6 @@ namespace CalnoTec.Droid.MGR
                             border.SetBackgroundColor(Color.DarkGray);
                             m_tabRoot.AddView(border);
                         }
-
-                        m_tabText.Add(text);
-                        m_tabRoot.AddView(text);
                     }
                 }
             }

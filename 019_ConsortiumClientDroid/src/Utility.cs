@@ -41,10 +41,13 @@ namespace Consortium.Client.Droid
 
 	public static class ColorUtility
 	{
-		/// <summary>"#RGB", "#RRGGBB" or "#AARRGGBB" (the '#' may be left out).</summary>
+		/// <summary>"#RGB", "#RRGGBB" or "#AARRGGBB"; the '#' may be left out or written "0x", as the app's colours are.</summary>
 		public static Color FromHexString(this string hex)
 		{
-			return Color.ParseColor("#" + (hex ?? string.Empty).Trim().TrimStart('#'));
+			var digits = (hex ?? string.Empty).Trim();
+			if (digits.StartsWith("0x", StringComparison.OrdinalIgnoreCase))
+				digits = digits.Substring(2);
+			return Color.ParseColor("#" + digits.TrimStart('#'));
 		}
 	}
 

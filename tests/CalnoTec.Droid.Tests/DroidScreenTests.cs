@@ -16,7 +16,7 @@ using ESSViewModels = CalnoTec.Core.ESS.ViewModels;
 
 namespace CalnoTec.Droid.Tests
 {
-	/// <summary>015's and 013's screens on the Android stand-in, started with the app's registrations (SharedSetup).</summary>
+	/// <summary>015's, 013's and 014's screens on the Android stand-in, started with the app's registrations (SharedSetup).</summary>
 	public partial class DroidScreenTests
 	{
 		private readonly DroidPresenter _presenter;
@@ -26,7 +26,7 @@ namespace CalnoTec.Droid.Tests
 			ActivityHost.Stack.Clear();
 			Environment.SetEnvironmentVariable("HOME", Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "calnotec-droid-" + Guid.NewGuid().ToString("N"), "Documents")).Parent.FullName);
 			new Android.App.Application();
-			foreach (var (type, project) in new[] { (typeof(Shared.Resource), "CalnoTec.Droid"), (typeof(Shared.Resource), "CalnoTec.Droid.Shared"), (typeof(ESS.Resource), "CalnoTec.Droid.ESS"), (typeof(Consortium.App.Droid.Resource), "Consortium.App.Droid") })
+			foreach (var (type, project) in new[] { (typeof(Shared.Resource), "CalnoTec.Droid"), (typeof(Shared.Resource), "CalnoTec.Droid.Shared"), (typeof(ESS.Resource), "CalnoTec.Droid.ESS"), (typeof(MGR.Resource), "CalnoTec.Droid.MGR"), (typeof(Consortium.App.Droid.Resource), "Consortium.App.Droid") })
 				ConsortiumResources.Register(type, Path.Combine(AppContext.BaseDirectory, project, "Resources"));
 			Consortium.App.Droid.AppFramework.Start(null, typeof(PELDAVIKDrawerViewModel), typeof(Shared.SharedSetup).Assembly, typeof(WFMViewModel).Assembly);
 			_presenter = (DroidPresenter)TinyIoCContainer.Current.Resolve<IConsortiumPresenter>();

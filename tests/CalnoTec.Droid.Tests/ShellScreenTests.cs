@@ -19,11 +19,11 @@ namespace CalnoTec.Droid.Tests
 	public partial class DroidScreenTests
 	{
 		/// <summary>Signs in to the server replacement as the sign-in screen does, so the screens have the employee's site.</summary>
-		internal static async Task<WfmStub.WfmServer> SignIn(string user = "alice")
+		internal static async Task<WfmStub.WfmServer> SignIn(string user = "alice", string password = "Password1")
 		{
 			var server = WfmStub.WfmServer.Start(0);
 			TinyIoCContainer.Current.Resolve<IConfigurationService>().SetEnvironment(new ServerEnvironment { Name = "Test", Address = server.BaseUri.ToString(), Theme = "Default" });
-			Assert.True((await TinyIoCContainer.Current.Resolve<SessionService>().SignIn(new WfmSignInUserPass { Username = user, Password = "Password1" })).Success);
+			Assert.True((await TinyIoCContainer.Current.Resolve<SessionService>().SignIn(new WfmSignInUserPass { Username = user, Password = password })).Success);
 			return server;
 		}
 
