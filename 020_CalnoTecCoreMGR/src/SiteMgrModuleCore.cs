@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Consortium.App.Core;
 using Consortium.Client.Core;
 using TinyIoC;
@@ -24,6 +25,7 @@ namespace CalnoTec.Core.MGR
         public override IAppSession[] Sessions => new IAppSession[0];
         public override string ChangeSiteLocalisationKey => "change_store";
 
+        /// <summary>Company info is listed only where the environment names its page, as the careers page is.</summary>
         public override IAppDrawer[] Drawers => new IAppDrawer[]
         {
             Drawer("manager_myteam", typeof(ManagerMyTeamViewModel), true),
@@ -37,8 +39,9 @@ namespace CalnoTec.Core.MGR
             Drawer("manager_kpioverview", typeof(ManagerKPIOverviewViewModel)),
             Drawer("manager_punchexceptions", typeof(ManagerPunchExceptionsViewModel)),
             Drawer("manager_weeklyreport", typeof(ManagerJasperMetricReportViewModel)),
-            Drawer("manager_companyinfo", typeof(ManagerCompanyInfoViewModel)),
-        };
+        }.Concat(TinyIoCContainer.Current.Resolve<IESSConfigurationService>().MGRCompanyInfoAddress == null
+            ? new IAppDrawer[0]
+            : new IAppDrawer[] { Drawer("manager_companyinfo", typeof(ManagerCompanyInfoViewModel)) }).ToArray();
 
         /// <summary>A drawer entry shown when the session lists this module (Visibility is the module id).</summary>
         AppDrawer Drawer(string name, Type model, bool landing = false) => new AppDrawer(TinyIoCContainer.Current.Resolve<IStringService>().Get(name), name, model, Id, landing);
