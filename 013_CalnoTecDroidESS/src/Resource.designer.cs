@@ -32,6 +32,9 @@ namespace CalnoTec.Droid.ESS {
 		
 		public class Id {
 			
+			// aapt resource value: 0x7F07005D
+			public static int end = 2131165277;
+			
 			// aapt resource value: 0x7f7a001c
 			public static int approveButton = 2138701852;
 			
@@ -179,6 +182,9 @@ namespace CalnoTec.Droid.ESS {
 			
 			// aapt resource value: 0x7f7a1105
 			public static int CellAvailableShift = 2138706181;
+			
+			// aapt resource value: 0x7f7a1106
+			public static int CellAvailabilityRequest = 2138706182;
 			
 			// aapt resource value: 0x7f7a1100
 			public static int CellEmployeeScheduleRequirementWeekEntry = 2138706176;

@@ -104,8 +104,11 @@ namespace CalnoTec.Droid.Tests
 			using var server = await SignIn();
 			var requests = Show<ESSViewModels.EmployeeScheduleRequirementsRequestsViewModel>();
 			await Until(() => !requests.Loading);
-			requests.Requests = new System.Collections.Generic.List<EmployeeAvailabilityRequestData> { new EmployeeAvailabilityRequestData() };
+			var start = DateTime.Today.AddDays(7);
+			requests.Requests = new System.Collections.Generic.List<EmployeeAvailabilityRequestData> { new EmployeeAvailabilityRequestData { StartDate = start } };
 			Assert.Equal(1, Rows(ESS.Resource.Id.requestsTable));
+			var table = Find<CollectionControl>(ESS.Resource.Id.requestsTable);
+			Assert.Equal(new CalnoTec.Core.Converters.StringFromDateTimeConverter().ConvertValue(start, null), table.ItemAdapter.GetView(0, null, table).FindViewById<TextView>(ESS.Resource.Id.start).Text);
 
 			var add = Show<ESSViewModels.EmployeeScheduleRequirementsAddViewModel>();
 			add.EndDateIsDisabled = true;

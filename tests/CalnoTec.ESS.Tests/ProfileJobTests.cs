@@ -40,6 +40,7 @@ namespace CalnoTec.ESS.Tests
 			Assert.True((await app.Resolve<IEmployeeInfoService>().RaiseRequestAvailability(request)).Success);
 			var requests = app.Open<EmployeeScheduleRequirementsRequestsViewModel>();
 			await EssApp.Until(() => requests.Requests?.Count == 1);
+			Assert.Equal(DateTime.Today.AddDays(7), requests.Requests[0].StartDate?.Date);
 		}
 	}
 }

@@ -98,7 +98,7 @@ namespace CalnoTec.Core.ESS.Services
             var reply = _client.Post<MyAvailabilityRequestsListResponse>(new MyAvailabilityRequestsListRequest { siteId = SiteId });
             await reply;
             var result = reply.ConstructResultObject<IEnumerable<PELDAVIKEmployeeAvailablilityRequestData>, MyAvailabilityRequestsListResponse>(_version.Version);
-            return new Result<List<EmployeeAvailabilityRequestData>>(result) { Object = reply.Result.Object?.data?.Select(x => new EmployeeAvailabilityRequestData()).ToList() };
+            return new Result<List<EmployeeAvailabilityRequestData>>(result) { Object = reply.Result.Object?.data?.Select(x => new EmployeeAvailabilityRequestData { StartDate = x.StartDate, EndDate = x.EndDate, Status = x.Status }).ToList() };
         }
 
         private static Result<bool> Succeeded(Result<bool> result)

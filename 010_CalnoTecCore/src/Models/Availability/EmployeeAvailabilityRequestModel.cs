@@ -61,7 +61,11 @@ namespace CalnoTec.Core.Models.Availability
     /// <summary>
     /// An entry of the employee's list of availability requests.
     /// </summary>
+    /// <summary>One availability change request as the requests list shows it.</summary>
     public class EmployeeAvailabilityRequestData
     {
+        public DateTime? StartDate { get; set; }
+        public DateTime? EndDate { get; set; }
+        public PELDAVIK.WFM.API.Shared.Enums.EmployeeScheduleRequirementStatus Status { get; set; }
     }
 }
