@@ -16,7 +16,7 @@ using ESSViewModels = CalnoTec.Core.ESS.ViewModels;
 
 namespace CalnoTec.Droid.Tests
 {
-	/// <summary>015's, 013's and 014's screens on the Android stand-in, started with the app's registrations (SharedSetup).</summary>
+	/// <summary>015's, 013's, 014's, 012's and 016's screens on the Android stand-in, with the chart library stand-in, started with the app's registrations (SharedSetup).</summary>
 	public partial class DroidScreenTests
 	{
 		private readonly DroidPresenter _presenter;
@@ -25,9 +25,8 @@ namespace CalnoTec.Droid.Tests
 		{
 			ActivityHost.Stack.Clear();
 			Environment.SetEnvironmentVariable("HOME", Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "calnotec-droid-" + Guid.NewGuid().ToString("N"), "Documents")).Parent.FullName);
-			new Android.App.Application();
-			foreach (var (type, project) in new[] { (typeof(Shared.Resource), "CalnoTec.Droid"), (typeof(Shared.Resource), "CalnoTec.Droid.Shared"), (typeof(ESS.Resource), "CalnoTec.Droid.ESS"), (typeof(MGR.Resource), "CalnoTec.Droid.MGR"), (typeof(Consortium.App.Droid.Resource), "Consortium.App.Droid") })
-				ConsortiumResources.Register(type, Path.Combine(AppContext.BaseDirectory, project, "Resources"));
+			Android.Runtime.JNIEnv.Load(new CalmeLiaCharts.ChartLibrary());
+			new MainApplication(IntPtr.Zero, Android.Runtime.JniHandleOwnership.DoNotTransfer).OnCreate();
 			Consortium.App.Droid.AppFramework.Start(null, typeof(PELDAVIKDrawerViewModel), typeof(Shared.SharedSetup).Assembly, typeof(WFMViewModel).Assembly);
 			_presenter = (DroidPresenter)TinyIoCContainer.Current.Resolve<IConsortiumPresenter>();
 		}

@@ -1,5 +1,5 @@
 // Stand-in for the Android host (Mono.Android): Java.Lang, the managed peers of Java objects.
-// There is no JVM: a Java.Lang.Object has no Java peer (Handle stays IntPtr.Zero) and boxed values
+// There is no JVM: a Java.Lang.Object has no Java peer (Handle stays IntPtr.Zero, unless a Java library stand-in made it) and boxed values
 // (Integer, Double, Boolean, String) simply hold the .NET value.
 using System;
 using Android.Runtime;
@@ -11,7 +11,7 @@ namespace Java.Lang
 		IntPtr m_handle;
 
 		public Object () { }
-		public Object (IntPtr handle, JniHandleOwnership transfer) { m_handle = handle; }
+		public Object (IntPtr handle, JniHandleOwnership transfer) { SetHandle (handle, transfer); }
 
 		public IntPtr Handle => m_handle;
 		public Class Class => Class.Of (this);
@@ -19,11 +19,11 @@ namespace Java.Lang
 		protected virtual Type ThresholdType => GetType ();
 		public JniHandleOwnership Ownership => JniHandleOwnership.DoNotTransfer;
 
-		protected void SetHandle (IntPtr value, JniHandleOwnership transfer) { m_handle = value; }
+		protected void SetHandle (IntPtr value, JniHandleOwnership transfer) { m_handle = value; JNIEnv.AddPeer (value, this); }
 
-		/// <summary>With no JVM an empty handle stands for no object.</summary>
-		public static T GetObject<T> (IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject => null;
-		public static T GetObject<T> (IntPtr jnienv, IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject => null;
+		/// <summary>An empty handle stands for no object; a Java library stand-in's object gets its managed peer.</summary>
+		public static T GetObject<T> (IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject => (T) JNIEnv.GetObject (handle, typeof (T));
+		public static T GetObject<T> (IntPtr jnienv, IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject => GetObject<T> (handle, transfer);
 
 		public bool IsDisposed { get; private set; }
 		public void Dispose () { Dispose (true); IsDisposed = true; GC.SuppressFinalize (this); }

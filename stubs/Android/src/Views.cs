@@ -75,6 +75,13 @@ namespace Android.Views
 		public View (Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes) : this (context, attrs) { }
 		protected View (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
+		/// <summary>A bound Java view's context and attributes, which its Java constructor would take: the inflater gives them here.</summary>
+		internal void Inflated (Context context, IAttributeSet attrs)
+		{
+			m_context = context;
+			ApplyAttributes (attrs);
+		}
+
 		/// <summary>The standard android: attributes every view takes from its layout element.</summary>
 		void ApplyAttributes (IAttributeSet attrs)
 		{
@@ -451,6 +458,8 @@ namespace Android.Views
 			var type = FindViewType (tag) ?? throw new InflateException ("Binary XML file: Error inflating class " + tag);
 			var ctor = type.GetConstructor (new[] { typeof (Context), typeof (IAttributeSet) });
 			var created = ctor != null ? (View) ctor.Invoke (new object[] { Context, attrs }) : (View) Activator.CreateInstance (type, Context);
+			if (created.Context == null)
+				created.Inflated (Context, attrs);
 			created.LayoutParameters = parent?.GenerateLayoutParams (attrs) ?? new ViewGroup.MarginLayoutParams (attrs);
 			if (created is ViewGroup group)
 				AddChildren (group, element);

@@ -1,5 +1,6 @@
 // Stand-in for the Android host: the part of the device that launches an app and shows its screen. It makes the
 // app's Application and launcher activity (found by their [Application] and [Activity(MainLauncher = true)] attributes),
+// has the Java library the app binds (the chart library stand-in, stubs/CalmeLiaCharts),
 // runs their lifecycle on the Android stand-in, gives the app its private files folder, and reads the current screen
 // (the top activity and any dialog over it) as id names and visible texts, finding views there to tap or type into.
 using System;
@@ -20,6 +21,7 @@ namespace AndroidHost
 		/// <summary>Starts the app in the named assembly as a launcher tap does: Application, OnCreate, then the launcher activity.</summary>
 		public static Application Launch (string appAssembly = "CalnoTec.Droid")
 		{
+			JNIEnv.Load (new CalmeLiaCharts.ChartLibrary ());
 			var types = Assembly.Load (appAssembly).GetTypes ();
 			var app = (Application) Activator.CreateInstance (types.Single (t => t.GetCustomAttribute<ApplicationAttribute> () != null), IntPtr.Zero, JniHandleOwnership.DoNotTransfer);
 			// The app's private data folder is its home; .NET takes the personal folder (documents://) as home's Documents.
