@@ -21,22 +21,25 @@ namespace CalnoTec.Droid.Tests
 		{
 			using var server = await SignIn("manager", "Manager1");
 			var viewModel = Show<ManagerJasperMetricReportViewModel>();
-			await Until(() => !viewModel.Loading && viewModel.Data.Count > 0);
-
 			var table = ActivityHost.Current.FindViewById<CollectionControl>(MGR.Resource.Id.reporttable);
+			await Until(() => table.ItemAdapter.Count > 0);
 			var cell = (ViewGroup)table.ItemAdapter.GetView(0, null, table);
 			var metrics = cell.FindViewById<CollectionControl>(MGR.Resource.Id.metrictable);
 			Assert.Equal(viewModel.Data[0].Data.Count, metrics.ItemAdapter.Count);
 		}
 
 		[Fact]
-		public async Task ProductivityReportChartGetsAColumnSeriesPerGraph()
+		public async Task ProductivityReportChartDrawsTheTappedTabsGraphs()
 		{
 			using var server = await SignIn("manager", "Manager1");
 			var viewModel = Show<DMProductivityReportViewModel>();
-			await Until(() => viewModel.GraphData?.Count > 0);
-
 			var chart = ActivityHost.Current.FindViewById<Com.CalmeLia.Charts.ChartView>(Shared.Resource.Id.chart).PelroriaChart;
+			var tabs = ActivityHost.Current.FindViewById<SegmentedControl>(Shared.Resource.Id.productivity_tabs);
+			await Until(() => tabs.ChildCount > 1 && chart.Series.Count > 0);
+			await Settled();
+
+			tabs.GetChildAt(1).PerformClick();
+			Assert.Equal(viewModel.Tabs[1].Type, viewModel.CurrentTab);
 			Assert.Equal(viewModel.GraphData.Select(g => g.Title), chart.Series.Select(s => s.Title));
 			Assert.All(chart.Series, s => Assert.IsType<Com.CalmeLia.Charts.ColumnSeries>(s));
 		}
@@ -53,6 +56,7 @@ namespace CalnoTec.Droid.Tests
 			Assert.Equal("dm", ((IAppDrawer)rows[demo]).Visibility);
 			view.Drawer.PerformItemClick(null, demo, demo);
 			Assert.IsType<DEMO.Views.MasterView>(view.SupportFragmentManager.Fragments.Last());
+			await Settled();
 		}
 	}
 }

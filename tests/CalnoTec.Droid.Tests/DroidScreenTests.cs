@@ -55,10 +55,11 @@ namespace CalnoTec.Droid.Tests
 		public async System.Threading.Tasks.Task AvailabilityShowsItsWeeksAndRequestsButtonOpensRequests()
 		{
 			var viewModel = Show<ESSViewModels.EmployeeScheduleRequirementsViewModel>();
-			await Until(() => !viewModel.Loading);
+			var table = ActivityHost.Current.FindViewById<Consortium.Controls.Droid.CollectionControl>(ESS.Resource.Id.weeksTable);
+			// The failed load (no session) shows its empty weeks before the test gives its own.
+			await Until(() => viewModel.Weeks != null && table.Items == viewModel.Weeks);
 			var weeks = new System.Collections.Generic.List<CalnoTec.Core.Models.Availability.EmployeeAvailabilityRequestWeek> { new CalnoTec.Core.Models.Availability.EmployeeAvailabilityRequestWeek { WeekId = 1 }, new CalnoTec.Core.Models.Availability.EmployeeAvailabilityRequestWeek { WeekId = 2 } };
 			viewModel.Weeks = weeks;
-			var table = ActivityHost.Current.FindViewById<Consortium.Controls.Droid.CollectionControl>(ESS.Resource.Id.weeksTable);
 			Assert.Equal(2, table.Items.Count);
 
 			table.PerformItemClick(null, 1, 1);

@@ -27,6 +27,9 @@ namespace CalnoTec.Droid.Tests
 			return server;
 		}
 
+		/// <summary>Waits until no shown view model is loading, so that no request of a test outlives its server.</summary>
+		internal Task Settled() => Until(() => _presenter.ViewModels.OfType<AppViewModel>().All(v => !v.Loading));
+
 		internal static async Task Until(System.Func<bool> done)
 		{
 			for (var i = 0; i < 200 && !done(); i++)
@@ -48,6 +51,7 @@ namespace CalnoTec.Droid.Tests
 			view.Drawer.PerformItemClick(null, profile, profile);
 			Assert.IsType<ESSViewModels.MyProfileViewModel>(_presenter.ViewModels.Last());
 			Assert.IsType<ESS.Views.MyProfileView>(view.SupportFragmentManager.Fragments.Last());
+			await Settled();
 		}
 
 		[Fact]
