@@ -36,11 +36,12 @@ namespace CalnoTec.Core.MGR.Models
         public bool IsOverview { get; set; }
         public bool IsLoaded { get; set; }
         public int ScheduleEdits { get; set; }
-        public double ScheduleAccuracy { get; set; }
+        /// <summary>A fraction: 1 is fully accurate.</summary>
+        public decimal ScheduleAccuracy { get; set; }
         public int PunchExceptions { get; set; }
         public int PunchAdjustments { get; set; }
         public int PayAdjustments { get; set; }
-        public double PayAdjustmentAmount { get; set; }
+        public decimal PayAdjustmentAmount { get; set; }
         public int UnpairedPunches { get; set; }
     }
 

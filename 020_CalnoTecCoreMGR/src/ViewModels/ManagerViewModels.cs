@@ -331,7 +331,7 @@ namespace CalnoTec.Core.MGR.ViewModels
                 IsOverview = true, IsLoaded = true,
                 PunchExceptions = days.Sum(t => t.PunchExceptions?.Length ?? 0),
                 UnpairedPunches = worked.Count(t => !t.PunchedEnd.HasValue),
-                ScheduleAccuracy = worked.Count == 0 ? 0 : 100.0 * worked.Count(t => t.ScheduledShiftID.HasValue && (t.PunchExceptions?.Length ?? 0) == 0) / worked.Count
+                ScheduleAccuracy = worked.Count == 0 ? 0 : worked.Count(t => t.ScheduledShiftID.HasValue && (t.PunchExceptions?.Length ?? 0) == 0) / (decimal)worked.Count
             } };
             RaisePropertyChanged(() => Data);
         }

@@ -67,7 +67,7 @@ namespace CalnoTec.Core.DM.ViewModels
 
         /// <summary>
         /// The KPIs of store days added up; schedule accuracy is how close the worked hours came to the
-        /// scheduled ones (100 when equal, 0 when off by all the scheduled hours or more).
+        /// scheduled ones, as a fraction (1 when equal, 0 when off by all the scheduled hours or more).
         /// </summary>
         protected static KPIData Sum(string title, IEnumerable<DMStoreKPIDto> days, bool overview)
         {
@@ -77,11 +77,11 @@ namespace CalnoTec.Core.DM.ViewModels
             {
                 Title = title, IsOverview = overview, IsLoaded = true,
                 ScheduleEdits = days.Sum(d => d.ScheduleEdits ?? 0),
-                ScheduleAccuracy = scheduled == 0 ? 0 : (double)Math.Max(0, 100 - Math.Abs(actual - scheduled) * 100 / scheduled),
+                ScheduleAccuracy = scheduled == 0 ? 0 : Math.Max(0, 1 - Math.Abs(actual - scheduled) / scheduled),
                 PunchExceptions = days.Sum(d => d.PunchExceptions ?? 0),
                 PunchAdjustments = days.Sum(d => d.PunchAdjustments ?? 0),
                 PayAdjustments = days.Sum(d => d.PayAdjustments ?? 0),
-                PayAdjustmentAmount = (double)days.Sum(d => d.PayAdjustmentAmount ?? 0),
+                PayAdjustmentAmount = days.Sum(d => d.PayAdjustmentAmount ?? 0),
                 UnpairedPunches = days.Sum(d => d.UnpairedPunches ?? 0)
             };
         }
