@@ -328,7 +328,7 @@ namespace CalnoTec.Core.MGR.ViewModels
             var worked = days.Where(t => t.PunchedStart.HasValue).ToList();
             Data = new List<KPIData> { new KPIData
             {
-                IsOverview = true, IsLoaded = true,
+                Title = Localiser.Get("manager_weeklyreport_overview"), IsOverview = true, IsLoaded = true,
                 PunchExceptions = days.Sum(t => t.PunchExceptions?.Length ?? 0),
                 UnpairedPunches = worked.Count(t => !t.PunchedEnd.HasValue),
                 ScheduleAccuracy = worked.Count == 0 ? 0 : worked.Count(t => t.ScheduledShiftID.HasValue && (t.PunchExceptions?.Length ?? 0) == 0) / (decimal)worked.Count
