@@ -37,13 +37,18 @@ namespace CalnoTec.Droid.Tests
 		{
 			using var server = await SignIn();
 			var viewModel = Show<ESSViewModels.MyProfileViewModel>();
-			await Until(() => !viewModel.Loading);
-			viewModel.Items = new System.Collections.Generic.List<CalnoTec.Core.ESS.Models.MyProfileSection> { new CalnoTec.Core.ESS.Models.MyProfileSection { Name = "Contact", Items = new System.Collections.ArrayList() } };
+			var table = ActivityHost.Current.FindViewById<CollectionControl>(ESS.Resource.Id.profiletable);
+			await Until(() => table.ItemAdapter.Count > 0);
 
-			Assert.Single(ActivityHost.Current.FindViewById<CollectionControl>(ESS.Resource.Id.profiletable).Items);
+			// The sections' entries are the rows, each with its name and value.
+			var entry = (CalnoTec.Core.ESS.Models.MyProfileEntry)viewModel.Items[0].Items[0];
+			var cell = table.ItemAdapter.GetView(0, null, table);
+			Assert.Equal(entry.Name, cell.FindViewById<TextView>(Shared.Resource.Id.title).Text);
+			Assert.Equal(entry.Value, cell.FindViewById<TextView>(ESS.Resource.Id.text_readonly).Text);
 			Fragment<ESS.Views.MyProfileView>().EditButton.PerformClick();
 			Assert.IsType<ESSViewModels.MyProfileEditViewModel>(_presenter.ViewModels.Last());
 			Fragment<ESS.Views.MyProfileEditView>();
+			await Settled();
 		}
 
 		[Fact]

@@ -32,6 +32,20 @@ namespace CalnoTec.ESS.Tests
 		}
 
 		[Fact]
+		public async Task MyPunchesOpensOnTodayWithTheClockIn()
+		{
+			using var app = new EssApp();
+			await app.SignInSession();
+			var punches = app.Resolve<IPunchService>();
+			var clock = (await punches.GetCurrentState(true)).AvailableClocks().Single();
+			Assert.True((await punches.Punch(clock, ClockFunction.CLOCK_IN, "11")).Object.Success);
+
+			var vm = app.Open<MyPunchesViewModel>();
+			await EssApp.Until(() => vm.ShiftEvents?.Any(e => e.EventType == CalnoTec.Core.Models.Schedule.ScheduleEventType.Work && e.Start.HasValue) == true);
+			Assert.Equal(DateTime.Today, vm.CurrentDate);
+		}
+
+		[Fact]
 		public async Task AMealEndWhileOffTheClockIsRefused()
 		{
 			using var app = new EssApp();

@@ -67,6 +67,8 @@ namespace CalnoTec.Core.ESS.ViewModels
 				}
 				return;
 			}
+			// The days are here, so the screen is no longer loading when it handles them.
+			Loading = false;
 			BackgroundLoading = cacheType == CacheType.Cached;
 			Days = result.Object?.ToArray();
 			OnRetrievedData();

@@ -121,9 +121,11 @@ namespace Consortium.Controls.Droid
 			foreach (var item in m_owner.Items ?? new object[0])
 			{
 				var section = item as ISection;
-				if (section != null && SectionType != null)
+				if (section != null)
 				{
-					rows.Add(Tuple.Create(item, SectionType, SectionTemplateId));
+					// With no section cell registered a section shows its items alone.
+					if (SectionType != null)
+						rows.Add(Tuple.Create(item, SectionType, SectionTemplateId));
 					rows.AddRange((section.Items ?? new object[0]).Cast<object>().Select(i => Tuple.Create(i, ItemType, ItemTemplateId)));
 				}
 				else
