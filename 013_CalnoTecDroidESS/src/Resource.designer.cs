@@ -170,6 +170,39 @@ namespace CalnoTec.Droid.ESS {
 			// aapt resource value: 0x7f0700f7
 			public static int whoelseisworkingframe = 2131165431;
 			
+			// aapt resource value: 0x7f7a001d
+			public static int clockTable = 2138701853;
+			
+			// aapt resource value: 0x7f7a001e
+			public static int clockName = 2138701854;
+			
+			// aapt resource value: 0x7f7a001f
+			public static int jobTable = 2138701855;
+			
+			// aapt resource value: 0x7f7a0020
+			public static int jobName = 2138701856;
+			
+			// aapt resource value: 0x7f7a0021
+			public static int rangeText = 2138701857;
+			
+			// aapt resource value: 0x7f7a0022
+			public static int shiftStartButton = 2138701858;
+			
+			// aapt resource value: 0x7f7a0023
+			public static int shiftEndButton = 2138701859;
+			
+			// aapt resource value: 0x7f7a0024
+			public static int breakStartButton = 2138701860;
+			
+			// aapt resource value: 0x7f7a0025
+			public static int breakEndButton = 2138701861;
+			
+			// aapt resource value: 0x7f7a0026
+			public static int mealStartButton = 2138701862;
+			
+			// aapt resource value: 0x7f7a0027
+			public static int mealEndButton = 2138701863;
+			
 			static Id() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
@@ -237,11 +270,39 @@ namespace CalnoTec.Droid.ESS {
 			// aapt resource value: 0x7f7a100b
 			public static int WhoElseIsWorkingView = 2138705931;
 			
+			// aapt resource value: 0x7f7a1107
+			public static int MyPunchesSelectClockView = 2138706183;
+			
+			// aapt resource value: 0x7f7a1108
+			public static int CellSelectClock = 2138706184;
+			
+			// aapt resource value: 0x7f7a1109
+			public static int CreatePunchSelectJobView = 2138706185;
+			
+			// aapt resource value: 0x7f7a110a
+			public static int CellSelectJob = 2138706186;
+			
+			// aapt resource value: 0x7f7a110b
+			public static int CreatePunchView = 2138706187;
+			
 			static Layout() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
 			
 			private Layout() {
+			}
+		}
+		
+		public class String {
+			
+			// aapt resource value: 0x7f7a2000
+			public static int mypunches_createclocking = 2138710016;
+			
+			static String() {
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private String() {
 			}
 		}
 	}

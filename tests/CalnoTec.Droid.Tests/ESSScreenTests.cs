@@ -52,6 +52,25 @@ namespace CalnoTec.Droid.Tests
 		}
 
 		[Fact]
+		public async Task ClockingInFromMyPunchesAtTheClockStoresThePunch()
+		{
+			using var server = await SignIn();
+			((Geolocator.Plugin.DeviceGeolocator)Geolocator.Plugin.CrossGeolocator.Current).Position = new Geolocator.Plugin.Abstractions.Position { Latitude = 39.7817, Longitude = -89.6501 };
+			var punches = Show<ESSViewModels.MyPunchesViewModel>();
+			await Until(() => !punches.PunchesBeingFetched);
+
+			ActivityHost.Current.FindViewById<TextView>(ESS.Resource.Id.createClockingText).PerformClick();
+			await Until(() => _presenter.ViewModels.Last() is ESSViewModels.CreatePunchViewModel);
+			Fragment<ESS.Views.CreatePunchView>().View.FindViewById<Button>(ESS.Resource.Id.shiftStartButton).PerformClick();
+			Android.App.Dialog.Showing.Last().PerformButtonClick(Android.App.DialogButtonType.Positive);
+
+			await Until(() => _presenter.ViewModels.Last() == punches);
+			lock (server.State)
+				Assert.Equal("START_SHIFT", server.State.Punches.Last().Function);
+			await Settled();
+		}
+
+		[Fact]
 		public async Task PunchesShowEachShiftsTimes()
 		{
 			using var server = await SignIn();

@@ -89,7 +89,7 @@ namespace Consortium.Client.Droid
 		{
 			var path = Path;
 			var owner = Resolve(path.Take(path.Length - 1), false);
-			return path.Length == 0 || owner == null ? null : owner.GetType().GetMethods().FirstOrDefault(m => m.Name == path.Last() && m.GetParameters().Length <= 1);
+			return path.Length == 0 || owner == null ? null : owner.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).FirstOrDefault(m => m.Name == path.Last() && m.GetParameters().Length <= 1);
 		}
 
 		/// <summary>Runs the source command, or the source method (with the parameter if it takes one).</summary>
@@ -108,7 +108,7 @@ namespace Consortium.Client.Droid
 				command.Execute(parameter);
 		}
 
-		/// <summary>The value at the path; with subscribe, listens to each object on the way.</summary>
+		/// <summary>The value at the path (properties, else public fields); with subscribe, listens to each object on the way.</summary>
 		private object Resolve(IEnumerable<string> path, bool subscribe)
 		{
 			object value = m_context;
@@ -125,7 +125,7 @@ namespace Consortium.Client.Droid
 				if (subscribe)
 					Subscribe(value, name);
 				var property = value.GetType().GetProperty(name);
-				value = property == null ? null : property.GetValue(value);
+				value = property != null ? property.GetValue(value) : value.GetType().GetField(name)?.GetValue(value);
 			}
 			return value;
 		}

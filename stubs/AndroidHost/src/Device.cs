@@ -102,6 +102,10 @@ namespace AndroidHost
 			return true;
 		}
 
+		/// <summary>The device's position fix (the GPS), as an emulator's location setting gives it.</summary>
+		public static void Locate (double latitude, double longitude) =>
+			((Geolocator.Plugin.DeviceGeolocator) Geolocator.Plugin.CrossGeolocator.Current).Position = new Geolocator.Plugin.Abstractions.Position { Latitude = latitude, Longitude = longitude };
+
 		/// <summary>The back key: closes a cancelable dialog, else goes to the current activity.</summary>
 		public static void Back ()
 		{

@@ -1,9 +1,11 @@
 // Stand-in for the Android host: the device's main thread and its screen, as a console. It launches the app, runs the
 // main looper (work the app posts and the awaits that come back to the main thread), prints the screen whenever it
-// changes, and takes commands from standard input: tap ID, type ID TEXT, back, screen, quit. What the app itself
+// changes, and takes commands from standard input: tap ID, type ID TEXT, back, gps LATITUDE LONGITUDE (the device's
+// position fix, as an emulator's location setting gives it), screen, quit. What the app itself
 // writes to the console is its log (as logcat on a device) and goes to standard error.
 using System;
 using System.Collections.Concurrent;
+using System.Globalization;
 using System.Threading.Tasks;
 using Android.Content;
 using Android.OS;
@@ -13,7 +15,7 @@ namespace AndroidHost
 {
 	public static class Program
 	{
-		private const string c_usage = "Commands: tap ID, type ID TEXT, back, screen, quit";
+		private const string c_usage = "Commands: tap ID, type ID TEXT, back, gps LATITUDE LONGITUDE, screen, quit";
 
 		public static int Main (string[] args)
 		{
@@ -49,6 +51,9 @@ namespace AndroidHost
 				case "quit": return 0;
 				case "screen": screenOut.WriteLine (shown = Device.Screen ()); break;
 				case "back": Device.Back (); break;
+				case "gps" when parts.Length == 3 && double.TryParse (parts [1], NumberStyles.Float, CultureInfo.InvariantCulture, out var latitude) && double.TryParse (parts [2], NumberStyles.Float, CultureInfo.InvariantCulture, out var longitude):
+					Device.Locate (latitude, longitude);
+					break;
 				case "tap" when parts.Length >= 2:
 					var target = line.Trim ().Substring (3).Trim ();
 					if (!Device.Tap (target)) screenOut.WriteLine ("no view " + target);

@@ -59,6 +59,9 @@ namespace WfmStub
 						Id = State.NextId(), EmployeeId = Store.Id(me), Function = (string)punch["Function"], JobId = (string)punch["JobId"], Serial = (string)ctx.Request.RouteValues["serialNumber"],
 						Time = punch["Time"] == null ? DateTime.Now : Store.ParseDate((string)punch["Time"])
 					};
+					// A clock-in names no job unless one was chosen (the site does not require one): it is the primary job.
+					if (rec.Function == "START_SHIFT" && rec.JobId == null)
+						rec.JobId = ((int)me["jobs"][0]).ToString();
 					bool accepted = Allowed(me, rec);
 					if (accepted) State.Punches.Add(rec);
 					return Json(new JsonObject { ["Accepted"] = accepted });
@@ -74,6 +77,7 @@ namespace WfmStub
 		static JsonObject ClockJson(JsonNode c) => new JsonObject
 		{
 			["Id"] = (string)c["id"], ["SN"] = (string)c["serial"], ["Location"] = (string)c["location"], ["BusinessUnitId"] = (string)c["siteId"], ["IsEnabled"] = true,
+			["Latitude"] = (double?)c["latitude"], ["Longitude"] = (double?)c["longitude"], ["MobileRadius"] = (double?)c["mobileRadius"],
 			["IdleMessage"] = "Welcome", ["KeyPrompt"] = "Enter your badge", ["UnpairedPunchThreshold"] = 16, ["TimeZoneId"] = TimeZoneInfo.Local.Id, ["VirtualClockSnList"] = new JsonArray()
 		};
 
@@ -94,7 +98,7 @@ namespace WfmStub
 			bool jobOk = p.JobId == null || int.TryParse(p.JobId, out var job) && Store.CanWork(me, job);
 			switch (p.Function)
 			{
-				case "START_SHIFT": return state == "END_SHIFT" && jobOk && p.JobId != null;
+				case "START_SHIFT": return state == "END_SHIFT" && jobOk;
 				case "MEAL_OUT": return state == "MEAL_IN";
 				case "BREAK_OUT": return state == "BREAK_IN";
 				case "END_SHIFT":
