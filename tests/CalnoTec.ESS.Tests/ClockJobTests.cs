@@ -52,7 +52,9 @@ namespace CalnoTec.ESS.Tests
 			await app.SignInSession();
 			var punches = app.Resolve<IPunchService>();
 			var clock = (await punches.GetCurrentState(true)).AvailableClocks().Single();
-			Assert.False((await punches.Punch(clock, ClockFunction.MEAL_OUT, null)).Object.Success);
+			var refused = (await punches.Punch(clock, ClockFunction.MEAL_OUT, null)).Object;
+			Assert.False(refused.Success);
+			Assert.Equal("You are not clocked in.", refused.Message);
 			Assert.Equal(4, app.Server.State.Punches.Count);
 		}
 	}
