@@ -203,6 +203,36 @@ namespace CalnoTec.Droid.ESS {
 			// aapt resource value: 0x7f7a0027
 			public static int mealEndButton = 2138701863;
 			
+			// aapt resource value: 0x7f7a0028
+			public static int typeButton = 2138701864;
+			
+			// aapt resource value: 0x7f7a0029
+			public static int allDayButton = 2138701865;
+			
+			// aapt resource value: 0x7f7a002a
+			public static int partDayButton = 2138701866;
+			
+			// aapt resource value: 0x7f7a002b
+			public static int fromDateButton = 2138701867;
+			
+			// aapt resource value: 0x7f7a002c
+			public static int fromTimeButton = 2138701868;
+			
+			// aapt resource value: 0x7f7a002d
+			public static int toDateButton = 2138701869;
+			
+			// aapt resource value: 0x7f7a002e
+			public static int toTimeButton = 2138701870;
+			
+			// aapt resource value: 0x7f7a002f
+			public static int commentText = 2138701871;
+			
+			// aapt resource value: 0x7f7a0030
+			public static int errorText = 2138701872;
+			
+			// aapt resource value: 0x7f7a0031
+			public static int raiseButton = 2138701873;
+			
 			static Id() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
@@ -285,6 +315,9 @@ namespace CalnoTec.Droid.ESS {
 			// aapt resource value: 0x7f7a110b
 			public static int CreatePunchView = 2138706187;
 			
+			// aapt resource value: 0x7f7a110c
+			public static int RaiseHolidayRequestView = 2138706188;
+			
 			static Layout() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
@@ -297,6 +330,24 @@ namespace CalnoTec.Droid.ESS {
 			
 			// aapt resource value: 0x7f7a2000
 			public static int mypunches_createclocking = 2138710016;
+			
+			// aapt resource value: 0x7f7a2001
+			public static int raiserequest_allday = 2138710017;
+			
+			// aapt resource value: 0x7f7a2002
+			public static int raiserequest_comment = 2138710018;
+			
+			// aapt resource value: 0x7f7a2003
+			public static int raiserequest_from = 2138710019;
+			
+			// aapt resource value: 0x7f7a2004
+			public static int raiserequest_partday = 2138710020;
+			
+			// aapt resource value: 0x7f7a2005
+			public static int raiserequest_to = 2138710021;
+			
+			// aapt resource value: 0x7f7a2006
+			public static int raiserequest_type = 2138710022;
 			
 			static String() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();

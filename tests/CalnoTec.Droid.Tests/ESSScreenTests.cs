@@ -71,6 +71,30 @@ namespace CalnoTec.Droid.Tests
 		}
 
 		[Fact]
+		public async Task TimeOffFormTakesTypeAndDatesFromItsPickersAndSubmitsTheRequest()
+		{
+			using var server = await SignIn();
+			var form = Show<ESSViewModels.RaiseHolidayRequestViewModel>();
+			await Until(() => form.AccrualTypes != null);
+			void Tap(int id) => ActivityHost.Current.FindViewById<Android.Views.View>(id).PerformClick();
+
+			Tap(ESS.Resource.Id.typeButton);
+			ActivityHost.Current.FindViewById<CollectionControl>(Shared.Resource.Id.picker).PerformItemClick(null, 1, 1);
+			Tap(Shared.Resource.Id.done_button);
+			Tap(ESS.Resource.Id.fromDateButton);
+			Tap(Shared.Resource.Id.done_button);
+			Tap(ESS.Resource.Id.toDateButton);
+			Tap(Shared.Resource.Id.done_button);
+			Assert.Equal(form.AccrualTypes[1].Name, ActivityHost.Current.FindViewById<Button>(ESS.Resource.Id.typeButton).Text);
+			Tap(ESS.Resource.Id.raiseButton);
+
+			var tomorrow = DateTime.Today.AddDays(1);
+			await Until(() => !_presenter.ViewModels.Contains(form));
+			lock (server.State)
+				Assert.Contains(server.State.TimeOff, r => r.Start == tomorrow);
+		}
+
+		[Fact]
 		public async Task PunchesShowEachShiftsTimes()
 		{
 			using var server = await SignIn();

@@ -48,6 +48,19 @@ namespace CalnoTec.Droid.ESS.Views
 		}
 	}
 
+	/// <summary>
+	/// The time-off request form (RaiseHolidayRequestViewModel): type, all or part of a day, from and
+	/// to (dates, and times for part of a day, each through its picker), a comment, and submit.
+	/// </summary>
+	public class RaiseHolidayRequestView : ConsortiumFragment
+	{
+		public override Type AttachTarget => typeof(ConsortiumDrawerView);
+
+		public RaiseHolidayRequestView() : base(Resource.Layout.RaiseHolidayRequestView)
+		{
+		}
+	}
+
 	/// <summary>The jobs to clock in with when the clock-in needs one chosen (CreatePunchSelectJobViewModel).</summary>
 	public class CreatePunchSelectJobView : ConsortiumFragment
 	{
