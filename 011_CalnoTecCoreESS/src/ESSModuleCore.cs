@@ -30,6 +30,7 @@ namespace CalnoTec.Core.ESS
             new AppDrawer(Localise("ess_punches"), "ess_punches", typeof(MyPunchesViewModel), Id),
             new AppDrawer(Localise("ess_shiftpickup"), "ess_shiftpickup", typeof(ShiftPickupListViewModel), Id),
             new AppDrawer(Localise("ess_timeoff"), "ess_timeoff", typeof(RaiseHolidayRequestViewModel), Id),
+            new AppDrawer(Localise("ess_shiftswaps"), "ess_shiftswaps", typeof(MyShiftSwapsViewModel), Id),
             new AppDrawer(Localise("ess_availability"), "ess_availability", typeof(EmployeeScheduleRequirementsViewModel), Id),
             new AppDrawer(Localise("ess_profile"), "ess_profile", typeof(MyProfileViewModel), Id),
         };

@@ -233,6 +233,18 @@ namespace CalnoTec.Droid.ESS {
 			// aapt resource value: 0x7f7a0031
 			public static int raiseButton = 2138701873;
 			
+			// aapt resource value: 0x7f7a0032
+			public static int swapsTable = 2138701874;
+			
+			// aapt resource value: 0x7f7a0033
+			public static int swapEmployee = 2138701875;
+			
+			// aapt resource value: 0x7f7a0034
+			public static int swapShiftStart = 2138701876;
+			
+			// aapt resource value: 0x7f7a0036
+			public static int swapSection = 2138701878;
+			
 			static Id() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
@@ -317,6 +329,15 @@ namespace CalnoTec.Droid.ESS {
 			
 			// aapt resource value: 0x7f7a110c
 			public static int RaiseHolidayRequestView = 2138706188;
+			
+			// aapt resource value: 0x7f7a110d
+			public static int MyShiftSwapsView = 2138706189;
+			
+			// aapt resource value: 0x7f7a110e
+			public static int CellShiftSwap = 2138706190;
+			
+			// aapt resource value: 0x7f7a110f
+			public static int CellShiftSwapSection = 2138706191;
 			
 			static Layout() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();

@@ -61,7 +61,9 @@ namespace CalnoTec.Droid.Tests
 
 			ActivityHost.Current.FindViewById<TextView>(ESS.Resource.Id.createClockingText).PerformClick();
 			await Until(() => _presenter.ViewModels.Last() is ESSViewModels.CreatePunchViewModel);
-			Fragment<ESS.Views.CreatePunchView>().View.FindViewById<Button>(ESS.Resource.Id.shiftStartButton).PerformClick();
+			var clockIn = Fragment<ESS.Views.CreatePunchView>().View.FindViewById<Button>(ESS.Resource.Id.shiftStartButton);
+			clockIn.PerformClick();
+			await Until(() => Android.App.Dialog.Showing.LastOrDefault()?.Title == clockIn.Text);
 			Android.App.Dialog.Showing.Last().PerformButtonClick(Android.App.DialogButtonType.Positive);
 
 			await Until(() => _presenter.ViewModels.Last() == punches);
@@ -92,6 +94,24 @@ namespace CalnoTec.Droid.Tests
 			await Until(() => !_presenter.ViewModels.Contains(form));
 			lock (server.State)
 				Assert.Contains(server.State.TimeOff, r => r.Start == tomorrow);
+		}
+
+		[Fact]
+		public async Task MyShiftSwapsListsASubmittedSwapAndItsScreenCancelsIt()
+		{
+			using var server = await SignIn();
+			Assert.True((await TinyIoC.TinyIoCContainer.Current.Resolve<CalnoTec.Core.ESS.Services.ISwapShiftService>().SubmitShiftSwap(503, 505)).Success);
+			var swaps = Show<ESSViewModels.MyShiftSwapsViewModel>();
+			var table = ActivityHost.Current.FindViewById<CollectionControl>(ESS.Resource.Id.swapsTable);
+			await Until(() => table.ItemAdapter.Rows.OfType<CalnoTec.Core.ESS.Models.SwapShiftRequest>().Any(r => r.SwapID != 0));
+
+			var row = table.ItemAdapter.Rows.ToList().FindIndex(r => (r as CalnoTec.Core.ESS.Models.SwapShiftRequest)?.SwapID > 0);
+			table.PerformItemClick(null, row, row);
+			Fragment<ESS.Views.SwapShiftRequestView>().View.FindViewById<Button>(ESS.Resource.Id.cancelButton).PerformClick();
+			await Until(() => _presenter.ViewModels.Last() == swaps);
+			lock (server.State)
+				Assert.Equal("SenderCanceled", server.State.Swaps.Single().Status);
+			await Settled();
 		}
 
 		[Fact]

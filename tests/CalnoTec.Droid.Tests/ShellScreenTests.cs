@@ -45,7 +45,7 @@ namespace CalnoTec.Droid.Tests
 			var view = Assert.IsType<Consortium.App.Droid.AppDrawerView>(ActivityHost.Current);
 
 			var rows = view.Drawer.ItemAdapter.Rows.ToList();
-			Assert.Equal(new[] { typeof(ESSViewModels.ScheduleWeekViewModel), typeof(ESSViewModels.MyPunchesViewModel), typeof(ESSViewModels.ShiftPickupListViewModel), typeof(ESSViewModels.RaiseHolidayRequestViewModel), typeof(ESSViewModels.EmployeeScheduleRequirementsViewModel), typeof(ESSViewModels.MyProfileViewModel), typeof(AppSettingsViewModel) }, rows.OfType<IAppDrawer>().Select(d => d.Model));
+			Assert.Equal(new[] { typeof(ESSViewModels.ScheduleWeekViewModel), typeof(ESSViewModels.MyPunchesViewModel), typeof(ESSViewModels.ShiftPickupListViewModel), typeof(ESSViewModels.RaiseHolidayRequestViewModel), typeof(ESSViewModels.MyShiftSwapsViewModel), typeof(ESSViewModels.EmployeeScheduleRequirementsViewModel), typeof(ESSViewModels.MyProfileViewModel), typeof(AppSettingsViewModel) }, rows.OfType<IAppDrawer>().Select(d => d.Model));
 			Assert.IsType<ESS.Views.ScheduleWeekView>(view.SupportFragmentManager.Fragments.Last());
 			var profile = rows.FindIndex(r => (r as IAppDrawer)?.Model == typeof(ESSViewModels.MyProfileViewModel));
 			view.Drawer.PerformItemClick(null, profile, profile);

@@ -61,6 +61,19 @@ namespace CalnoTec.Droid.ESS.Views
 		}
 	}
 
+	/// <summary>
+	/// The employee's shift swaps (MyShiftSwapsViewModel): those waiting on them, then those they asked
+	/// for; a tap opens the swap (SwapShiftRequestView), where it is answered or cancelled.
+	/// </summary>
+	public class MyShiftSwapsView : ConsortiumFragment
+	{
+		public override Type AttachTarget => typeof(ConsortiumDrawerView);
+
+		public MyShiftSwapsView() : base(Resource.Layout.MyShiftSwapsView)
+		{
+		}
+	}
+
 	/// <summary>The jobs to clock in with when the clock-in needs one chosen (CreatePunchSelectJobViewModel).</summary>
 	public class CreatePunchSelectJobView : ConsortiumFragment
 	{

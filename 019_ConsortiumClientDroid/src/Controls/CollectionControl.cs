@@ -186,10 +186,13 @@ namespace Consortium.Controls.Droid
 		{
 			m_adapter = new CollectionAdapter(this);
 			Initialize(attrs, defStyle);
-			// A layout may name its rows' layout (itemLayout="@layout/X") where the view registers no cell.
+			// A layout may name its rows' and sections' layouts (itemLayout="@layout/X", sectionLayout) where the view registers no cell.
 			var itemLayout = attrs?.GetAttributeValue(null, "itemLayout");
 			if (itemLayout != null)
 				RegisterViewWithResourceID<CollectionItemView>(ResourceIdManager.GetId("Layout", itemLayout.Substring(itemLayout.IndexOf('/') + 1)));
+			var sectionLayout = attrs?.GetAttributeValue(null, "sectionLayout");
+			if (sectionLayout != null)
+				RegisterSectionWithResourceID<CollectionItemView>(ResourceIdManager.GetId("Layout", sectionLayout.Substring(sectionLayout.IndexOf('/') + 1)));
 			Adapter = m_adapter;
 			ItemClick += OnItemClick;
 		}
