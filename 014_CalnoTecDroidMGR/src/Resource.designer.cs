@@ -502,6 +502,24 @@ namespace CalnoTec.Droid.MGR {
 			// aapt resource value: 0x7f7e4074
 			public static int weeksTable = 2138980468;
 			
+			// aapt resource value: 0x7f7e4076
+			public static int torDates = 2138980470;
+			
+			// aapt resource value: 0x7f7e4077
+			public static int torType = 2138980471;
+			
+			// aapt resource value: 0x7f7e4078
+			public static int torComment = 2138980472;
+			
+			// aapt resource value: 0x7f7e4079
+			public static int torCommentButton = 2138980473;
+			
+			// aapt resource value: 0x7f7e407a
+			public static int torApproveButton = 2138980474;
+			
+			// aapt resource value: 0x7f7e407b
+			public static int torDenyButton = 2138980475;
+			
 			static Id() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
@@ -716,6 +734,15 @@ namespace CalnoTec.Droid.MGR {
 			
 			// aapt resource value: 0x7f0a0041
 			public static int app_font_light = 2131361857;
+			
+			// aapt resource value: 0x7f7e6000
+			public static int timeoff_add_comment = 2138988544;
+			
+			// aapt resource value: 0x7f7e6001
+			public static int timeoff_approve = 2138988545;
+			
+			// aapt resource value: 0x7f7e6002
+			public static int timeoff_deny = 2138988546;
 			
 			static String() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();

@@ -23,6 +23,25 @@ namespace CalnoTec.Droid.Tests
 		}
 
 		[Fact]
+		public async Task ApprovalsOpenAPendingRequestWhoseApproveButtonApprovesIt()
+		{
+			using var server = await SignIn("manager", "Manager1");
+			var approvals = Show<ManagerApprovalsViewModel>();
+			var table = ActivityHost.Current.FindViewById<CollectionControl>(MGR.Resource.Id.requestTable);
+			await Until(() => table.ItemAdapter.Rows.OfType<CalnoTec.Core.Models.Holiday.HolidayData>().Any());
+
+			var row = table.ItemAdapter.Rows.ToList().FindIndex(r => r is CalnoTec.Core.Models.Holiday.HolidayData);
+			var request = ((CalnoTec.Core.Models.Holiday.HolidayData)table.ItemAdapter.Rows[row]).Request;
+			table.PerformItemClick(null, row, row);
+			var details = (ManagerTimeOffDetailsViewModel)_presenter.ViewModels.Last();
+			await Until(() => details.AllowApproval);
+			ActivityHost.Current.FindViewById<Android.Widget.Button>(MGR.Resource.Id.torApproveButton).PerformClick();
+
+			await Until(() => { lock (server.State) return server.State.TimeOff.Single(r => r.Id == request.ID).Status == WfmStub.Store.Approved; });
+			await Settled();
+		}
+
+		[Fact]
 		public async Task UnfilledShiftsTabsCountTheAvailableAndExpiredShifts()
 		{
 			using var server = await SignIn("manager", "Manager1");

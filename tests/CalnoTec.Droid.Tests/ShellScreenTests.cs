@@ -32,7 +32,8 @@ namespace CalnoTec.Droid.Tests
 
 		internal static async Task Until(System.Func<bool> done)
 		{
-			for (var i = 0; i < 200 && !done(); i++)
+			// Up to ten seconds, however slowly a loaded machine runs the app's own delays.
+			for (var end = System.DateTime.UtcNow.AddSeconds(10); !done() && System.DateTime.UtcNow < end;)
 				await Task.Delay(25);
 			Assert.True(done());
 		}

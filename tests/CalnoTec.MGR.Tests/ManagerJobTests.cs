@@ -149,9 +149,11 @@ namespace CalnoTec.MGR.Tests
 		{
 			using var shell = new ManagerShell();
 			var vm = shell.Open<ManagerDailyOverviewViewModel>();
+			// Today's load, started on open, ends first, so that it cannot land after the chosen day's.
+			await ManagerShell.Until(() => !vm.Loading);
 			vm.Date = Week.AddDays(-6);
 			vm.Load();
-			await ManagerShell.Until(() => vm.Items.Count == 1);
+			await ManagerShell.Until(() => !vm.Loading && vm.Items.Count == 1);
 			Assert.Equal(Week.AddDays(-6).AddHours(9).AddMinutes(2), vm.Items[0].Timecard.ShiftStartActual);
 		}
 

@@ -75,7 +75,7 @@ namespace WfmStub
 				if (r == null) return Error(404, "TimeOffNotFound", "No such time off request");
 				var json = TorJson(r);
 				json["ID"] = r.Id;
-				json["TORTypeName"] = json["PayAdjustmentCategoryName"]?.DeepClone();
+				json["TypeName"] = json["PayAdjustmentCategoryName"]?.DeepClone();
 				return Ok(new JsonArray(json));
 			}));
 			app.MapPost(Mgr + "TimeAndAttendance/Punches.asmx/GetPayPeriodPunchExceptionsForSite", Manager((me, body) =>
