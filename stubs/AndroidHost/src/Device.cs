@@ -38,6 +38,9 @@ namespace AndroidHost
 
 		static string Name (View v) => v.Id == -1 ? null : ResourceIdManager.GetName ("Id", v.Id);
 
+		/// <summary>An icon-only view (a bar button) is named by its image, as a screen reader names it.</summary>
+		static string Icon (View v) => v.Background?.ResourceId > 0 ? ResourceIdManager.GetName ("Drawable", v.Background.ResourceId) : null;
+
 		static IEnumerable<View> Visible (View v)
 		{
 			if (v.Visibility != ViewStates.Visible)
@@ -49,8 +52,9 @@ namespace AndroidHost
 						yield return c;
 		}
 
-		/// <summary>A visible view of the current screen by its id name, else by its text (as a list row's is printed).</summary>
-		public static View Find (string id) => Root == null ? null : Visible (Root).FirstOrDefault (v => Name (v) == id) ?? Visible (Root).FirstOrDefault (v => (v as TextView)?.Text == id);
+		/// <summary>A visible view of the current screen by its id name, else by its text (as a list row's is printed), else by its icon's name.</summary>
+		public static View Find (string id) => Root == null ? null : Visible (Root).FirstOrDefault (v => Name (v) == id) ?? Visible (Root).FirstOrDefault (v => (v as TextView)?.Text == id)
+			?? Visible (Root).FirstOrDefault (v => Icon (v) == id);
 
 		/// <summary>The current screen: each visible view with an id name or a text, in tree order, then the dialog's buttons.</summary>
 		public static string Screen ()
@@ -66,6 +70,8 @@ namespace AndroidHost
 				var hint = v is EditText e && string.IsNullOrEmpty (text) && e.Hint != null ? " [" + e.Hint + "]" : "";
 				if (Name (v) != null || !string.IsNullOrEmpty (text))
 					lines.Add ((Name (v) ?? "-") + (v is TextView ? " \"" + text + "\"" : "") + hint);
+				else if (Icon (v) != null)
+					lines.Add ("[" + Icon (v) + "]");
 			}
 			if (dialog != null)
 				lines.AddRange (dialog.Buttons.Select (b => b.Key.ToString ().ToLowerInvariant () + " \"" + b.Value.text + "\""));
