@@ -520,6 +520,15 @@ namespace CalnoTec.Droid.MGR {
 			// aapt resource value: 0x7f7e407b
 			public static int torDenyButton = 2138980475;
 			
+			// aapt resource value: 0x7f7e407c
+			public static int filterOptions = 2138980476;
+			
+			// aapt resource value: 0x7f7e407d
+			public static int filterSelected = 2138980477;
+			
+			// aapt resource value: 0x7f7e407e
+			public static int filterApplyButton = 2138980478;
+			
 			static Id() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
@@ -743,6 +752,9 @@ namespace CalnoTec.Droid.MGR {
 			
 			// aapt resource value: 0x7f7e6002
 			public static int timeoff_deny = 2138988546;
+			
+			// aapt resource value: 0x7f7e6003
+			public static int filter_apply = 2138988547;
 			
 			static String() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();

@@ -3,6 +3,8 @@ using System.Threading.Tasks;
 using Android.Content;
 using Consortium.Controls.Droid;
 using CalnoTec.Core.MGR.ViewModels;
+using CalnoTec.Core.MGR.Models;
+using Consortium.Client.Droid;
 using Xunit;
 
 namespace CalnoTec.Droid.Tests
@@ -39,6 +41,25 @@ namespace CalnoTec.Droid.Tests
 
 			await Until(() => { lock (server.State) return server.State.TimeOff.Single(r => r.Id == request.ID).Status == WfmStub.Store.Approved; });
 			await Settled();
+		}
+
+		[Fact]
+		public async Task MyTeamFilterScreenKeepsTheChosenJobsRows()
+		{
+			using var server = await SignIn("manager", "Manager1");
+			var team = Show<ManagerMyTeamViewModel>();
+			var table = ActivityHost.Current.FindViewById<CollectionControl>(MGR.Resource.Id.sortableTable);
+			await Until(() => !team.Loading && table.ItemAdapter.Rows.OfType<ManagerDataRow>().Any());
+
+			((ConsortiumActivity)ActivityHost.Current).SupportFragmentManager.Fragments.OfType<MGR.Views.ManagerMyTeamView>().Last().FilterButton.PerformClick();
+			var options = ActivityHost.Current.FindViewById<CollectionControl>(MGR.Resource.Id.filterOptions);
+			var host = options.Items.IndexOf("Host");
+			options.PerformItemClick(null, host, host);
+			ActivityHost.Current.FindViewById<Android.Widget.Button>(MGR.Resource.Id.filterApplyButton).PerformClick();
+
+			await Until(() => _presenter.ViewModels.Last() == team);
+			Assert.All(table.ItemAdapter.Rows.OfType<ManagerDataRow>(), r => Assert.Equal("Host", r.Columns[1]));
+			Assert.NotEmpty(table.ItemAdapter.Rows.OfType<ManagerDataRow>());
 		}
 
 		[Fact]
