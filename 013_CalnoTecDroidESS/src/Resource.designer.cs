@@ -245,6 +245,9 @@ namespace CalnoTec.Droid.ESS {
 			// aapt resource value: 0x7f7a0036
 			public static int swapSection = 2138701878;
 			
+			// aapt resource value: 0x7f7a0037
+			public static int saveButton = 2138701879;
+			
 			static Id() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
@@ -369,6 +372,9 @@ namespace CalnoTec.Droid.ESS {
 			
 			// aapt resource value: 0x7f7a2006
 			public static int raiserequest_type = 2138710022;
+			
+			// aapt resource value: 0x7f7a2007
+			public static int myprofile_save = 2138710023;
 			
 			static String() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();

@@ -33,7 +33,7 @@ namespace CalnoTec.Droid.Tests
 		}
 
 		[Fact]
-		public async Task ProfileShowsItsSectionsAndEditButtonOpensTheEditor()
+		public async Task ProfileShowsItsEntriesAndTheEditorSavesATypedPhoneNumber()
 		{
 			using var server = await SignIn();
 			var viewModel = Show<ESSViewModels.MyProfileViewModel>();
@@ -44,10 +44,21 @@ namespace CalnoTec.Droid.Tests
 			var entry = (CalnoTec.Core.ESS.Models.MyProfileEntry)viewModel.Items[0].Items[0];
 			var cell = table.ItemAdapter.GetView(0, null, table);
 			Assert.Equal(entry.Name, cell.FindViewById<TextView>(Shared.Resource.Id.title).Text);
-			Assert.Equal(entry.Value, cell.FindViewById<TextView>(ESS.Resource.Id.text_readonly).Text);
+			Assert.Equal(entry.Value, cell.FindViewById<TextView>(ESS.Resource.Id.text_edit).Text);
 			Fragment<ESS.Views.MyProfileView>().EditButton.PerformClick();
-			Assert.IsType<ESSViewModels.MyProfileEditViewModel>(_presenter.ViewModels.Last());
-			Fragment<ESS.Views.MyProfileEditView>();
+			var editor = Assert.IsType<ESSViewModels.MyProfileEditViewModel>(_presenter.ViewModels.Last());
+
+			// As a finger and the keyboard do: the phone's field takes the focus, then the new number.
+			var rows = Fragment<ESS.Views.MyProfileEditView>().View.FindViewById<CollectionControl>(ESS.Resource.Id.profiletable);
+			var phoneRow = rows.ItemAdapter.Rows.ToList().FindIndex(r => (r as CalnoTec.Core.ESS.Models.MyProfileEntry)?.Field == CalnoTec.Core.ESS.Models.MyProfileField.CellPhone);
+			var phone = ((Android.Views.ViewGroup)rows.GetChildAt(phoneRow)).FindViewById<EditText>(ESS.Resource.Id.text_edit);
+			phone.RequestFocus();
+			phone.Text = "555-01999";
+			ActivityHost.Current.FindViewById<Button>(ESS.Resource.Id.saveButton).PerformClick();
+
+			await Until(() => !_presenter.ViewModels.Contains(editor));
+			lock (server.State)
+				Assert.Equal("555-01999", (string)server.State.Employee(1001)["profile"]["CellPhone"]);
 			await Settled();
 		}
 
@@ -69,6 +80,7 @@ namespace CalnoTec.Droid.Tests
 			await Until(() => _presenter.ViewModels.Last() == punches);
 			lock (server.State)
 				Assert.Equal("START_SHIFT", server.State.Punches.Last().Function);
+			await Until(() => !punches.PunchesBeingFetched);
 			await Settled();
 		}
 
@@ -119,7 +131,8 @@ namespace CalnoTec.Droid.Tests
 		{
 			using var server = await SignIn();
 			var viewModel = Show<ESSViewModels.MyPunchesViewModel>();
-			await Until(() => !viewModel.Loading);
+			// The day's punch history and clock state load after the schedule; they finish before the test goes on.
+			await Until(() => !viewModel.Loading && !viewModel.PunchesBeingFetched);
 			var start = DateTime.Today.AddHours(9);
 			viewModel.ShiftEvents = new System.Collections.Generic.List<ScheduleEvent> { new ScheduleEvent { Start = start, End = start.AddHours(8) } };
 

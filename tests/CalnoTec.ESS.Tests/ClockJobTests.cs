@@ -41,7 +41,7 @@ namespace CalnoTec.ESS.Tests
 			Assert.True((await punches.Punch(clock, ClockFunction.CLOCK_IN, "11")).Object.Success);
 
 			var vm = app.Open<MyPunchesViewModel>();
-			await EssApp.Until(() => vm.ShiftEvents?.Any(e => e.EventType == CalnoTec.Core.Models.Schedule.ScheduleEventType.Work && e.Start.HasValue) == true);
+			await EssApp.Until(() => !vm.PunchesBeingFetched && vm.ShiftEvents?.Any(e => e.EventType == CalnoTec.Core.Models.Schedule.ScheduleEventType.Work && e.Start.HasValue) == true);
 			Assert.Equal(DateTime.Today, vm.CurrentDate);
 		}
 

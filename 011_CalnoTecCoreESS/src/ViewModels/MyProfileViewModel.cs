@@ -49,10 +49,23 @@ namespace CalnoTec.Core.ESS.ViewModels
             m_spinner = spinnerService;
         }
 
-        public override async void OnViewInit(IConfiguration values)
+        public override void OnViewInit(IConfiguration values)
         {
             base.OnViewInit(values);
             Title = Localiser.Get("my_profile");
+            Load();
+        }
+
+        /// <summary>A saved edit shows at once: the profile is read again.</summary>
+        public override void OnViewDidReturn(IConfiguration values)
+        {
+            base.OnViewDidReturn(values);
+            if (values.GetBoolean("SavedSuccessfully"))
+                Load();
+        }
+
+        private async void Load()
+        {
             Loading = true;
             var siteId = m_peldavikSessionService.GetModule<ESSModuleCore>()?.CurrentSite?.nativeId;
             Items = await m_myProfileService.GetReadOnlyData(siteId, Token);

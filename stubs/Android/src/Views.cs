@@ -117,7 +117,8 @@ namespace Android.Views
 		public virtual bool LongClickable { get; set; }
 		public virtual bool Focusable { get; set; }
 		public bool IsFocused { get; private set; }
-		public bool HasFocus => IsFocused;
+		/// <summary>This view or one inside it has the focus.</summary>
+		public bool HasFocus => FindFocus () != null;
 		public float Alpha { get; set; } = 1f;
 		public float Rotation { get; set; }
 		public virtual Drawable Background { get; set; }
@@ -174,7 +175,19 @@ namespace Android.Views
 		public bool Post (Action action) => Handler.Post (action);
 		public bool PostDelayed (Action action, long delayMillis) => Handler.PostDelayed (action, delayMillis);
 
-		public bool RequestFocus () { IsFocused = true; FocusChange?.Invoke (this, new FocusChangeEventArgs (true)); return true; }
+		/// <summary>Takes the focus from whichever view of the same window had it.</summary>
+		public bool RequestFocus ()
+		{
+			var root = this;
+			while (root.Parent is View parent)
+				root = parent;
+			var current = root.FindFocus ();
+			if (current != this)
+				current?.ClearFocus ();
+			IsFocused = true;
+			FocusChange?.Invoke (this, new FocusChangeEventArgs (true));
+			return true;
+		}
 		public void ClearFocus () { if (IsFocused) { IsFocused = false; FocusChange?.Invoke (this, new FocusChangeEventArgs (false)); } }
 		public View FindFocus () => IsFocused ? this : (this as ViewGroup)?.Children.Select (c => c.FindFocus ()).FirstOrDefault (f => f != null);
 		public IWindowToken WindowToken => null;

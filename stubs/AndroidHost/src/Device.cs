@@ -99,11 +99,12 @@ namespace AndroidHost
 			return true;
 		}
 
-		/// <summary>Types into a text field, as the keyboard does; false if there is none by that name.</summary>
+		/// <summary>Types into a text field, as a finger on it and the keyboard do; false if there is none by that name.</summary>
 		public static bool Type (string id, string text)
 		{
 			if (!(Find (id) is TextView field))
 				return false;
+			field.RequestFocus ();
 			field.Text = text;
 			return true;
 		}
