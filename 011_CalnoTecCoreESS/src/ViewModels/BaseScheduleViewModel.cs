@@ -43,8 +43,16 @@ namespace CalnoTec.Core.ESS.ViewModels
 
 		protected abstract void RetrieveData();
 
+		/// <summary>The period the spinner steps by; the screen opens on the one holding today.</summary>
+		protected abstract DateSpinner.TimePeriod Period { get; }
+
+		/// <summary>The spinner is set to today's period without a reload, then the first load runs.</summary>
 		public override void OnViewInit(IConfiguration values)
 		{
+			var onUpdated = DateSpinner.OnUpdatedDate;
+			DateSpinner.OnUpdatedDate = null;
+			DateSpinner.Init(System.DateTime.Today, Period);
+			DateSpinner.OnUpdatedDate = onUpdated;
 			base.OnViewInit(values);
 			RetrieveData();
 		}

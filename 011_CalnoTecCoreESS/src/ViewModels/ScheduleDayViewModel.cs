@@ -33,15 +33,7 @@ namespace CalnoTec.Core.ESS.ViewModels
 			m_timeFormatService = timeFormatService;
 		}
 
-		/// <summary>The day is today, set before the first load, which the base starts (as the week view model sets its week).</summary>
-		public override void OnViewInit(IConfiguration values)
-		{
-			var onUpdated = DateSpinner.OnUpdatedDate;
-			DateSpinner.OnUpdatedDate = null;
-			DateSpinner.Init(DateTime.Today, CalnoTec.Core.Controls.DateSpinner.TimePeriod.Day);
-			DateSpinner.OnUpdatedDate = onUpdated;
-			base.OnViewInit(values);
-		}
+		protected override CalnoTec.Core.Controls.DateSpinner.TimePeriod Period => CalnoTec.Core.Controls.DateSpinner.TimePeriod.Day;
 
 		public DateTime CurrentDate => DateSpinner.CurrentDate.Date;
 

@@ -21,14 +21,6 @@ namespace CalnoTec.Core.ESS.ViewModels
 		{
 		}
 
-		/// <summary>The week is set before the first load, which the base starts.</summary>
-		public override void OnViewInit(IConfiguration values)
-		{
-			var onUpdated = DateSpinner.OnUpdatedDate;
-			DateSpinner.OnUpdatedDate = null;
-			DateSpinner.Init(DateTime.Today, CalnoTec.Core.Controls.DateSpinner.TimePeriod.Week);
-			DateSpinner.OnUpdatedDate = onUpdated;
-			base.OnViewInit(values);
-		}
+		protected override CalnoTec.Core.Controls.DateSpinner.TimePeriod Period => CalnoTec.Core.Controls.DateSpinner.TimePeriod.Week;
 	}
 }

@@ -187,12 +187,15 @@ namespace Consortium.Controls.Droid
 			m_adapter = new CollectionAdapter(this);
 			Initialize(attrs, defStyle);
 			// A layout may name its rows' and sections' layouts (itemLayout="@layout/X", sectionLayout) where the view registers no cell.
-			var itemLayout = attrs?.GetAttributeValue(null, "itemLayout");
-			if (itemLayout != null)
-				RegisterViewWithResourceID<CollectionItemView>(ResourceIdManager.GetId("Layout", itemLayout.Substring(itemLayout.IndexOf('/') + 1)));
-			var sectionLayout = attrs?.GetAttributeValue(null, "sectionLayout");
-			if (sectionLayout != null)
-				RegisterSectionWithResourceID<CollectionItemView>(ResourceIdManager.GetId("Layout", sectionLayout.Substring(sectionLayout.IndexOf('/') + 1)));
+			int? LayoutNamed(string attribute)
+			{
+				var layout = attrs?.GetAttributeValue(null, attribute);
+				return layout == null ? (int?)null : ResourceIdManager.GetId("Layout", layout.Substring(layout.IndexOf('/') + 1));
+			}
+			if (LayoutNamed("itemLayout") is int item)
+				RegisterViewWithResourceID<CollectionItemView>(item);
+			if (LayoutNamed("sectionLayout") is int section)
+				RegisterSectionWithResourceID<CollectionItemView>(section);
 			Adapter = m_adapter;
 			ItemClick += OnItemClick;
 		}

@@ -134,6 +134,7 @@ namespace Android.Runtime
 		}
 
 		static IJavaLibrary LibraryOf (object instance) { lock (s_lock) return s_libraries.FirstOrDefault (l => l.ClassOf (instance) != null); }
+		static IJavaLibrary LibraryFor (string className) { lock (s_lock) return s_libraries.FirstOrDefault (l => l.HasClass (className)); }
 
 		/// <summary>The managed object of a handle as type: the object itself when managed, else its peer, else a new peer of the managed type bound to its Java class.</summary>
 		internal static object GetObject (IntPtr handle, Type type)
@@ -189,9 +190,7 @@ namespace Android.Runtime
 
 		static IntPtr New (string className, string signature, JValue* parms)
 		{
-			IJavaLibrary library;
-			lock (s_lock)
-				library = s_libraries.FirstOrDefault (l => l.HasClass (className));
+			var library = LibraryFor (className);
 			return library == null ? IntPtr.Zero : ToHandle (library.New (className, signature, Arguments (signature, parms)));
 		}
 
@@ -205,9 +204,7 @@ namespace Android.Runtime
 
 		public static IntPtr FindClass (string classname)
 		{
-			IJavaLibrary library;
-			lock (s_lock)
-				library = s_libraries.FirstOrDefault (l => l.HasClass (classname));
+			var library = LibraryFor (classname);
 			return library == null ? IntPtr.Zero : Named ("class " + classname, () => new JavaClass { Name = classname, Library = library });
 		}
 

@@ -62,16 +62,17 @@ namespace CalmeLiaCharts
 				if (args.Length >= 1 && (method.StartsWith ("add") || method.StartsWith ("remove"))) {
 					var name = method.Substring (method.StartsWith ("add") ? 3 : 6);
 					var list = name.Length == 0 ? target.Items : (IList) (target.Properties.TryGetValue (name, out var value) ? value : target.Properties [name] = new List<object> ());
-					if (method.StartsWith ("remove"))
-						return list.Contains (args [0]) && Remove (list, args [0]);
+					if (method.StartsWith ("remove")) {
+						var held = list.Contains (args [0]);
+						list.Remove (args [0]);
+						return held;
+					}
 					list.Add (args [0]);
 					return null;
 				}
 				return Default (returns);
 			}
 		}
-
-		static bool Remove (IList list, object item) { list.Remove (item); return true; }
 
 		static object Default (string type) => type == "Z" ? false : type == "I" ? 0 : type == "F" ? 0f : type == "D" ? 0d : type == "J" ? 0L : (object) null;
 	}
