@@ -99,12 +99,22 @@ namespace CalnoTec.Droid.ESS.Cells
 			this.m_indicatorImage.Visibility = ViewStates.Gone;
 			switch (this.EditField)
 			{
+				case MyProfileField.None:
 				case MyProfileField.ReadOnly:
 					this.m_textView.Visibility = ViewStates.Visible;
 					this.m_textEdit.Visibility = ViewStates.Gone;
 					this.m_indicatorImage.Visibility = ViewStates.Gone;
 					m_textEdit.Enabled = false;
 					break;
+				case MyProfileField.Address:
+				case MyProfileField.AddressLine2:
+				case MyProfileField.City:
+				case MyProfileField.PostalCode:
+				case MyProfileField.HomePhone:
+				case MyProfileField.WorkPhone:
+				case MyProfileField.CellPhone:
+				case MyProfileField.EmergencyContactName:
+				case MyProfileField.EmergencyContactPhoneNumber:
 				case MyProfileField.Text:
 				case MyProfileField.Decimal:
 				case MyProfileField.PositiveInteger:
@@ -119,6 +129,9 @@ namespace CalnoTec.Droid.ESS.Cells
 					this.m_textEdit.Visibility = ViewStates.Visible;
 					m_textEdit.Enabled = true;
 					break;
+				case MyProfileField.EmergencyContactRelationship:
+				case MyProfileField.ShiftPickup:
+				case MyProfileField.ShiftChange:
 				case MyProfileField.Date:
 				case MyProfileField.DateTime:
 				case MyProfileField.Picker:
@@ -135,13 +148,6 @@ namespace CalnoTec.Droid.ESS.Cells
 			// Text set programmatically during binding arrives without focus and is ignored, so
 			// only user typing raises the command.
 			if (!this.HasFocus)
-			{
-				return;
-			}
-
-			// Equal before and after counts, for example replacing one character with one other,
-			// are skipped and raise no command.
-			if (e.AfterCount == e.BeforeCount)
 			{
 				return;
 			}
