@@ -248,6 +248,12 @@ namespace CalnoTec.Droid.ESS {
 			// aapt resource value: 0x7f7a0037
 			public static int saveButton = 2138701879;
 			
+			// aapt resource value: 0x7f7a0038
+			public static int addRequestButton = 2138701880;
+			
+			// aapt resource value: 0x7f7a0039
+			public static int constraintsButton = 2138701881;
+			
 			static Id() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
@@ -375,6 +381,15 @@ namespace CalnoTec.Droid.ESS {
 			
 			// aapt resource value: 0x7f7a2007
 			public static int myprofile_save = 2138710023;
+			
+			// aapt resource value: 0x7f7a2008
+			public static int myavailability_request = 2138710024;
+			
+			// aapt resource value: 0x7f7a2009
+			public static int myavailability_constraints = 2138710025;
+			
+			// aapt resource value: 0x7f7a200a
+			public static int myavailability_submit = 2138710026;
 			
 			static String() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();

@@ -111,6 +111,7 @@ namespace CalnoTec.Droid.Shared
             bindingConverterRegistry.AddValueConverter("StringFromNullableDateTimeWithDateFormat", new StringFromNullableDateTimeWithDateFormatConverter());
             bindingConverterRegistry.AddValueConverter("StringFromArrayByIndex", new StringFromArrayByIndexConverter());
             bindingConverterRegistry.AddValueConverter("StringByJoiningArrayWithSeparator", new StringByJoiningArrayWithSeparatorConverter());
+            bindingConverterRegistry.AddValueConverter("EmployeeAvailabilityRequestStatus", new CalnoTec.Core.ESS.Converters.EmployeeAvailabilityRequestStatusConverter());
 
             // Resolution is lazy, so registrations made after the IAppManager factory above are
             // still in place when that factory first runs.

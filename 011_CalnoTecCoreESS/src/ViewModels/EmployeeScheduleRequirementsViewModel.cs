@@ -18,6 +18,7 @@ namespace CalnoTec.Core.ESS.ViewModels
     {
         readonly IEmployeeInfoService m_employeeService;
         List<EmployeeAvailabilityRequestWeek> m_weeks;
+        EmployeeAvailabilityRequestModel m_current;
 
         protected override string AnalyticsViewModelName => "ESS: Schedule Requirements";
 
@@ -53,6 +54,7 @@ namespace CalnoTec.Core.ESS.ViewModels
                 Weeks = new List<EmployeeAvailabilityRequestWeek>();
                 return;
             }
+            m_current = data.Object;
             var weekNumber = AvailabilityHelper.CalculateWeekNumberForCycleStartDate(DateTime.Today, data.Object.RotationStart, data.Object.NumberOfWeeks);
             Weeks = Enumerable.Range(0, Math.Max(1, data.Object.NumberOfWeeks)).Select(i => CreateDataForWeek(data.Object, weekNumber, i)).ToList();
             WeekData = Weeks.FirstOrDefault();
@@ -69,6 +71,14 @@ namespace CalnoTec.Core.ESS.ViewModels
         public void ShowRequests()
         {
             ShowViewModel<EmployeeScheduleRequirementsRequestsViewModel>();
+        }
+
+        /// <summary>
+        /// Opens a change request on the current availability (the request screen's "currentData").
+        /// </summary>
+        public void OnAddRequest()
+        {
+            ShowViewModel<EmployeeScheduleRequirementsAddViewModel>(new { currentData = m_current });
         }
     }
 

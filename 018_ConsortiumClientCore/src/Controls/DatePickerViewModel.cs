@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Input;
 using Consortium.Client.Core;
 
@@ -14,7 +15,7 @@ namespace Consortium.Controls.Core
 
 	/// <summary>
 	/// Picks a date and/or time between MinValue and MaxValue. Parameters: title, mode, minDate,
-	/// maxDate, minuteInterval, initialDate, clearButtonTitle. Done returns the Date to the view
+	/// maxDate, minuteInterval, initialDate (or defaultValue), clearButtonTitle (or neutralButtonText). Done returns the Date to the view
 	/// model below (its OnReturn(DateTime)); Clear returns true (its OnReturn(bool)).
 	/// </summary>
 	public class DatePickerViewModel : ConsortiumViewModel
@@ -52,9 +53,19 @@ namespace Consortium.Controls.Core
 			}
 		}
 
-		public ICommand DoneCommand => new ConsortiumCommand(() => Close(Date));
+		/// <summary>The date goes back both as OnReturn(DateTime date) and as the value "date".</summary>
+		public ICommand DoneCommand => new ConsortiumCommand(() =>
+		{
+			SetReturnParameters(new { date = Date.ToString("o", CultureInfo.InvariantCulture) });
+			Close(Date);
+		});
 
-		public ICommand ClearCommand => new ConsortiumCommand(() => Close(true));
+		/// <summary>A clear goes back both as OnReturn(bool clearResult) and as the value "clearResult".</summary>
+		public ICommand ClearCommand => new ConsortiumCommand(() =>
+		{
+			SetReturnParameters(new { clearResult = true });
+			Close(true);
+		});
 
 		public DatePickerViewModel(IMobileDevice device, IStringService localiser)
 		{
@@ -69,12 +80,12 @@ namespace Consortium.Controls.Core
 		public override void OnViewInit(IConfiguration values)
 		{
 			Title = values.GetString("title");
-			ClearButtonTitle = values.GetString("clearButtonTitle");
+			ClearButtonTitle = values.GetString("clearButtonTitle") ?? values.GetString("neutralButtonText");
 			Mode = values.GetObject<DatePickerMode?>("mode") ?? DatePickerMode.Date;
 			MinValue = values.GetObject<DateTime?>("minDate") ?? DateTime.MinValue;
 			MaxValue = values.GetObject<DateTime?>("maxDate") ?? DateTime.MaxValue;
 			MinuteIncrement = Math.Max(1, values.GetInt("minuteInterval", 1));
-			Date = values.GetObject<DateTime?>("initialDate") ?? DateTime.Now;
+			Date = values.GetObject<DateTime?>("initialDate") ?? values.GetObject<DateTime?>("defaultValue") ?? DateTime.Now;
 		}
 	}
 }

@@ -5,6 +5,7 @@
 // (the top activity and any dialog over it) as id names and visible texts, finding views there to tap or type into.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -52,9 +53,25 @@ namespace AndroidHost
 						yield return c;
 		}
 
-		/// <summary>A visible view of the current screen by its id name, else by its text (as a list row's is printed), else by its icon's name.</summary>
-		public static View Find (string id) => Root == null ? null : Visible (Root).FirstOrDefault (v => Name (v) == id) ?? Visible (Root).FirstOrDefault (v => (v as TextView)?.Text == id)
-			?? Visible (Root).FirstOrDefault (v => Icon (v) == id);
+		/// <summary>
+		/// A visible view of the current screen by its id name, else by its text (as a list row's is printed), else by its icon's name;
+		/// "A > B" is the first B printed below A (e.g. "Wednesday > addIcon", a view of the row under a list's Wednesday).
+		/// </summary>
+		public static View Find (string id)
+		{
+			if (Root == null)
+				return null;
+			var views = Visible (Root).ToList ();
+			var at = id.LastIndexOf (" > ", StringComparison.Ordinal);
+			if (at > 0) {
+				var above = Find (id.Substring (0, at));
+				if (above == null)
+					return null;
+				views = views.Skip (views.IndexOf (above) + 1).ToList ();
+				id = id.Substring (at + 3);
+			}
+			return views.FirstOrDefault (v => Name (v) == id) ?? views.FirstOrDefault (v => (v as TextView)?.Text == id) ?? views.FirstOrDefault (v => Icon (v) == id);
+		}
 
 		/// <summary>The current screen: each visible view with an id name or a text, in tree order, then the dialog's buttons.</summary>
 		public static string Screen ()
@@ -89,12 +106,18 @@ namespace AndroidHost
 			var view = Find (id);
 			if (view == null)
 				return false;
-			// A view inside a list's row taps the row, as a finger on the row does.
-			for (var row = view; row.Parent is View parent; row = parent)
+			// The tap goes to the view, or the nearest view around it, that takes clicks (a button, a switch, a view with a click
+			// listener); else a view inside a list's row taps the row, as a finger on the row does.
+			for (var row = view; row.Parent is View parent; row = parent) {
+				if (row.Clickable || row.HasOnClickListeners) {
+					row.PerformClick ();
+					return true;
+				}
 				if (parent is AdapterView list) {
 					list.PerformItemClick (row, list.IndexOfChild (row), row.Id);
 					return true;
 				}
+			}
 			view.PerformClick ();
 			return true;
 		}
@@ -102,7 +125,19 @@ namespace AndroidHost
 		/// <summary>Types into a text field, as a finger on it and the keyboard do; false if there is none by that name.</summary>
 		public static bool Type (string id, string text)
 		{
-			if (!(Find (id) is TextView field))
+			var view = Find (id);
+			// A date or time picker is turned to the typed date (year-month-day) or time (hours:minutes); an interval picker's
+			// minute wheel turns in its steps (Increment), so 10:30 on a 15-minute wheel is its third step.
+			if (view is DatePicker date && DateTime.TryParseExact (text, "yyyy-MM-dd", CultureInfo.InvariantCulture, DateTimeStyles.None, out var day)) {
+				date.UpdateDate (day.Year, day.Month - 1, day.Day);
+				return true;
+			}
+			if (view is TimePicker time && TimeSpan.TryParseExact (text, @"h\:mm", CultureInfo.InvariantCulture, out var clock)) {
+				time.Hour = clock.Hours;
+				time.Minute = clock.Minutes / ((int?) time.GetType ().GetProperty ("Increment")?.GetValue (time) ?? 1);
+				return true;
+			}
+			if (!(view is TextView field))
 				return false;
 			field.RequestFocus ();
 			field.Text = text;
