@@ -53,12 +53,12 @@ namespace CalnoTec.Droid.Tests
 			var phoneRow = rows.ItemAdapter.Rows.ToList().FindIndex(r => (r as CalnoTec.Core.ESS.Models.MyProfileEntry)?.Field == CalnoTec.Core.ESS.Models.MyProfileField.CellPhone);
 			var phone = ((Android.Views.ViewGroup)rows.GetChildAt(phoneRow)).FindViewById<EditText>(ESS.Resource.Id.text_edit);
 			phone.RequestFocus();
-			phone.Text = "555-01999";
+			phone.Text = "555-0199";
 			ActivityHost.Current.FindViewById<Button>(ESS.Resource.Id.saveButton).PerformClick();
 
 			await Until(() => !_presenter.ViewModels.Contains(editor));
 			lock (server.State)
-				Assert.Equal("555-01999", (string)server.State.Employee(1001)["profile"]["CellPhone"]);
+				Assert.Equal("555-0199", (string)server.State.Employee(1001)["profile"]["CellPhone"]);
 			await Settled();
 		}
 
@@ -124,6 +124,52 @@ namespace CalnoTec.Droid.Tests
 			lock (server.State)
 				Assert.Equal("SenderCanceled", server.State.Swaps.Single().Status);
 			await Settled();
+		}
+
+		[Fact]
+		public async Task AvailabilityRequestFromMyAvailabilityTakesAChangedDayAndIsListed()
+		{
+			using var server = await SignIn();
+			var availability = Show<ESSViewModels.EmployeeScheduleRequirementsViewModel>();
+			await Until(() => availability.Weeks?.Count > 0);
+			void Tap(int id) => ActivityHost.Current.FindViewById<Android.Views.View>(id).PerformClick();
+			Tap(ESS.Resource.Id.addRequestButton);
+			var request = Assert.IsType<ESSViewModels.EmployeeScheduleRequirementsAddViewModel>(_presenter.ViewModels.Last());
+
+			// Wednesday (all day now) gets a span, then its times through the time picker, and the request a start.
+			Android.Views.View Row(int offset)
+			{
+				var days = (CollectionControl)Fragment<ESS.Views.EmployeeScheduleRequirementsAddView>().View.FindViewById<Android.Views.ViewGroup>(ESS.Resource.Id.weekDetailControl).GetChildAt(2);
+				return days.GetChildAt(days.ItemAdapter.Rows.ToList().FindIndex(r => (r as CalnoTec.Core.Models.Availability.EmployeeAvailabilityRequestDayRowDetailSection)?.Day == DayOfWeek.Wednesday) + offset);
+			}
+			Row(0).FindViewById(ESS.Resource.Id.addIcon).PerformClick();
+			Row(1).FindViewById(ESS.Resource.Id.fromDateFrame).PerformClick();
+			ActivityHost.Current.FindViewById<TimePicker>(Shared.Resource.Id.timepicker).Hour = 10;
+			Tap(Shared.Resource.Id.done_button);
+			Row(1).FindViewById(ESS.Resource.Id.toDateFrame).PerformClick();
+			ActivityHost.Current.FindViewById<TimePicker>(Shared.Resource.Id.timepicker).Hour = 16;
+			Tap(Shared.Resource.Id.done_button);
+			var start = DateTime.Today.AddDays(7);
+			Tap(ESS.Resource.Id.fromDateButton);
+			ActivityHost.Current.FindViewById<DatePicker>(Shared.Resource.Id.datePicker).UpdateDate(start.Year, start.Month - 1, start.Day);
+			Tap(Shared.Resource.Id.done_button);
+			Tap(Shared.Resource.Id.submitButton);
+
+			await Until(() => !_presenter.ViewModels.Contains(request));
+			lock (server.State)
+			{
+				var stored = server.State.AvailabilityRequests.Single();
+				Assert.Equal(start, WfmStub.Store.ParseDate((string)stored["StartDate"]));
+				var wednesday = stored["AvailabilityRequestRange"].AsArray().Single(r => (int)r["DayOfWeek"] == 3);
+				Assert.Equal(("10:00:00", "16:00:00"), ((string)wednesday["StartOffset"], (string)wednesday["EndOffset"]));
+			}
+
+			Fragment<ESS.Views.EmployeeScheduleRequirementsView>().RequestsButton.PerformClick();
+			var requests = ActivityHost.Current.FindViewById<CollectionControl>(ESS.Resource.Id.requestsTable);
+			await Until(() => requests.ItemAdapter.Count == 1);
+			var row = requests.ItemAdapter.GetView(0, null, requests);
+			Assert.Equal("", row.FindViewById<TextView>(ESS.Resource.Id.end).Text);
+			Assert.Equal("Awaiting approval", row.FindViewById<TextView>(ESS.Resource.Id.emptyText).Text);
 		}
 
 		[Fact]
