@@ -86,6 +86,9 @@ namespace Consortium.App.Droid {
 			// aapt resource value: 0x7F07002B
 			public static int cancelButton = 2131165227;
 
+			// aapt resource value: 0x7F070127
+			public static int careersbutton = 2131165479;
+
 			// aapt resource value: 0x7F070033
 			public static int changePasswordRoot = 2131165235;
 

@@ -1711,6 +1711,9 @@ namespace CalnoTec.Droid.Shared {
 			// aapt resource value: 0x7f07002d
 			public static int cancel_button = 2131165229;
 			
+			// aapt resource value: 0x7f070127
+			public static int careersbutton = 2131165479;
+			
 			// aapt resource value: 0x7f07002e
 			public static int card_title = 2131165230;
 			
@@ -1809,6 +1812,9 @@ namespace CalnoTec.Droid.Shared {
 			
 			// aapt resource value: 0x7f07004d
 			public static int day_ordinal = 2131165261;
+			
+			// aapt resource value: 0x7f070125
+			public static int declinebutton = 2131165477;
 			
 			// aapt resource value: 0x7f07004f
 			public static int dialog_edittext_input = 2131165263;
@@ -2229,6 +2235,9 @@ namespace CalnoTec.Droid.Shared {
 			
 			// aapt resource value: 0x7f0700d7
 			public static int tag_unhandled_key_listeners = 2131165399;
+			
+			// aapt resource value: 0x7f070126
+			public static int termsText = 2131165478;
 			
 			// aapt resource value: 0x7f0700d8
 			public static int text = 2131165400;

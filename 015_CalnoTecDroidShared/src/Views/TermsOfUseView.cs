@@ -7,6 +7,7 @@ using Android.Views;
 using Android.Widget;
 using Consortium.Client.Core;
 using Consortium.Client.Droid;
+using CalnoTec.Core.ViewModels;
 
 namespace CalnoTec.Droid.Shared.Views
 {
@@ -37,6 +38,19 @@ namespace CalnoTec.Droid.Shared.Views
 
         public TermsOfUseView() : base(Resource.Layout.TermsOfUseView)
         {
+        }
+
+        protected override void OnCreate(Bundle savedInstanceState)
+        {
+            base.OnCreate(savedInstanceState);
+
+            m_textView = FindViewById<TextView>(Resource.Id.termsText);
+
+            this.CreateBindingSet<TermsOfUseView, TermsOfUseViewModel>()
+                .Bind(this).For(v => v.TermsOfServiceHTMLString).To(vm => vm.TermsOfServiceHTMLString)
+                .Bind(this).For(v => v.Accepted).To(vm => vm.Accepted)
+                .Bind(this).For(v => v.IsCancelling).To(vm => vm.IsCancelling)
+                .Apply();
         }
 
         /// <summary>
