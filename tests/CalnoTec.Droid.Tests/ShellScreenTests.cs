@@ -23,6 +23,8 @@ namespace CalnoTec.Droid.Tests
 		{
 			var server = WfmStub.WfmServer.Start(0);
 			TinyIoCContainer.Current.Resolve<IConfigurationService>().SetEnvironment(new ServerEnvironment { Name = "Test", Address = server.BaseUri.ToString(), Theme = "Default" });
+			// The screens are opened on their own here; the terms of use shown over a first sign-in's drawer are tested in CalnoTec.ESS.Tests.
+			TinyIoCContainer.Current.Resolve<IConfigurationService>().AppConfig.SetString("DisplayTermsOfUse", "false");
 			Assert.True((await TinyIoCContainer.Current.Resolve<SessionService>().SignIn(new WfmSignInUserPass { Username = user, Password = password })).Success);
 			return server;
 		}

@@ -19,7 +19,7 @@ namespace CalnoTec.ESS.Tests
 	public sealed class EssApp : IDisposable
 	{
 		public readonly WfmStub.WfmServer Server = WfmStub.WfmServer.Start(0);
-		static readonly string Documents = Path.Combine(Path.GetTempPath(), "android-host", "data", "com.calnotec.wfm", "Documents");
+		internal static readonly string Documents = Path.Combine(Path.GetTempPath(), "android-host", "data", "com.calnotec.wfm", "Documents");
 
 		public EssApp()
 		{
@@ -37,9 +37,9 @@ namespace CalnoTec.ESS.Tests
 
 		public T Resolve<T>() where T : class => TinyIoCContainer.Current.Resolve<T>();
 
-		public object Screen => ((ConsortiumActivity)ActivityHost.Current).BindContext;
+		public object Screen => ((ConsortiumActivity)ActivityHost.Current)?.BindContext;
 
-		/// <summary>Types the credentials into the sign-in screen and taps Sign In; true once signed in, false once refused.</summary>
+		/// <summary>Types the credentials into the sign-in screen and taps Sign In; true once signed in, false once refused (signed in, once the sign-in screen has gone on).</summary>
 		public async Task<bool> SignIn(string user = "alice", string password = "Password1")
 		{
 			var session = Assert.IsAssignableFrom<SessionViewModel>(Screen);
@@ -47,7 +47,7 @@ namespace CalnoTec.ESS.Tests
 			Device.Type("password", password);
 			Device.Tap("signinbutton");
 			await Until(() => Session.IsSignedIn || session.IsLoggingIn);
-			await Until(() => Session.IsSignedIn || !session.IsLoggingIn);
+			await Until(() => Session.IsSignedIn ? Screen != session : !session.IsLoggingIn);
 			return Session.IsSignedIn;
 		}
 

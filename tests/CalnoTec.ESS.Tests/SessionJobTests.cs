@@ -1,9 +1,11 @@
+using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using CalnoTec.Core.ESS;
 using CalnoTec.Core.Services;
 using CalnoTec.Core.Services.Abstract;
 using CalnoTec.Core.ViewModels;
+using AndroidHost;
 using Consortium.App.Core;
 using Xunit;
 
@@ -54,6 +56,47 @@ namespace CalnoTec.ESS.Tests
 			await app.SignInSession();
 			Assert.Equal("MAIN", app.Resolve<PELDAVIKSessionService>().GetModule<ESSModuleCore>().SiteSettings.Name);
 			Assert.Equal("true", app.Resolve<IJDAConfigurationService>().ESSConfiguration.GetString("ESS-EnableShiftSwap"));
+		}
+
+		[Fact]
+		public async Task UpdateOfferedAfterSignInIsSkippedAndNotOfferedAgainForThatVersion()
+		{
+			var skipped = Path.Combine(EssApp.Documents, "app_skipped_version.txt");
+			File.Delete(skipped);
+			using (var app = new EssApp())
+			{
+				Assert.True(await app.SignIn());
+				await EssApp.Until(() => app.Screen is AppUpdateViewModel && Device.Screen().Contains("VersionLabel \"1.1\""));
+				Device.Tap("SkipButton");
+				await EssApp.Until(() => app.Screen is PELDAVIKDrawerViewModel || app.Screen is TermsOfUseViewModel);
+			}
+			using var again = new EssApp();
+			Assert.True(await again.SignIn());
+			await EssApp.Until(() => !(again.Screen is SessionViewModel));
+			Assert.IsNotType<AppUpdateViewModel>(again.Screen);
+			File.Delete(skipped);
+		}
+
+		[Fact]
+		public async Task TermsAtFirstSignInSignOutWhenDeclinedAndOnceAcceptedAreNotAskedAgain()
+		{
+			var skipped = Path.Combine(EssApp.Documents, "app_skipped_version.txt");
+			File.WriteAllText(skipped, "1.1");
+			using var app = new EssApp();
+			Assert.True(await app.SignIn());
+			await EssApp.Until(() => app.Screen is TermsOfUseViewModel && Device.Screen().Contains("This app shows your schedule"));
+			Device.Tap("declinebutton");
+			await EssApp.Until(() => !app.Session.IsSignedIn);
+
+			Assert.True(await app.SignInSession());
+			app.Open<PELDAVIKDrawerViewModel>();
+			await EssApp.Until(() => app.Screen is TermsOfUseViewModel);
+			Device.Tap("acceptbutton");
+			await EssApp.Until(() => !(app.Screen is TermsOfUseViewModel));
+			app.Open<PELDAVIKDrawerViewModel>();
+			Assert.IsNotType<TermsOfUseViewModel>(app.Screen);
+			Assert.False(app.Resolve<ITermsOfUseService>().ShouldShowToS("alice"));
+			File.Delete(skipped);
 		}
 	}
 }

@@ -69,7 +69,7 @@ namespace AndroidHost
 				var text = (v as TextView)?.Text;
 				var hint = v is EditText e && string.IsNullOrEmpty (text) && e.Hint != null ? " [" + e.Hint + "]" : "";
 				if (Name (v) != null || !string.IsNullOrEmpty (text))
-					lines.Add ((Name (v) ?? "-") + (v is TextView ? " \"" + text + "\"" : "") + hint);
+					lines.Add ((Name (v) ?? "-") + (v is TextView ? " \"" + text + "\"" : "") + hint + (v is Android.Webkit.WebView web && web.Url != null ? " <" + web.Url + ">" : ""));
 				else if (Icon (v) != null)
 					lines.Add ("[" + Icon (v) + "]");
 			}
