@@ -529,6 +529,39 @@ namespace CalnoTec.Droid.MGR {
 			// aapt resource value: 0x7f7e407e
 			public static int filterApplyButton = 2138980478;
 			
+			// aapt resource value: 0x7f7e407f
+			public static int detailsjobsbutton = 2138980479;
+			
+			// aapt resource value: 0x7f7e4080
+			public static int detailsschedulebutton = 2138980480;
+			
+			// aapt resource value: 0x7f7e4081
+			public static int fillShiftButton = 2138980481;
+			
+			// aapt resource value: 0x7f7e4082
+			public static int detailsName = 2138980482;
+			
+			// aapt resource value: 0x7f7e4083
+			public static int detailsBirthDate = 2138980483;
+			
+			// aapt resource value: 0x7f7e4084
+			public static int detailsEmail = 2138980484;
+			
+			// aapt resource value: 0x7f7e4085
+			public static int detailsCellPhone = 2138980485;
+			
+			// aapt resource value: 0x7f7e4086
+			public static int detailsHomePhone = 2138980486;
+			
+			// aapt resource value: 0x7f7e4087
+			public static int detailsAddress = 2138980487;
+			
+			// aapt resource value: 0x7f7e4088
+			public static int keyValueKey = 2138980488;
+			
+			// aapt resource value: 0x7f7e4089
+			public static int keyValueValue = 2138980489;
+			
 			static Id() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
@@ -731,6 +764,12 @@ namespace CalnoTec.Droid.MGR {
 			// aapt resource value: 0x7f7e5035
 			public static int ShiftView = 2138984501;
 			
+			// aapt resource value: 0x7f7e5036
+			public static int CellKeyValue = 2138984502;
+			
+			// aapt resource value: 0x7f7e5037
+			public static int CellKeyValueSection = 2138984503;
+			
 			static Layout() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
@@ -755,6 +794,21 @@ namespace CalnoTec.Droid.MGR {
 			
 			// aapt resource value: 0x7f7e6003
 			public static int filter_apply = 2138988547;
+			
+			// aapt resource value: 0x7f7e6004
+			public static int manager_employee_details_jobs = 2138988548;
+			
+			// aapt resource value: 0x7f7e6005
+			public static int manager_employee_details_schedule = 2138988549;
+			
+			// aapt resource value: 0x7f7e6006
+			public static int manager_fill_shift = 2138988550;
+			
+			// aapt resource value: 0x7f7e6007
+			public static int manager_employee_details_personal = 2138988551;
+			
+			// aapt resource value: 0x7f7e6008
+			public static int manager_employee_details_contact = 2138988552;
 			
 			static String() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();

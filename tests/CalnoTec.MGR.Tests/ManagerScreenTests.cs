@@ -30,9 +30,9 @@ namespace CalnoTec.MGR.Tests
 			using var shell = new ManagerShell();
 			var config = TinyIoCContainer.Current.Resolve<IConfigurationService>().AppConfig;
 			config.SetString("MGRCompanyInfoAddress", "https://example.com/company");
-			Assert.Equal("https://example.com/company", shell.Open<ManagerCompanyInfoViewModel>().StartURL);
+			Assert.Equal("https://example.com/company", shell.Open<ManagerCompanyInfoViewModel>().StartURL?.ToString());
 			config.SetString("MGRCompanyInfoAddress", "company/info");
-			Assert.Null(shell.Open<ManagerCompanyInfoViewModel>().StartURL);
+			Assert.Null(shell.Open<ManagerCompanyInfoViewModel>().StartURL?.ToString());
 		}
 
 		[Fact]

@@ -35,9 +35,18 @@ namespace CalnoTec.Droid.Shared.Controls
 			get { return m_itemsSource; }
 			set
 			{
+				if (m_itemsSource is System.Collections.Specialized.INotifyCollectionChanged old)
+					old.CollectionChanged -= OnItemsChanged;
 				m_itemsSource = value;
+				if (m_itemsSource is System.Collections.Specialized.INotifyCollectionChanged changing)
+					changing.CollectionChanged += OnItemsChanged;
 				NotifyDataSetChanged();
 			}
+		}
+
+		private void OnItemsChanged(object sender, System.Collections.Specialized.NotifyCollectionChangedEventArgs e)
+		{
+			NotifyDataSetChanged();
 		}
 
 		public ICommand CustomCommand1 { get; set; }

@@ -37,6 +37,7 @@ namespace CalnoTec.Core.MGR.Services.Abstract
         Task<Result<bool>> FillShift(int shiftId, int employeeId);
         Task<Result<List<PELDAVIKEmployeeScheduleRequirementSummary>>> GetEmployeeAvailability(int employeeId);
         Task<Result<PELDAVIKEmployeeScheduleRequirementDetails>> GetEmployeeAvailabilityDetail(int availabilityId);
+        Task<Result<PELDAVIKEmployeeProfileData>> GetEmployeeProfile(int employeeId);
     }
 }
 
@@ -159,6 +160,12 @@ namespace CalnoTec.Core.MGR.ServicesImplementation
         {
             var reply = await _client.Post<EmployeeAvailabilityDetailResponse>(new EmployeeAvailabilityDetailRequest { siteId = Site, availabilityID = availabilityId });
             return ToResult(reply, r => r.data);
+        }
+
+        public async Task<Result<PELDAVIKEmployeeProfileData>> GetEmployeeProfile(int employeeId)
+        {
+            var reply = await _client.Post<EmployeeProfileDataResponse>(new EmployeeProfileDataRequest { empID = employeeId, siteID = Site, lookupTimestamp = DateTime.Today });
+            return ToResult(reply, r => r.data?.FirstOrDefault());
         }
 
         /// <summary>Sends change commands; a reply whose processing result is not OK fails with the server's message.</summary>

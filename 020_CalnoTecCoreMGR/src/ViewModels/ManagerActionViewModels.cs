@@ -363,18 +363,24 @@ namespace CalnoTec.Core.MGR.ViewModels
         }
     }
 
-    /// <summary>An employee's contact details and the jobs they can work.</summary>
+    /// <summary>
+    /// An employee's personal and contact details (the profile data), the employment details as Data, and the jobs
+    /// they can work; it opens their jobs, schedule, time off and schedule requirements.
+    /// </summary>
     public class ManagerEmployeeDetailsViewModel : WFMViewModelWithService
     {
         private readonly IESSConfigurationService m_essConfig;
         private int m_employeeId;
         protected override string AnalyticsViewModelName => "MGR: Employee Details";
         public ManagerEmployeeDetails Details { get; private set; } = new ManagerEmployeeDetails();
+        public PELDAVIKEmployeeProfileData Profile { get; private set; }
         public List<Sortable.SortableSection<EmployeeAttributeDetail>> Data { get; private set; }
         public bool HolidayEnabled => true;
         public bool ScheduleRequirementsEnabled => true;
-        public bool ShowEmployeePersonalDetails => true;
-        public bool ShowEmployeeContactInformation => Details.Contact != null;
+        public bool ShowEmployeePersonalDetails => m_essConfig.ShowEmployeePersonalDetails && Profile != null;
+        public bool ShowEmployeeContactInformation => Details.Contact != null && Profile != null;
+        public string FullName => Profile == null ? null : $"{Profile.FirstName} {Profile.LastName}";
+        public string Address => Profile == null ? null : string.Join(", ", new[] { Profile.AddressLine1, Profile.City, $"{Profile.StateCode} {Profile.Zip}".Trim(), Profile.CountryName }.Where(p => !string.IsNullOrEmpty(p)));
 
         public ManagerEmployeeDetailsViewModel(ISiteMgrService service, ResultHandler resultHandler, IESSConfigurationService essConfig, IConfigurationService configuration, IStringService stringService)
             : base(service, resultHandler, configuration, stringService)
@@ -397,10 +403,24 @@ namespace CalnoTec.Core.MGR.ViewModels
             var contact = team.Object.FirstOrDefault(e => e.EmployeeID == m_employeeId);
             Details = new ManagerEmployeeDetails { Contact = contact, Jobs = jobs.Object.Select(j => j.Name).ToList() };
             Title = contact == null ? null : $"{contact.FirstName} {contact.LastName}";
+            var profile = await m_service.GetEmployeeProfile(m_employeeId);
+            if (Check(profile) && profile.Object != null)
+            {
+                Profile = profile.Object;
+                Data = new List<Sortable.SortableSection<EmployeeAttributeDetail>> { new Sortable.SortableDataHandler<EmployeeAttributeDetail>().BuildSection(null,
+                    new[] { Localiser.Get("my_profile_employment_details"), string.Empty }, new[] { 1, 1 }, null, new[]
+                    {
+                        Attribute("my_profile_badge", Profile.BadgeNumber), Attribute("my_profile_hired", Profile.HireDate?.ToString("d", CultureInfo.CurrentCulture)),
+                        Attribute("my_profile_pay_rate", Profile.PrimaryJobPayRate.ToString("C", CultureInfo.CurrentCulture))
+                    }) };
+            }
             RaiseModelChanged();
         }
 
+        private EmployeeAttributeDetail Attribute(string label, string value) => new EmployeeAttributeDetail { Columns = new[] { Localiser.Get(label), value ?? string.Empty } };
+
         public void ShowJobs() => ShowViewModel<ManagerEmployeeDetailsJobListViewModel>(new { employeeId = m_employeeId });
+        public void ShowSchedule() => ShowViewModel<ManagerEmployeeScheduleWeekViewModel>(new { employeeId = m_employeeId });
         public void ShowTimeOff() => ShowViewModel<ManagerEmployeeHolidayDetailsViewModel>(new { employeeId = m_employeeId });
         public void ShowScheduleRequirements() => ShowViewModel<ManagerEmployeeScheduleRequirementsViewModel>(new { employeeId = m_employeeId });
     }
@@ -482,12 +502,12 @@ namespace CalnoTec.Core.MGR.ViewModels
     public class ManagerCompanyInfoViewModel : CalnoTec.Core.ViewModels.BaseWebViewModel
     {
         protected override string AnalyticsViewModelName => "MGR: Company Info";
-        public string StartURL { get; }
+        public Uri StartURL { get; }
 
         public ManagerCompanyInfoViewModel(IConfigurationService configService, IStringService stringService, IESSConfigurationService essConfigService)
             : base(null, configService, stringService, essConfigService)
         {
-            StartURL = essConfigService.MGRCompanyInfoAddress?.ToString();
+            StartURL = essConfigService.MGRCompanyInfoAddress;
         }
     }
 }

@@ -261,8 +261,8 @@ namespace CalnoTec.Core.MGR.ViewModels
     public class ManagerEmployeeScheduleDayViewModel : WFMViewModelWithService
     {
         protected override string AnalyticsViewModelName => "MGR: Employee Schedule";
-        /// <summary>Filled in place: the day screen takes this list once.</summary>
-        public List<ScheduleEvent> Events { get; protected set; } = new List<ScheduleEvent>();
+        /// <summary>Filled in place: the day screen takes this list once and follows its changes.</summary>
+        public System.Collections.ObjectModel.ObservableCollection<ScheduleEvent> Events { get; protected set; } = new System.Collections.ObjectModel.ObservableCollection<ScheduleEvent>();
         public List<BaseScheduleDay> Days { get; private set; } = new List<BaseScheduleDay>();
         protected int EmployeeId { get; private set; }
         protected DateTime Date { get; private set; }
@@ -302,15 +302,23 @@ namespace CalnoTec.Core.MGR.ViewModels
             }
             Days = days;
             Events.Clear();
-            Events.AddRange(days.SelectMany(d => d.Events));
+            foreach (var e in days.SelectMany(d => d.Events))
+                Events.Add(e);
             RaisePropertyChanged(() => Days);
             RaisePropertyChanged(() => Events);
+        }
+
+        /// <summary>A day of the week or month opens that day's schedule.</summary>
+        public void ShowDay(BaseScheduleDay day)
+        {
+            if (day != null)
+                ShowViewModel<ManagerEmployeeScheduleDayViewModel>(new { employeeId = EmployeeId, date = day.Date.ToString("o") });
         }
     }
 
     public class ManagerEmployeeScheduleWeekViewModel : ManagerEmployeeScheduleDayViewModel
     {
-        protected override DateTime First => Date.AddDays(-(int)Date.DayOfWeek);
+        protected override DateTime First => Date.GetStartOfWeek(TinyIoC.TinyIoCContainer.Current.Resolve<CalnoTec.Core.Services.IModuleSettingsService>().FirstDayOfWeek.DayOfWeek);
         protected override DateTime End => First.AddDays(7);
 
         public ManagerEmployeeScheduleWeekViewModel(ISiteMgrService service, ResultHandler resultHandler, IConfigurationService configuration, IStringService stringService)

@@ -58,7 +58,7 @@ namespace WfmStub
 					return (JsonNode)new JsonObject
 					{
 						["EmployeeID"] = Store.Id(e), ["ScheduledHours"] = mine.Sum(c => (double)c["NetScheduledHours"]), ["TotalHours"] = worked, ["NetHours"] = worked,
-						["OtherHours"] = 0.0, ["AdjustmentHours"] = 0.0, ["ExceptionCount"] = mine.Sum(c => c["PunchExceptions"].AsArray().Count), ["PaidAmount"] = worked * ((double?)e["payRate"] ?? 0)
+						["OtherHours"] = 0.0, ["AdjustmentHours"] = 0.0, ["ExceptionCount"] = mine.Sum(c => c["PunchExceptions"].AsArray().Count), ["PaidAmount"] = worked * (double)State.Seed["labor"]["hourlyRate"]
 					};
 				}).ToArray()));
 			}));

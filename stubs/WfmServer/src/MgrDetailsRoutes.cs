@@ -1,0 +1,29 @@
+// Stand-in replacement of the workforce-management server, written from the app's request classes:
+// the site manager's view of one employee - the profile data (personal and contact details) from the seed.
+using System.Linq;
+using System.Text.Json.Nodes;
+using Microsoft.AspNetCore.Builder;
+
+namespace WfmStub
+{
+	public sealed partial class WfmServer
+	{
+		void MapMgrDetails(WebApplication app)
+		{
+			app.MapPost(Mgr + "Employee.asmx/GetEmployeeProfileData", Manager((me, body) =>
+			{
+				var e = State.Employee((int?)body["empID"] ?? 0);
+				if (e == null) return Error(404, "EmployeeNotFound", "No such employee");
+				var address = e["address"];
+				return Ok(new JsonArray(new JsonObject
+				{
+					["EmployeeID"] = Store.Id(e), ["FirstName"] = (string)e["firstName"], ["LastName"] = (string)e["lastName"], ["BadgeNumber"] = (string)e["badge"],
+					["HireDate"] = (string)e["hireDate"], ["IsActive"] = true, ["IsMinor"] = false, ["IsSalariedEmployee"] = false,
+					["PrimaryJobPayRate"] = (double)State.Seed["labor"]["hourlyRate"], ["Email"] = (string)e["email"], ["CellPhone"] = (string)e["cellPhone"],
+					["AddressLine1"] = (string)address?["AddressLine1"], ["City"] = (string)address?["City"], ["Zip"] = (string)address?["ZipCode"],
+					["StateCode"] = (string)address?["State"]?["Code"], ["CountryName"] = (string)address?["Country"]?["Name"]
+				}));
+			}));
+		}
+	}
+}
