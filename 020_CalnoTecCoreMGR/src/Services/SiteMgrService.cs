@@ -38,6 +38,7 @@ namespace CalnoTec.Core.MGR.Services.Abstract
         Task<Result<List<PELDAVIKEmployeeScheduleRequirementSummary>>> GetEmployeeAvailability(int employeeId);
         Task<Result<PELDAVIKEmployeeScheduleRequirementDetails>> GetEmployeeAvailabilityDetail(int availabilityId);
         Task<Result<PELDAVIKEmployeeProfileData>> GetEmployeeProfile(int employeeId);
+        Task<Result<List<CalnoTec.Core.DM.Services.API.DMStoreKPIDto>>> GetKPIs(DateTime weekStart);
     }
 }
 
@@ -114,6 +115,13 @@ namespace CalnoTec.Core.MGR.ServicesImplementation
         {
             var reply = await _client.Post<TimeOffResponse>(new TimeOffRequest { siteID = Site, employeeId = employeeId, timeOffRequestID = requestId });
             return ToResult(reply, r => r.data?.FirstOrDefault());
+        }
+
+        /// <summary>The site's KPIs of the week from weekStart, a day each, as the district reports read a store's.</summary>
+        public async Task<Result<List<CalnoTec.Core.DM.Services.API.DMStoreKPIDto>>> GetKPIs(DateTime weekStart)
+        {
+            var reply = await _client.Get<CalnoTec.Core.DM.Services.API.DMKPIReply>(new CalnoTec.Core.DM.Services.API.DMKPIRequest { siteId = SiteId, weekStart = weekStart.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture) });
+            return ToResult(reply, r => r.data ?? new List<CalnoTec.Core.DM.Services.API.DMStoreKPIDto>());
         }
 
         public Task<Result<bool>> ApproveTimeOff(long requestId, string comment) =>

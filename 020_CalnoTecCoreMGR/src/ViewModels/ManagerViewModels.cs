@@ -325,10 +325,15 @@ namespace CalnoTec.Core.MGR.ViewModels
                     return;
                 days.AddRange(timecards.Object);
             }
+            var kpis = await m_service.GetKPIs(DateTime.Today.AddDays(-6));
+            if (!Check(kpis))
+                return;
             var worked = days.Where(t => t.PunchedStart.HasValue).ToList();
             Data = new List<KPIData> { new KPIData
             {
                 Title = Localiser.Get("manager_weeklyreport_overview"), IsOverview = true, IsLoaded = true,
+                ScheduleEdits = kpis.Object.Sum(k => k.ScheduleEdits ?? 0), PunchAdjustments = kpis.Object.Sum(k => k.PunchAdjustments ?? 0),
+                PayAdjustments = kpis.Object.Sum(k => k.PayAdjustments ?? 0), PayAdjustmentAmount = kpis.Object.Sum(k => k.PayAdjustmentAmount ?? 0),
                 PunchExceptions = days.Sum(t => t.PunchExceptions?.Length ?? 0),
                 UnpairedPunches = worked.Count(t => !t.PunchedEnd.HasValue),
                 ScheduleAccuracy = worked.Count == 0 ? 0 : worked.Count(t => t.ScheduledShiftID.HasValue && (t.PunchExceptions?.Length ?? 0) == 0) / (decimal)worked.Count

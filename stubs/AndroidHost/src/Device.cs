@@ -5,6 +5,7 @@
 // (the top activity and any dialog over it) as id names and visible texts, finding views there to tap or type into.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -22,6 +23,8 @@ namespace AndroidHost
 		public static Application Launch (string appAssembly = "CalnoTec.Droid")
 		{
 			JNIEnv.Load (new CalmeLiaCharts.ChartLibrary ());
+			// The device's locale (Settings > Languages), which the app formats dates and amounts in.
+			CultureInfo.DefaultThreadCurrentCulture = CultureInfo.DefaultThreadCurrentUICulture = CultureInfo.CurrentCulture = CultureInfo.CurrentUICulture = new CultureInfo ("en-US");
 			var types = Assembly.Load (appAssembly).GetTypes ();
 			var app = (Application) Activator.CreateInstance (types.Single (t => t.GetCustomAttribute<ApplicationAttribute> () != null), IntPtr.Zero, JniHandleOwnership.DoNotTransfer);
 			// The app's private data folder is its home; .NET takes the personal folder (documents://) as home's Documents.

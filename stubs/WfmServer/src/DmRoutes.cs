@@ -19,7 +19,8 @@ namespace WfmStub
 		{
 			public string Store; public DateTime Date;
 			public double Scheduled, Actual, Sales, Forecast, Rate, Budget;
-			public int Edits, Exceptions, Unpaired;
+			public int Edits, Exceptions, Unpaired, PunchAdjustments, PayAdjustments;
+			public double PayAdjustmentAmount;
 		}
 
 		/// <summary>Runs the handler for each store and day of the week asked for, when the caller manages the district.</summary>
@@ -27,11 +28,13 @@ namespace WfmStub
 		{
 			var siteId = (string)ctx.Request.RouteValues["siteId"];
 			var district = State.Seed["districts"]?.AsArray().FirstOrDefault(d => (string)d["nativeId"] == siteId);
-			if (district == null || me["modules"]?["dm"]?.AsArray().Any(s => (string)s["nativeId"] == siteId) != true)
+			// The site's own manager reads the site's figures as a district of one store.
+			var stores = siteId == State.SiteId && (bool?)me["manager"] == true ? new JsonArray(siteId) : district?["stores"].AsArray();
+			if (stores == null || district != null && me["modules"]?["dm"]?.AsArray().Any(s => (string)s["nativeId"] == siteId) != true)
 				return Error(403, "NotAuthorized", "Not a district of this user");
 			var week = Store.ParseDate((string)ctx.Request.RouteValues["weekStart"]).Date;
 			lock (State)
-				return Ok(handler(district["stores"].AsArray().SelectMany(s => Enumerable.Range(0, 7).Select(i => Day((string)s, week.AddDays(i)))).ToList()));
+				return Ok(handler(stores.SelectMany(s => Enumerable.Range(0, 7).Select(i => Day((string)s, week.AddDays(i)))).ToList()));
 		});
 
 		void MapDm(WebApplication app)
@@ -46,7 +49,8 @@ namespace WfmStub
 			app.MapGet(Dm + "kpis/{weekStart}", District(days => new JsonArray(days.Select(d => (JsonNode)new JsonObject
 			{
 				["StoreId"] = d.Store, ["StoreName"] = StoreName(d.Store), ["BusinessDate"] = Store.Stamp(d.Date), ["ScheduleEdits"] = d.Edits,
-				["ScheduledHours"] = d.Scheduled, ["ActualHours"] = d.Actual, ["PunchExceptions"] = d.Exceptions, ["UnpairedPunches"] = d.Unpaired
+				["ScheduledHours"] = d.Scheduled, ["ActualHours"] = d.Actual, ["PunchExceptions"] = d.Exceptions, ["UnpairedPunches"] = d.Unpaired,
+				["PunchAdjustments"] = d.PunchAdjustments, ["PayAdjustments"] = d.PayAdjustments, ["PayAdjustmentAmount"] = Math.Round(d.PayAdjustmentAmount, 2)
 			}).ToArray())));
 			app.MapGet(Dm + "metrics/{weekStart}", District(days => new JsonArray(days.GroupBy(d => d.Store).Select(s => (JsonNode)new JsonObject
 			{
@@ -67,7 +71,7 @@ namespace WfmStub
 		/// Scheduled hours are the assigned shifts less meals; worked hours run from a start or meal end to the
 		/// next meal or end. A start or end punch more than 5 minutes off the employee's shift (or with no shift)
 		/// is an exception; a shift started on a past day and never ended is unpaired. Schedule edits are the
-		/// approved swaps of the day's shifts. Sales are the seeded takings; the forecast is the scheduled hours
+		/// approved swaps of the day's shifts and the shifts the manager filled. Sales are the seeded takings; the forecast is the scheduled hours
 		/// at the seeded sales per hour, the budget a share of it.
 		/// </summary>
 		DmDay Day(string store, DateTime date)
@@ -80,7 +84,19 @@ namespace WfmStub
 			day.Scheduled = shifts.Sum(s => (s.End - s.Start).TotalHours - s.MealMinutes / 60.0);
 			day.Forecast = day.Scheduled * (double)labor["salesPerHour"];
 			day.Sales = State.Seed["sales"].AsArray().Where(s => State.WeekOf(DateTime.Today).AddDays((int)s["day"]) == date).Sum(s => (double)s["amount"]);
-			day.Edits = State.Swaps.Count(w => w.Status == "Approved" && State.Shifts.Any(s => (s.Id == w.SwapperShift || s.Id == w.SwappeeShift) && s.Start.Date == date));
+			day.Edits = State.Swaps.Count(w => w.Status == "Approved" && State.Shifts.Any(s => (s.Id == w.SwapperShift || s.Id == w.SwappeeShift) && s.Start.Date == date))
+				+ shifts.Count(s => s.Edited);
+			// A punch the manager moved is a punch adjustment; its worked shift's changed hours are a pay adjustment at the seeded rate.
+			day.PunchAdjustments = State.Punches.Count(p => p.Time.Date == date && p.Original.HasValue);
+			foreach (var start in State.Punches.Where(p => p.Function == "START_SHIFT" && p.Time.Date == date))
+			{
+				var end = EndOf(start);
+				if (!start.Original.HasValue && end?.Original.HasValue != true)
+					continue;
+				day.PayAdjustments++;
+				double Hours(DateTime from, DateTime? to) => to.HasValue ? (to.Value - from).TotalHours : 0;
+				day.PayAdjustmentAmount += (Hours(start.Time, end?.Time) - Hours(start.Original ?? start.Time, end?.Original ?? end?.Time)) * day.Rate;
+			}
 			foreach (var punches in State.Punches.Where(p => p.Time.Date == date).OrderBy(p => p.Time).GroupBy(p => p.EmployeeId))
 			{
 				DateTime? on = null;

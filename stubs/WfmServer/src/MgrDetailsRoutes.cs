@@ -1,8 +1,10 @@
 // Stand-in replacement of the workforce-management server, written from the app's request classes:
-// the site manager's view of one employee - the profile data (personal and contact details) from the seed.
+// the site manager's view of one employee - the profile data (personal and contact details) from the seed - and the
+// company information page (the app's MGRCompanyInfoAddress).
 using System.Linq;
 using System.Text.Json.Nodes;
 using Microsoft.AspNetCore.Builder;
+using Microsoft.AspNetCore.Http;
 
 namespace WfmStub
 {
@@ -10,6 +12,7 @@ namespace WfmStub
 	{
 		void MapMgrDetails(WebApplication app)
 		{
+			app.MapGet("/company", () => Results.Content($"<html><body><h1>{State.Seed["site"]["longName"]}</h1></body></html>", "text/html"));
 			app.MapPost(Mgr + "Employee.asmx/GetEmployeeProfileData", Manager((me, body) =>
 			{
 				var e = State.Employee((int?)body["empID"] ?? 0);

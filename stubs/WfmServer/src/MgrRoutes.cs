@@ -148,13 +148,15 @@ namespace WfmStub
 				{
 					var time = DateTime.Parse((string)c["Start"]);
 					if (end != null && time >= end.Time) return "The start must be before the end";
+					start.Original ??= start.Time;
 					start.Time = time;
 				}
 				else
 				{
 					var time = DateTime.Parse((string)c["End"]);
 					if (time <= start.Time) return "The end must be after the start";
-					if (end == null) State.Punches.Add(end = new PunchRec { Id = State.NextId(), EmployeeId = start.EmployeeId, Function = "END_SHIFT", JobId = start.JobId });
+					if (end == null) State.Punches.Add(end = new PunchRec { Id = State.NextId(), EmployeeId = start.EmployeeId, Function = "END_SHIFT", JobId = start.JobId, Time = start.Time });
+					end.Original ??= end.Time;
 					end.Time = time;
 				}
 				return null;
@@ -168,6 +170,7 @@ namespace WfmStub
 				if (!Store.CanWork(e, shift.JobId)) return "The employee cannot work the shift's job";
 				if (State.Shifts.Any(s => s.EmployeeId == Store.Id(e) && s.Start < shift.End && s.End > shift.Start)) return "The employee already works at that time";
 				shift.EmployeeId = Store.Id(e);
+				shift.Edited = true;
 				return null;
 			}
 			return "Unknown command " + type;

@@ -9,8 +9,10 @@ using System.Text.Json.Nodes;
 
 namespace WfmStub
 {
-	public sealed class Shift { public int Id, JobId, MealMinutes; public int? EmployeeId; public DateTime Start, End; }
-	public sealed class PunchRec { public int Id, EmployeeId; public string Function, JobId, Serial; public DateTime Time; }
+	/// <summary>A scheduled shift; Edited once the manager changed its assignment (a schedule edit).</summary>
+	public sealed class Shift { public int Id, JobId, MealMinutes; public int? EmployeeId; public DateTime Start, End; public bool Edited; }
+	/// <summary>A punch; Original holds the time as punched once a manager edited it (for an end the manager added, the start's time).</summary>
+	public sealed class PunchRec { public int Id, EmployeeId; public string Function, JobId, Serial; public DateTime Time; public DateTime? Original; }
 	public sealed class TimeOffRec { public int Id, EmployeeId, TypeId, Status; public DateTime Start, End, Modified; public string Comment; public JsonArray Audits = new JsonArray(); }
 	public sealed class SwapRec { public int Id, SwapperId, SwapperShift, SwappeeId, SwappeeShift; public string Status; }
 
