@@ -73,5 +73,41 @@ namespace CalnoTec.Droid.Tests
 			Assert.Equal($"Available ({viewModel.NumberOfAvailableShifts})", ((Android.Widget.TextView)tabs.GetChildAt(0)).Text);
 			Assert.Equal($"Expired ({viewModel.NumberOfExpiredShifts})", ((Android.Widget.TextView)tabs.GetChildAt(2)).Text);
 		}
-	}
+	
+		[Fact]
+		public async Task FillShiftListsTheEmployeesJobsAndItsButtonGivesTheShiftToTheEmployee()
+		{
+			using var server = await SignIn("manager", "Manager1");
+			var fill = Show<ManagerFillShiftViewModel>(new { shiftId = 604, employeeId = 1003, employeeName = "Chen, Carol", employeeJob = "Host" });
+			await Until(() => fill.EmployeeDetails != null);
+			var details = ActivityHost.Current.FindViewById<CollectionControl>(MGR.Resource.Id.employeeDetails);
+			var job = (Android.Views.ViewGroup)details.ItemAdapter.GetView(1, null, details);
+			Assert.Equal("Host", job.FindViewById<Android.Widget.TextView>(MGR.Resource.Id.keyValueKey).Text);
+
+			ActivityHost.Current.FindViewById<Android.Widget.Button>(MGR.Resource.Id.fillShiftButton).PerformClick();
+			await Until(() => { lock (server.State) return server.State.Shifts.Single(s => s.Id == 604).EmployeeId == 1003; });
+			await Settled();
+		}
+
+		[Fact]
+		public async Task EmployeeDetailsOpenTheEmployeesWeekWhoseDayShowsItsShift()
+		{
+			using var server = await SignIn("manager", "Manager1");
+			var details = Show<ManagerEmployeeDetailsViewModel>(new { employeeId = 1001 });
+			await Until(() => details.Profile != null);
+			Assert.Equal("alice@example.com", ActivityHost.Current.FindViewById<Android.Widget.TextView>(MGR.Resource.Id.detailsEmail).Text);
+
+			ActivityHost.Current.FindViewById<Android.Widget.Button>(MGR.Resource.Id.detailsschedulebutton).PerformClick();
+			var week = (ManagerEmployeeScheduleWeekViewModel)_presenter.ViewModels.Last();
+			await Until(() => week.Days.Count == 7);
+			var days = ActivityHost.Current.FindViewById<CollectionControl>(MGR.Resource.Id.scheduleweekfittedcollection);
+			var first = week.Days.FindIndex(d => d.Events.Any(e => e.ShiftId == 501));
+			days.PerformItemClick(null, first, first);
+
+			var day = (ManagerEmployeeScheduleDayViewModel)_presenter.ViewModels.Last();
+			await Until(() => day.Events.Any(e => e.ShiftId == 501));
+			var schedule = ActivityHost.Current.FindViewById<CalnoTec.Droid.Shared.Controls.ScheduleDayCollectionControl>(MGR.Resource.Id.scheduleTable);
+			await Until(() => schedule.ChildCount == 1);
+		}
+}
 }

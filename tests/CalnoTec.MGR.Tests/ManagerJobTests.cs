@@ -94,7 +94,7 @@ namespace CalnoTec.MGR.Tests
 		{
 			using var shell = new ManagerShell();
 			var list = shell.Open<ManagerUnfilledShiftsViewModel>();
-			await ManagerShell.Until(() => list.NumberOfAvailableShifts + list.NumberOfExpiredShifts == 2);
+			await ManagerShell.Until(() => list.NumberOfAvailableShifts + list.NumberOfExpiredShifts == 3);
 			var refused = shell.Open<ManagerFillShiftViewModel>(new { shiftId = 601, employeeId = 1003 });
 			await refused.FillShift();
 			Assert.Empty(shell.Closed);

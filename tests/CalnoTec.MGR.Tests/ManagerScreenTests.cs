@@ -25,6 +25,27 @@ namespace CalnoTec.MGR.Tests
 		}
 
 		[Fact]
+		public async Task KPIOverviewCountsAPunchTheManagerEditedAndItsPayAdjustment()
+		{
+			using var shell = new ManagerShell();
+			var state = shell.Server.State;
+			var start = new WfmStub.PunchRec { Id = state.NextId(), EmployeeId = 1002, Function = "START_SHIFT", JobId = "11", Time = DateTime.Today.AddHours(8) };
+			lock (state)
+				state.Punches.AddRange(new[] { start, new WfmStub.PunchRec { Id = state.NextId(), EmployeeId = 1002, Function = "END_SHIFT", JobId = "11", Time = DateTime.Today.AddHours(12) } });
+			var edit = shell.Open<ManagerEditPunchesViewModel>(new { punchedShiftId = start.Id });
+			await ManagerShell.Until(() => edit.Punches.Count == 2 && edit.Punches[0].Actual.HasValue);
+			edit.OnEditShift();
+			edit.SetPunchTime(edit.Punches[0], start.Time.AddHours(-1));
+			Assert.True(await edit.Save());
+
+			var vm = shell.Open<ManagerKPIOverviewViewModel>();
+			await ManagerShell.Until(() => vm.Data != null);
+			Assert.Equal(1, vm.Data.Single().PunchAdjustments);
+			Assert.Equal(1, vm.Data.Single().PayAdjustments);
+			Assert.Equal(15m, vm.Data.Single().PayAdjustmentAmount);
+		}
+
+		[Fact]
 		public void CompanyInfoOpensTheConfiguredPageAndNoneForAMalformedAddress()
 		{
 			using var shell = new ManagerShell();
