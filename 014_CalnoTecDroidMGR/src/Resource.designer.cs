@@ -562,6 +562,9 @@ namespace CalnoTec.Droid.MGR {
 			// aapt resource value: 0x7f7e4089
 			public static int keyValueValue = 2138980489;
 			
+			// aapt resource value: 0x7f7e408a
+			public static int emptyText = 2138980490;
+			
 			static Id() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
