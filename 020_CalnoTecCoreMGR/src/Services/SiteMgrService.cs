@@ -37,6 +37,8 @@ namespace CalnoTec.Core.MGR.Services.Abstract
         Task<Result<bool>> FillShift(int shiftId, int employeeId);
         Task<Result<List<PELDAVIKEmployeeScheduleRequirementSummary>>> GetEmployeeAvailability(int employeeId);
         Task<Result<PELDAVIKEmployeeScheduleRequirementDetails>> GetEmployeeAvailabilityDetail(int availabilityId);
+        Task<Result<PELDAVIKEmployeeProfileData>> GetEmployeeProfile(int employeeId);
+        Task<Result<List<CalnoTec.Core.DM.Services.API.DMStoreKPIDto>>> GetKPIs(DateTime weekStart);
     }
 }
 
@@ -115,6 +117,13 @@ namespace CalnoTec.Core.MGR.ServicesImplementation
             return ToResult(reply, r => r.data?.FirstOrDefault());
         }
 
+        /// <summary>The site's KPIs of the week from weekStart, a day each, as the district reports read a store's.</summary>
+        public async Task<Result<List<CalnoTec.Core.DM.Services.API.DMStoreKPIDto>>> GetKPIs(DateTime weekStart)
+        {
+            var reply = await _client.Get<CalnoTec.Core.DM.Services.API.DMKPIReply>(new CalnoTec.Core.DM.Services.API.DMKPIRequest { siteId = SiteId, weekStart = weekStart.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture) });
+            return ToResult(reply, r => r.data ?? new List<CalnoTec.Core.DM.Services.API.DMStoreKPIDto>());
+        }
+
         public Task<Result<bool>> ApproveTimeOff(long requestId, string comment) =>
             Process(new PELDAVIKApproveTimeOffRequestCommand { TimeOffRequestID = requestId, Comment = comment, SiteID = Site });
 
@@ -159,6 +168,12 @@ namespace CalnoTec.Core.MGR.ServicesImplementation
         {
             var reply = await _client.Post<EmployeeAvailabilityDetailResponse>(new EmployeeAvailabilityDetailRequest { siteId = Site, availabilityID = availabilityId });
             return ToResult(reply, r => r.data);
+        }
+
+        public async Task<Result<PELDAVIKEmployeeProfileData>> GetEmployeeProfile(int employeeId)
+        {
+            var reply = await _client.Post<EmployeeProfileDataResponse>(new EmployeeProfileDataRequest { empID = employeeId, siteID = Site, lookupTimestamp = DateTime.Today });
+            return ToResult(reply, r => r.data?.FirstOrDefault());
         }
 
         /// <summary>Sends change commands; a reply whose processing result is not OK fails with the server's message.</summary>

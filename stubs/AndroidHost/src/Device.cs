@@ -23,6 +23,8 @@ namespace AndroidHost
 		public static Application Launch (string appAssembly = "CalnoTec.Droid")
 		{
 			JNIEnv.Load (new CalmeLiaCharts.ChartLibrary ());
+			// The device's locale (Settings > Languages), which the app formats dates and amounts in.
+			CultureInfo.DefaultThreadCurrentCulture = CultureInfo.DefaultThreadCurrentUICulture = CultureInfo.CurrentCulture = CultureInfo.CurrentUICulture = new CultureInfo ("en-US");
 			var types = Assembly.Load (appAssembly).GetTypes ();
 			var app = (Application) Activator.CreateInstance (types.Single (t => t.GetCustomAttribute<ApplicationAttribute> () != null), IntPtr.Zero, JniHandleOwnership.DoNotTransfer);
 			// The app's private data folder is its home; .NET takes the personal folder (documents://) as home's Documents.
