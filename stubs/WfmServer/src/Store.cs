@@ -92,6 +92,7 @@ namespace WfmStub
 				if (newPwd == oldPwd) return 1307;
 				if (newPwd != confirmPwd) return 1;
 				me["password"] = newPwd;
+				me.Remove("passwordExpired");
 				return 0;
 			}
 		}

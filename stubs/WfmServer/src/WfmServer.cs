@@ -104,11 +104,11 @@ namespace WfmStub
 			return null;
 		}
 
-		/// <summary>Runs the handler for a signed-in employee, else answers 401.</summary>
-		RequestDelegate Auth(Func<HttpContext, JsonObject, Task<IResult>> handler) => async ctx =>
+		/// <summary>Runs the handler for a signed-in employee (one whose password has expired only where expired is allowed), else answers 401.</summary>
+		RequestDelegate Auth(Func<HttpContext, JsonObject, Task<IResult>> handler, bool expired = false) => async ctx =>
 		{
 			var me = Who(ctx);
-			var result = me == null ? Denied() : await handler(ctx, me);
+			var result = me == null || (bool?)me["passwordExpired"] == true && !expired ? Denied() : await handler(ctx, me);
 			await result.ExecuteAsync(ctx);
 		};
 
@@ -131,6 +131,12 @@ namespace WfmStub
 				var session = Guid.NewGuid().ToString("N");
 				lock (State) { State.Sessions[session] = (int)me["id"]; }
 				ctx.Response.Headers.Append("Set-Cookie", new[] { $"{SessionCookie}={session}; path=/; HttpOnly", $"PELDAVIK-CSRF={Guid.NewGuid():N}; path=/" });
+				// An expired password is refused with status 1201; its session serves the password change alone.
+				if ((bool?)me["passwordExpired"] == true)
+				{
+					await Json(new JsonObject { ["status"] = 1201, ["message"] = "Password has expired" }, 401).ExecuteAsync(ctx);
+					return;
+				}
 				await Ok(new JsonObject { ["hasPages"] = true, ["siteId"] = State.SiteId, ["module"] = "ess" }).ExecuteAsync(ctx);
 			});
 			app.MapGet("/rp/logout", ctx =>
@@ -149,7 +155,7 @@ namespace WfmStub
 				var form = await ctx.Request.ReadFormAsync();
 				int status = State.ChangePassword(me, form["oldPwd"], form["newPwd"], form["confirmPwd"]);
 				return Json(new JsonObject { ["status"] = status, ["message"] = status == 0 ? "Success" : "Password not changed" });
-			}));
+			}, true));
 			app.MapPost("/wfmauth/sendresetpasswordemail", async ctx =>
 			{
 				var body = await Body(ctx);
