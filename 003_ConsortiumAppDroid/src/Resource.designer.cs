@@ -182,6 +182,21 @@ namespace Consortium.App.Droid {
 			// aapt resource value: 0x7F070005
 			public static int VersionLabel = 2131165189;
 
+			// aapt resource value: 0x7F7D2191
+			public static int autologinText = 2138907025;
+
+			// aapt resource value: 0x7F7D2192
+			public static int pinentry = 2138907026;
+
+			// aapt resource value: 0x7F7D2193
+			public static int pinsigninbutton = 2138907027;
+
+			// aapt resource value: 0x7F0700C2
+			public static int settingsButton = 2131165378;
+
+			// aapt resource value: 0x7F7D2194
+			public static int usernamesigninbutton = 2138907028;
+
 			static Id() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}

@@ -19,6 +19,8 @@ namespace Consortium.App.Droid
 
 		EditText m_username;
 		EditText m_password;
+		EditText m_pin;
+		Button m_pinSignInButton;
 
 		View m_rootView;
 
@@ -39,6 +41,12 @@ namespace Consortium.App.Droid
 		}
 
 
+		/// <summary>
+		/// Bound to the view model's PIN sign-in where it has one; the PIN sign-in button hands it
+		/// the typed PIN.
+		/// </summary>
+		public System.Windows.Input.ICommand SignInWithPIN { get; set; }
+
 		public SessionView() : base (Resource.Layout.SessionView)
 		{
 		}
@@ -57,6 +65,14 @@ namespace Consortium.App.Droid
 
 			m_username = FindViewById<EditText> (Resource.Id.username);
 			m_password = FindViewById<EditText> (Resource.Id.password);
+			m_pin = FindViewById<EditText> (Resource.Id.pinentry);
+			m_pinSignInButton = FindViewById<Button> (Resource.Id.pinsigninbutton);
+			m_pinSignInButton.Click += (sender, e) => {
+				if (SignInWithPIN != null && SignInWithPIN.CanExecute (m_pin.Text)) {
+					SignInWithPIN.Execute (m_pin.Text);
+					m_pin.Text = string.Empty;
+				}
+			};
 
 			m_rootView = FindViewById<View> (Resource.Id.sessionrootview);
 
@@ -86,6 +102,7 @@ namespace Consortium.App.Droid
 				.Bind(m_signInButton).For(v => v.Text).To(vm => vm.SignInText)
 				.Bind(m_username).For(v => v.Hint).To(vm => vm.UsernameText)
 				.Bind(m_password).For(v => v.Hint).To(vm => vm.PasswordText)
+				.Bind(this).For(v => v.SignInWithPIN).To("OnSignInWithPIN")
 			.Apply();
 		}
 	}

@@ -32,7 +32,7 @@ namespace CalnoTec.Core.Services
 
         public AutoLoginMode AutoLoginMode
         {
-            get { return (AutoLoginMode)Settings.GetValueOrDefault(nameof(AutoLoginMode), 0); }
+            get { return (AutoLoginMode)Settings.GetValueOrDefault(nameof(AutoLoginMode), (int)AutoLoginMode.NotSet); }
             set { Settings.AddOrUpdateValue(nameof(AutoLoginMode), (int)value); }
         }
     }

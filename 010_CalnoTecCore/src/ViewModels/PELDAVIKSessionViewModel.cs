@@ -670,6 +670,8 @@ namespace CalnoTec.Core.ViewModels
                     SetFullAppVersion(AppleReviewModeFullAppVersionSuffix);
                 });
             }
+
+            InitialAppStartupProcess();
         }
 
 

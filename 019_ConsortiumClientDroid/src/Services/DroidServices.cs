@@ -89,7 +89,8 @@ namespace Consortium.Client.Droid
 		public Task<Tuple<int, string>> ShowInputAsync(string title, string message, KeyboardType keyboard, string text, string okButton, string cancelButton, int maxLength, bool secure)
 		{
 			var done = new TaskCompletionSource<Tuple<int, string>>();
-			var input = new EditText(Context) { Text = text };
+			// The field takes the id it has in the framework's input dialog layout (consortium_dialog_input).
+			var input = new EditText(Context) { Text = text, Id = Android.Runtime.ResourceIdManager.GetId("Id", "dialog_edittext_input") };
 			input.TextChanged += (s, e) =>
 			{
 				if (maxLength > 0 && input.Text.Length > maxLength)
