@@ -31,6 +31,8 @@ namespace CalnoTec.ESS.Tests
 			// Chosen as the settings screen chooses it, which also applies the environment's edited configuration.
 			var config = Resolve<IConfigurationService>();
 			config.SetEnvironment(config.Environments.Single(e => e.Name == "Test"));
+			// A user who has answered the quick sign-in offer: a sign-in goes straight on.
+			Resolve<CalnoTec.Core.Services.Abstract.ISettingsService>().AutoLoginMode = CalnoTec.Core.Models.AutoLoginMode.Disabled;
 		}
 
 		public SessionService Session => TinyIoCContainer.Current.Resolve<SessionService>();
@@ -68,6 +70,9 @@ namespace CalnoTec.ESS.Tests
 		public void Dispose()
 		{
 			Session.SignOutAsync().Wait();
+			// A dialog left open (the PIN offer after a sign-in) goes with the app.
+			foreach (var dialog in Android.App.Dialog.Showing.ToList())
+				dialog.Dismiss();
 			File.Delete(Path.Combine(Documents, "UserEnvironments.json"));
 			File.Delete(Path.Combine(Documents, "UserSettings.json"));
 			foreach (var edits in Directory.GetFiles(Documents, "UserEdittedConfig_*.json"))

@@ -20,7 +20,7 @@ namespace CalnoTec.MGR.Tests
 		{
 			using var shell = new ManagerShell();
 			var vm = shell.Open<ManagerMyTeamViewModel>();
-			await ManagerShell.Until(() => vm.Items.Count == 4);
+			await ManagerShell.Until(() => vm.Items.Count == 5);
 			vm.SearchText = "Arch";
 			Assert.Equal("Archer, Alice", vm.Data[0].Data.Single().Columns[0]);
 		}

@@ -1,0 +1,136 @@
+using System.Linq;
+using System.Threading.Tasks;
+using Android.Widget;
+using AndroidHost;
+using CalnoTec.Core.Models;
+using CalnoTec.Core.Services.Abstract;
+using CalnoTec.Core.ViewModels;
+using Consortium.App.Core;
+using Consortium.Client.Core;
+using Xunit;
+
+namespace CalnoTec.ESS.Tests
+{
+	/// <summary>The sign-in screen's settings, the expired password and the PIN, tapped and typed as at the host.</summary>
+	[Collection("app")]
+	public class SignInScreenTests
+	{
+		static Task Dialog(string title) => EssApp.Until(() => Android.App.Dialog.Showing.LastOrDefault()?.Title == title);
+
+		static Task Shows(string id) => EssApp.Until(() => Device.Find(id) != null);
+
+		/// <summary>The sign-in screen once its startup has run (its Settings button shows) and filled in the stored user name.</summary>
+		static async Task Started()
+		{
+			await Shows("settingsButton");
+			await Task.Delay(500);
+		}
+
+		static string Text(string id) => (Device.Find(id) as TextView)?.Text;
+
+		/// <summary>Types the name and address of the environment editor's stages and takes its theme.</summary>
+		static async Task EditEnvironment(string name, string address, string verified)
+		{
+			await Shows("editText");
+			Device.Type("editText", name);
+			Device.Tap("submitButton");
+			Device.Type("editText", address);
+			Device.Tap("submitButton");
+			await Dialog(verified);
+			Device.Tap("positive");
+			await EssApp.Until(() => Text("submitButton") == "Done");
+			Device.Tap("submitButton");
+			await Shows("Save");
+			Device.Tap("Save");
+		}
+
+		[Fact]
+		public async Task SettingsAddAnEnvironmentWhichIsChosenAndEditedAndSignedInAgainst()
+		{
+			using var app = new EssApp();
+			await Started();
+			Device.Tap("settingsButton");
+			Device.Tap("Edit");
+			Device.Tap("Add new environment...");
+			await EditEnvironment("Other", "http://127.0.0.1:9/", "Invalid");
+			Device.Tap("Other");
+			await Shows("signinbutton");
+			Assert.False(await app.SignIn());
+
+			Device.Tap("settingsButton");
+			Device.Tap("Edit");
+			Device.Tap("Other");
+			await EditEnvironment("Other", app.Server.BaseUri.ToString(), "Verified");
+			Device.Tap("Other");
+			await Shows("signinbutton");
+			Assert.True(await app.SignIn());
+			Assert.Equal(app.Server.BaseUri.ToString(), app.Resolve<IConfigurationService>().UserSettings.Environment.Address);
+			await Shows("consortium_drawer_menu");
+		}
+
+		[Fact]
+		public async Task AnExpiredPasswordIsChangedOnItsScreenRefusingAnEmptyAndAMismatchedOneThenSignsIn()
+		{
+			using var app = new EssApp();
+			await Started();
+			Device.Type("username", "dave");
+			Device.Type("password", "Password1");
+			Device.Tap("signinbutton");
+			await Shows("currentPasswordEdit");
+			Device.Type("currentPasswordEdit", "Password1");
+			Device.Tap("submitButton");
+			await EssApp.Until(() => Text("ErrorLabel") == "New password too short");
+			Device.Type("newPasswordEdit", "Summer2026");
+			Device.Type("confirmPasswordEdit", "Winter2026");
+			Device.Tap("submitButton");
+			await EssApp.Until(() => Text("ErrorLabel") == "New password and confirm password do not match");
+			Device.Type("confirmPasswordEdit", "Summer2026");
+			Device.Tap("submitButton");
+			await Shows("consortium_drawer_menu");
+			var dave = app.Server.State.Employee(1004);
+			Assert.Equal("Summer2026", (string)dave["password"]);
+			Assert.Null(dave["passwordExpired"]);
+		}
+
+		[Fact]
+		public async Task APinIsOfferedAfterTheFirstSignInThenSignsInAndTheSwitchTurnsItOff()
+		{
+			using var app = new EssApp();
+			var settings = app.Resolve<ISettingsService>();
+			settings.AutoLoginMode = AutoLoginMode.NotSet;
+			await Started();
+			Assert.True(await app.SignIn());
+			await Dialog("Sign in with a PIN?");
+			Device.Tap("Use a PIN");
+			await Dialog("Enter PIN");
+			Device.Type("dialog_edittext_input", "123");
+			Device.Tap("positive");
+			await Dialog("Invalid PIN");
+			Device.Tap("positive");
+			await Dialog("Enter PIN");
+			Device.Type("dialog_edittext_input", "1234");
+			Device.Tap("positive");
+			await Dialog("Confirm PIN");
+			Device.Type("dialog_edittext_input", "1234");
+			Device.Tap("positive");
+			await EssApp.Until(() => settings.AutoLoginMode == AutoLoginMode.PIN);
+			await Shows("consortium_drawer_menu");
+
+			await app.Session.SignOutAsync();
+			// The sign-in screen as the app's start shows it.
+			app.Resolve<IConsortiumPresenter>().Show(typeof(PELDAVIKSessionViewModel), null, ViewShowType.Resetting, null, null);
+			await Shows("pinentry");
+			Device.Type("pinentry", "1234");
+			Device.Tap("pinsigninbutton");
+			await EssApp.Until(() => app.Session.IsSignedIn);
+
+			await Shows("consortium_drawer_menu");
+			Device.Tap("consortium_drawer_menu");
+			Device.Tap("Settings");
+			await Shows("pin_toggle_switch");
+			Device.Tap("pin_toggle_switch");
+			Assert.Equal(AutoLoginMode.Disabled, settings.AutoLoginMode);
+			Assert.False(await app.Resolve<IAutoLoginModeService>().CanSignIn(AutoLoginMode.PIN));
+		}
+	}
+}
