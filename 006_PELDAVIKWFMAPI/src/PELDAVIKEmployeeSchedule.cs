@@ -563,8 +563,8 @@ namespace PELDAVIK.WFM.API
         #region timeOff
 
         /// <summary>
-        /// Time-off codes only know approved, deleted and rejected; every other value, a null one
-        /// included, becomes Error.
+        /// Time-off codes know approved, deleted and rejected, and a request's (the manager's lists) also pending
+        /// and cancelled; every other value, a null one included, becomes Error.
         /// </summary>
         public static ApprovalStatus GetApprovalStatus(this PELDAVIKEmployeeScheduledTimeOff self)
         {
@@ -606,6 +606,8 @@ namespace PELDAVIK.WFM.API
                 case "a": return ApprovalStatus.Approved;
                 case "d": return ApprovalStatus.Deleted;
                 case "r": return ApprovalStatus.Rejected;
+                case "p": return ApprovalStatus.Pending;
+                case "c": return ApprovalStatus.Cancelled;
                 default: return ApprovalStatus.Error;
             }
         }
@@ -617,6 +619,8 @@ namespace PELDAVIK.WFM.API
                 case "a": return ApprovalStatus.Approved;
                 case "d": return ApprovalStatus.Deleted;
                 case "r": return ApprovalStatus.Rejected;
+                case "p": return ApprovalStatus.Pending;
+                case "c": return ApprovalStatus.Cancelled;
                 default: return ApprovalStatus.Error;
             }
         }

@@ -529,6 +529,18 @@ namespace CalnoTec.Droid.MGR {
 			// aapt resource value: 0x7f7e407e
 			public static int filterApplyButton = 2138980478;
 			
+			// aapt resource value: 0x7f7e407f
+			public static int commentSubmitButton = 2138980479;
+			
+			// aapt resource value: 0x7f7e4080
+			public static int approvalsPendingButton = 2138980480;
+			
+			// aapt resource value: 0x7f7e4081
+			public static int approvalsHistoryButton = 2138980481;
+			
+			// aapt resource value: 0x7f7e4082
+			public static int approvalSummary = 2138980482;
+			
 			static Id() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
@@ -755,6 +767,12 @@ namespace CalnoTec.Droid.MGR {
 			
 			// aapt resource value: 0x7f7e6003
 			public static int filter_apply = 2138988547;
+			
+			// aapt resource value: 0x7f7e6004
+			public static int approvals_pending = 2138988548;
+			
+			// aapt resource value: 0x7f7e6005
+			public static int approvals_history = 2138988549;
 			
 			static String() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();

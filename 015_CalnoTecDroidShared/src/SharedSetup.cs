@@ -110,6 +110,7 @@ namespace CalnoTec.Droid.Shared
             bindingConverterRegistry.AddValueConverter("StringFromDateTime", new StringFromDateTimeConverter());
             bindingConverterRegistry.AddValueConverter("StringFromNullableDateTimeWithDateFormat", new StringFromNullableDateTimeWithDateFormatConverter());
             bindingConverterRegistry.AddValueConverter("StringFromArrayByIndex", new StringFromArrayByIndexConverter());
+            bindingConverterRegistry.AddValueConverter("StringFromFormat", new StringFromFormatConverter());
             bindingConverterRegistry.AddValueConverter("StringByJoiningArrayWithSeparator", new StringByJoiningArrayWithSeparatorConverter());
 
             // Resolution is lazy, so registrations made after the IAppManager factory above are

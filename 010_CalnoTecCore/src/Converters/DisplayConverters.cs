@@ -159,6 +159,12 @@ namespace CalnoTec.Core.Converters
         }
     }
 
+    /// <summary>The value in the composite format the parameter gives ("{0}" by default), e.g. "{0:0.00}".</summary>
+    public class StringFromFormatConverter : BindingValueConverter<object, string>
+    {
+        protected override string Convert(object source, object parameter) => string.Format(CultureInfo.CurrentCulture, parameter as string ?? "{0}", source);
+    }
+
     /// <summary>The items joined with the parameter (", " by default).</summary>
     public class StringByJoiningArrayWithSeparatorConverter : BindingValueConverter<IEnumerable, string>
     {

@@ -92,7 +92,7 @@ namespace Consortium.Client.Droid
 			return path.Length == 0 || owner == null ? null : owner.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).FirstOrDefault(m => m.Name == path.Last() && m.GetParameters().Length <= 1);
 		}
 
-		/// <summary>Runs the source command, or the source method (with the parameter if it takes one).</summary>
+		/// <summary>Runs the source command, or the source method (with the parameter, as its type, if it takes one).</summary>
 		private void Invoke(object parameter)
 		{
 			(TinyIoCContainer.Current.CanResolve<IMobileDevice>() ? TinyIoCContainer.Current.Resolve<IMobileDevice>() as MobileDevice : null)?.Touched();
@@ -100,7 +100,7 @@ namespace Consortium.Client.Droid
 			if (method != null)
 			{
 				var path = Path;
-				method.Invoke(Resolve(path.Take(path.Length - 1), false), method.GetParameters().Length == 0 ? null : new[] { parameter });
+				method.Invoke(Resolve(path.Take(path.Length - 1), false), method.GetParameters().Length == 0 ? null : new[] { ConvertTo(parameter, method.GetParameters()[0].ParameterType) });
 				return;
 			}
 			var command = Resolve(Path, false) as ICommand;

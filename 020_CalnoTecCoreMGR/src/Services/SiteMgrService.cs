@@ -37,6 +37,9 @@ namespace CalnoTec.Core.MGR.Services.Abstract
         Task<Result<bool>> FillShift(int shiftId, int employeeId);
         Task<Result<List<PELDAVIKEmployeeScheduleRequirementSummary>>> GetEmployeeAvailability(int employeeId);
         Task<Result<PELDAVIKEmployeeScheduleRequirementDetails>> GetEmployeeAvailabilityDetail(int availabilityId);
+        Task<Result<WFM.Core.PELDAVIKApprovalRequestsBody>> GetApprovals(bool history);
+        Task<Result<bool>> DecideSwap(int swapId, int swappeeShiftId, bool approve);
+        Task<Result<bool>> DecideAvailability(long requestId, bool approve, string comment);
     }
 }
 
@@ -160,6 +163,25 @@ namespace CalnoTec.Core.MGR.ServicesImplementation
             var reply = await _client.Post<EmployeeAvailabilityDetailResponse>(new EmployeeAvailabilityDetailRequest { siteId = Site, availabilityID = availabilityId });
             return ToResult(reply, r => r.data);
         }
+
+        /// <summary>The swaps and availability requests waiting on the manager, or with history those decided in the last month.</summary>
+        public async Task<Result<WFM.Core.PELDAVIKApprovalRequestsBody>> GetApprovals(bool history)
+        {
+            if (history)
+            {
+                var decided = await _client.Get<WFM.Core.GetApprovalsHistoryResponse>(new WFM.Core.GetApprovalsHistoryRequest { siteId = SiteId, start = DateTime.Today.AddMonths(-1).ToString("yyyy-MM-dd") });
+                return ToResult(decided, r => (WFM.Core.PELDAVIKApprovalRequestsBody)r.data);
+            }
+            var reply = await _client.Get<WFM.Core.GetAllApprovalsResponse>(new WFM.Core.GetAllApprovalsRequest { siteId = SiteId });
+            return ToResult(reply, r => r.data);
+        }
+
+        public Task<Result<bool>> DecideSwap(int swapId, int swappeeShiftId, bool approve) =>
+            Process(new PELDAVIKApproveOrDenyShiftSwapRequestCommand { SwapID = swapId, SwappeeShiftID = swappeeShiftId, isApprove = approve });
+
+        public Task<Result<bool>> DecideAvailability(long requestId, bool approve, string comment) => approve
+            ? Process(new PELDAVIKApproveAvailabilityRequestCommand { AvailabilityRequestID = requestId, Comment = comment })
+            : Process(new PELDAVIKDenyAvailabilityRequestCommand { AvailabilityRequestID = requestId, Comment = comment });
 
         /// <summary>Sends change commands; a reply whose processing result is not OK fails with the server's message.</summary>
         private async Task<Result<bool>> Process(params PELDAVIKBaseChangeCommand[] commands)

@@ -30,12 +30,8 @@ namespace CalnoTec.Core.MGR.ViewModels
         public string Comment { get; set; }
         public bool AllowApproval => Request != null && Undecided(Request);
 
-        /// <summary>
-        /// Waiting for the manager: the time off status codes map only approved, deleted (denied) and rejected,
-        /// so a request still waiting reads as none of the decided statuses.
-        /// </summary>
-        public static bool Undecided(HolidayRequest request) =>
-            !new[] { RequestStatus.Approved, RequestStatus.Deleted, RequestStatus.Rejected, RequestStatus.Cancelled }.Contains(request.RequestStatus);
+        /// <summary>Waiting for the manager.</summary>
+        public static bool Undecided(HolidayRequest request) => request.RequestStatus == RequestStatus.Pending;
 
         public ManagerTimeOffDetailsViewModel(ISiteMgrService service, ResultHandler resultHandler, IConfigurationService configuration, IStringService stringService)
             : base(service, resultHandler, configuration, stringService) { }
@@ -60,7 +56,11 @@ namespace CalnoTec.Core.MGR.ViewModels
 
         public void AddComment() => ShowViewModel<ManagerTimeOffAddCommentViewModel>(new { comment = Comment });
 
-        public void OnReturn(string comment) => Comment = comment;
+        public void OnReturn(string comment)
+        {
+            Comment = comment;
+            RaisePropertyChanged(() => Comment);
+        }
 
         public Task Approve() => Decide(m_service.ApproveTimeOff(m_requestId, Comment));
         public Task Deny() => Decide(m_service.DenyTimeOff(m_requestId, Comment));
@@ -159,6 +159,29 @@ namespace CalnoTec.Core.MGR.ViewModels
             punch.Actual = time;
             punch.ActualEdited = true;
             Changed();
+        }
+
+        /// <summary>A tapped punch's time, while editing: the shift's times open to be picked (see <see cref="OnReturn"/>).</summary>
+        public void EditPunchTime(EditShiftPunchData punch)
+        {
+            if (m_editing && punch != null)
+                ShowViewModel<ShiftEdit.ShiftTimeViewModel>(new { start = Time(true).ToString("o"), end = Time(false).ToString("o") });
+        }
+
+        DateTime Time(bool start) => Punches.Where(p => p.IsStart == start).Select(p => p.Actual ?? p.Scheduled).FirstOrDefault() ?? DateTime.Now;
+
+        /// <summary>The picked shift times: the start and end punches that changed take them.</summary>
+        public void OnReturn(DateTime start, DateTime end)
+        {
+            foreach (var punch in Punches.Where(p => p.Actual != (p.IsStart ? start : end)).ToList())
+                SetPunchTime(punch, punch.IsStart ? start : end);
+        }
+
+        /// <summary>A punch takes its scheduled time, while editing.</summary>
+        public void MatchPunch(EditShiftPunchData punch)
+        {
+            if (punch?.Scheduled != null)
+                SetPunchTime(punch, punch.Scheduled.Value);
         }
 
         public async void OnEditShift()

@@ -91,7 +91,7 @@ namespace CalnoTec.Core.MGR.ViewModels
                 return;
             m_scheduleModel.Schedule = new PELDAVIKScheduleData { BUSettings = new PELDAVIKBusinessUnitSettings { LocalBusinessUnitTime = DateTime.Now } };
             var jobs = team.Object.Where(e => e.PrimaryJobID.HasValue).GroupBy(e => e.PrimaryJobID.Value).ToDictionary(g => g.Key, g => g.First().PrimaryJobName);
-            var shifts = timecards.Object.Select(t => new EmployeeShift(new EmployeeDetails(team.Object.FirstOrDefault(e => e.EmployeeID == t.EmployeeID) ?? new PELDAVIKEmployeeContactInformation { EmployeeID = t.EmployeeID, LastName = t.EmployeeFullName }, null), t, jobs, t.NetScheduledHours)).ToList();
+            var shifts = timecards.Object.Select(t => Row(t, team.Object.FirstOrDefault(e => e.EmployeeID == t.EmployeeID) ?? new PELDAVIKEmployeeContactInformation { EmployeeID = t.EmployeeID, LastName = t.EmployeeFullName }, jobs)).ToList();
             var scheduled = timecards.Object.Where(t => t.ScheduledShiftID.HasValue).ToList();
             var worked = scheduled.Where(t => t.PunchedStart.HasValue).ToList();
             ScheduleCoverage = Percent(worked.Count, scheduled.Count);
@@ -101,6 +101,24 @@ namespace CalnoTec.Core.MGR.ViewModels
             RaisePropertyChanged(() => Accuracy);
             RaisePropertyChanged(() => CenterOnIndex);
             SetItems(shifts);
+        }
+
+        /// <summary>
+        /// A timecard's row: its shift as a schedule event (which keeps the job) with the punches; the timecard's
+        /// exceptions are the row's. An unscheduled timecard has no scheduled times, so no End.
+        /// </summary>
+        static EmployeeShift Row(PELDAVIKSiteTimecard t, PELDAVIKEmployeeContactInformation employee, Dictionary<int, string> jobs)
+        {
+            var job = t.JobIDs?.Where(jobs.ContainsKey).Select(id => jobs[id]).FirstOrDefault() ?? string.Empty;
+            var shift = new EmployeeShift(new EmployeeDetails(employee, null), new ShiftSummary(new ScheduleEvent
+            {
+                EventType = ScheduleEventType.Shift, EventColour = "0x00FFFFFF", ShiftRole = job, JobDetails = new List<JobDetail>(),
+                Start = t.ScheduledStart, End = t.ScheduledEnd, ShiftId = t.ScheduledShiftID ?? 0, PunchedShiftId = t.PunchedShiftID
+            }, t, ShiftSummaryType.Timecard) { WeekScheduledHours = t.NetScheduledHours }) { IsUnscheduled = !t.ScheduledShiftID.HasValue };
+            shift.Exceptions.ShiftExceptions.AddRange(t.PunchExceptions ?? new string[0]);
+            if (shift.Shift.End == DateTime.MinValue)
+                shift.Columns[3] = string.Empty;
+            return shift;
         }
 
         static string Percent(int part, int whole) => whole == 0 ? "-" : $"{Math.Round(100.0 * part / whole)}%";
@@ -130,7 +148,7 @@ namespace CalnoTec.Core.MGR.ViewModels
                 SetItems(requests.Object.Select(r => new HolidayData(new HolidayRequest(r), true)));
         }
 
-        public void RowSelected(HolidayData row)
+        public virtual void RowSelected(HolidayData row)
         {
             if (row?.Request != null)
                 ShowViewModel<ManagerTimeOffDetailsViewModel>(new { employeeId = row.Request.EmployeeID, requestId = row.Request.ID });
@@ -153,7 +171,27 @@ namespace CalnoTec.Core.MGR.ViewModels
         public ManagerApprovalsViewModel(ISiteMgrService service, ResultHandler resultHandler, IConfigurationService configuration, IStringService stringService)
             : base(service, resultHandler, configuration, stringService) { }
 
-        protected override bool Shows(HolidayData item) => base.Shows(item) && (DisplayHistoricApprovals != ManagerTimeOffDetailsViewModel.Undecided(item.Request));
+        protected override bool Shows(HolidayData item) => base.Shows(item) && (item.Request == null || DisplayHistoricApprovals != ManagerTimeOffDetailsViewModel.Undecided(item.Request));
+
+        /// <summary>The time off requests, then the shift swaps and availability change requests.</summary>
+        protected override async Task LoadItems()
+        {
+            await base.LoadItems();
+            var approvals = await m_service.GetApprovals(DisplayHistoricApprovals);
+            if (Check(approvals))
+                SetItems(Items.Concat(ApprovalData.Rows(approvals.Object, Localiser)));
+        }
+
+        /// <summary>A swap opens the swap's approval, an availability request its weeks; a time off request its details.</summary>
+        public override void RowSelected(HolidayData row)
+        {
+            if (row is ApprovalData approval && approval.Swap != null)
+                ShowViewModel<ManagerApprovalDetailsViewModel>(new { swap = approval.Swap, summary = string.Join("\n", approval.Columns) });
+            else if (row is ApprovalData availability && availability.Availability != null)
+                ShowViewModel<ManagerAvailabilityApprovalDetailsViewModel>(new { request = availability.Availability });
+            else
+                base.RowSelected(row);
+        }
 
         public void ShowHistory(bool history)
         {

@@ -89,9 +89,13 @@ namespace AndroidHost
 			var view = Find (id);
 			if (view == null)
 				return false;
-			// A view inside a list's row taps the row, as a finger on the row does.
+			// A view inside a list's row taps the row, as a finger on the row does, unless it (or a view between it and
+			// the row) has its own click listener: a finger on that view clicks it.
 			for (var row = view; row.Parent is View parent; row = parent)
-				if (parent is AdapterView list) {
+				if (row.HasOnClickListeners) {
+					row.PerformClick ();
+					return true;
+				} else if (parent is AdapterView list) {
 					list.PerformItemClick (row, list.IndexOfChild (row), row.Id);
 					return true;
 				}

@@ -170,6 +170,9 @@ namespace WfmStub
 				shift.EmployeeId = Store.Id(e);
 				return null;
 			}
+			var approval = ApprovalCommand(type, c);
+			if (approval != "")
+				return approval;
 			return "Unknown command " + type;
 		}
 
@@ -209,9 +212,9 @@ namespace WfmStub
 			return new JsonObject
 			{
 				["TimeOffID"] = r.Id, ["EmployeeID"] = r.EmployeeId, ["EmployeeFirstName"] = (string)e["firstName"], ["EmployeeLastName"] = (string)e["lastName"],
-				["Start"] = Store.Stamp(r.Start), ["End"] = Store.Stamp(r.End.AddDays(1).AddMinutes(-1)), ["Submitted"] = Store.Stamp(r.Modified),
+				["Start"] = Store.Stamp(r.Start), ["End"] = Store.Stamp(r.End.TimeOfDay == TimeSpan.Zero ? r.End.AddDays(1).AddMinutes(-1) : r.End), ["Submitted"] = Store.Stamp(r.Modified),
 				["PayAdjustmentCategoryName"] = (string)State.Seed["timeOffTypes"].AsArray().First(t => (int)t["id"] == r.TypeId)["name"],
-				["StatusCode"] = r.Status == Store.Approved ? "a" : r.Status == DeniedStatus ? "d" : r.Status == Store.Cancelled ? "c" : "p"
+				["StatusCode"] = r.Status == Store.Approved ? "a" : r.Status == DeniedStatus ? "r" : r.Status == Store.Cancelled ? "c" : "p"
 			};
 		}
 

@@ -57,6 +57,7 @@ namespace WfmStub
 			MapClock(m_app);
 			MapMgr(m_app);
 			MapDm(m_app);
+			MapApprovals(m_app);
 			m_app.StartAsync().GetAwaiter().GetResult();
 			var address = m_app.Services.GetRequiredService<IServer>().Features.Get<IServerAddressesFeature>().Addresses.First();
 			BaseUri = new Uri(address.TrimEnd('/') + "/");
