@@ -63,6 +63,21 @@ namespace CalnoTec.MGR.Tests
 		}
 
 		[Fact]
+		public async Task TimeOffListReadsWaitingDeniedAndCancelledRequests()
+		{
+			using var shell = new ManagerShell();
+			var list = shell.Open<ManagerTimeOffViewModel>();
+			await ManagerShell.Until(() => list.Items.Any(r => r.Request.ID == 703));
+			Assert.Equal(PELDAVIK.WFM.API.RequestStatus.Pending, list.Items.Single(r => r.Request.ID == 703).Request.RequestStatus);
+			var service = TinyIoCContainer.Current.Resolve<ISiteMgrService>();
+			Assert.True((await service.DenyTimeOff(703, "No cover")).Success);
+			Assert.True((await service.CancelTimeOff(701, "Plans changed")).Success);
+			list.Load();
+			await ManagerShell.Until(() => list.Items.Single(r => r.Request.ID == 703).Request.RequestStatus != PELDAVIK.WFM.API.RequestStatus.Pending);
+			Assert.Equal(new[] { PELDAVIK.WFM.API.RequestStatus.Rejected, PELDAVIK.WFM.API.RequestStatus.Cancelled }, new[] { 703, 701 }.Select(id => list.Items.Single(r => r.Request.ID == id).Request.RequestStatus));
+		}
+
+		[Fact]
 		public async Task TimecardAndPaySummariesAddUpTheWeek()
 		{
 			using var shell = new ManagerShell();
