@@ -32,17 +32,20 @@ namespace CalnoTec.Core.MGR.ViewModels
         public static string StatusText(string statusCode, IStringService localiser) =>
             localiser.Get(Undecided(statusCode) ? "pending_type" : statusCode == "Approved" ? "approved_type" : "denied_type");
 
+        /// <summary>The time off rows' highlight of the status: pending, approved or denied.</summary>
+        static string Colour(string statusCode) => Undecided(statusCode) ? "#FCE619" : statusCode == "Approved" ? "#38B54A" : "#ED2626";
+
         public static IEnumerable<ApprovalData> Rows(PELDAVIKApprovalRequestsBody body, IStringService localiser)
         {
             string Date(DateTime? day) => day?.ToString(localiser.Get("dd/MM/yyyy")) ?? "-";
             var swaps = (body?.SwapShiftApprovals ?? new PELDAVIKSwapShiftApproval[0]).Select(s => new ApprovalData
             {
-                Swap = s, ColorHighlight = "#FCE619",
+                Swap = s, ColorHighlight = Colour(s.StatusCode),
                 Columns = new[] { s.Swapper?.FullName, Date(s.RequestedFor), s.Swappee?.FullName, $"{StatusText(s.StatusCode, localiser)}\n{localiser.Get("manager_approval_shift_swap")}" }
             });
             var availability = (body?.AvailabilityApprovals ?? new PELDAVIKAvailabilityApproval[0]).Select(a => new ApprovalData
             {
-                Availability = a, ColorHighlight = "#FCE619",
+                Availability = a, ColorHighlight = Colour(a.StatusCode),
                 Columns = new[] { a.Employee?.FullName, Date(a.Availability?.DateRange?.Start), Date(a.Availability?.DateRange?.End), $"{StatusText(a.StatusCode, localiser)}\n{localiser.Get("manager_approval_availability")}" }
             });
             return swaps.Concat(availability);

@@ -185,10 +185,11 @@ namespace CalnoTec.Core.MGR.ViewModels
         /// <summary>A swap opens the swap's approval, an availability request its weeks; a time off request its details.</summary>
         public override void RowSelected(HolidayData row)
         {
-            if (row is ApprovalData approval && approval.Swap != null)
+            var approval = row as ApprovalData;
+            if (approval?.Swap != null)
                 ShowViewModel<ManagerApprovalDetailsViewModel>(new { swap = approval.Swap, summary = string.Join("\n", approval.Columns) });
-            else if (row is ApprovalData availability && availability.Availability != null)
-                ShowViewModel<ManagerAvailabilityApprovalDetailsViewModel>(new { request = availability.Availability });
+            else if (approval?.Availability != null)
+                ShowViewModel<ManagerAvailabilityApprovalDetailsViewModel>(new { request = approval.Availability });
             else
                 base.RowSelected(row);
         }
