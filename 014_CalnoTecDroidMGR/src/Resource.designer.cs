@@ -565,6 +565,18 @@ namespace CalnoTec.Droid.MGR {
 			// aapt resource value: 0x7f7e408a
 			public static int emptyText = 2138980490;
 			
+			// aapt resource value: 0x7f7e408b
+			public static int commentSubmitButton = 2138980491;
+			
+			// aapt resource value: 0x7f7e408c
+			public static int approvalsPendingButton = 2138980492;
+			
+			// aapt resource value: 0x7f7e408d
+			public static int approvalsHistoryButton = 2138980493;
+			
+			// aapt resource value: 0x7f7e408e
+			public static int approvalSummary = 2138980494;
+			
 			static Id() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
@@ -812,6 +824,12 @@ namespace CalnoTec.Droid.MGR {
 			
 			// aapt resource value: 0x7f7e6008
 			public static int manager_employee_details_contact = 2138988552;
+			
+			// aapt resource value: 0x7f7e6009
+			public static int approvals_pending = 2138988553;
+			
+			// aapt resource value: 0x7f7e600a
+			public static int approvals_history = 2138988554;
 			
 			static String() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();

@@ -59,6 +59,7 @@ namespace WfmStub
 			MapDm(m_app);
 			MapApp(m_app);
 			MapMgrDetails(m_app);
+			MapApprovals(m_app);
 			m_app.StartAsync().GetAwaiter().GetResult();
 			var address = m_app.Services.GetRequiredService<IServer>().Features.Get<IServerAddressesFeature>().Addresses.First();
 			BaseUri = new Uri(address.TrimEnd('/') + "/");
