@@ -105,6 +105,12 @@ namespace Consortium.Client.Droid
 				var target = FindTarget(targetType) ?? (IConsortiumViewTarget)Start(targetType, null, showType == ViewShowType.Resetting);
 				if (!target.Attach(view, request))
 					throw new InvalidOperationException(targetType.Name + " did not take " + viewType.Name);
+				// The screens the target let go for it (a fresh stack) are closed.
+				foreach (var gone in m_stack.Where(e => e.Target == target && e.View is Android.Support.V4.App.Fragment f && !f.IsAdded).ToList())
+				{
+					Drop(gone, false);
+					gone.ViewModel.Dispose();
+				}
 				m_stack.Add(new Entry { ViewModel = viewModel, View = view, Target = target });
 			}
 			viewModel.OnViewOpened();
@@ -154,22 +160,30 @@ namespace Consortium.Client.Droid
 			var index = m_stack.FindIndex(e => e.ViewModel == viewModel);
 			if (index < 0)
 				return;
-			var closing = closeType == ViewCloseType.CloseStack ? m_stack.Skip(index).Reverse().ToList() : new List<Entry> { m_stack[index] };
+			// CloseStack closes the screens above the view model (a sign-out's sign-in screen), which the one right above returns to.
+			var stack = closeType == ViewCloseType.CloseStack;
+			var closing = stack ? m_stack.Skip(index + 1).Reverse().ToList() : new List<Entry> { m_stack[index] };
+			foreach (var entry in closing)
+				Drop(entry, true);
+			var below = stack ? m_stack[index] : index > 0 && index <= m_stack.Count ? m_stack[index - 1] : null;
 			foreach (var entry in closing)
 			{
-				m_stack.Remove(entry);
-				entry.ViewModel.OnViewClosed();
-				if (entry.Target != null)
-					entry.Target.Detach(entry.View);
-				else
-					(entry.View as Activity)?.Finish();
-			}
-			var below = index > 0 && index <= m_stack.Count ? m_stack[index - 1] : null;
-			foreach (var entry in closing)
-			{
-				below?.ViewModel.DeliverReturn(entry.ViewModel);
+				if (entry == closing.Last())
+					below?.ViewModel.DeliverReturn(entry.ViewModel);
 				entry.ViewModel.Dispose();
 			}
+		}
+
+		private void Drop(Entry entry, bool detach)
+		{
+			m_stack.Remove(entry);
+			entry.ViewModel.OnViewClosed();
+			if (!detach)
+				return;
+			if (entry.Target != null)
+				entry.Target.Detach(entry.View);
+			else
+				(entry.View as Activity)?.Finish();
 		}
 	}
 }

@@ -869,7 +869,13 @@ namespace CalnoTec.Core.ViewModels
             // Captured first because UpdateEnvironmentSettingsAsync may reload UserName from
             // stored details. It is restored below when a new password was returned.
             var userName = UserName;
+            var message = Message;
             await UpdateEnvironmentSettingsAsync();
+            // The drawer returns at a sign-out or time-out, whose message stays on the sign-in screen.
+            if (fromView.Equals("PELDAVIKDrawerViewModel"))
+            {
+                Message = message;
+            }
             await UpdateAutoSignInAvailabilityAsync();
 
             if (m_isDeviceRooted)
