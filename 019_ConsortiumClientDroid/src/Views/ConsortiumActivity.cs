@@ -22,6 +22,7 @@ namespace Consortium.Client.Droid
 
 		private readonly int m_layoutId;
 		private readonly List<ConsortiumFragment> m_fragments = new List<ConsortiumFragment>();
+		private readonly Dictionary<ConsortiumFragment, List<BarButton>> m_rightButtons = new Dictionary<ConsortiumFragment, List<BarButton>>();
 		private object m_bindContext;
 		private bool m_paused;
 
@@ -116,27 +117,40 @@ namespace Consortium.Client.Droid
 			if (fragment == null)
 				return false;
 			fragment.NavBar = NavBar;
-			if (request != null && (request.ShowType == ViewShowType.Replace || request.ShowType == ViewShowType.Resetting))
+			// Replacing, or shown by this screen's own view model (a drawer's choice), starts a fresh stack.
+			if (request != null && (request.ShowType == ViewShowType.Replace || request.ShowType == ViewShowType.Resetting ||
+				request.Source != null && request.Source == BindContext && request.ShowType != ViewShowType.Modal && request.ShowType != ViewShowType.Dialog))
 				m_fragments.Clear();
+			// The covered screen keeps its bar buttons until it shows again; the new one starts with none.
+			var top = m_fragments.LastOrDefault();
+			if (top != null)
+				m_rightButtons[top] = NavBar.RightButtons;
+			NavBar.RightButtons = null;
 			var transaction = SupportFragmentManager.BeginTransaction();
-			foreach (var below in SupportFragmentManager.Fragments.Where(f => !f.IsHidden))
+			foreach (var below in SupportFragmentManager.Fragments)
 			{
-				if (m_fragments.Contains(below))
-					transaction.Hide(below);
-				else
+				if (!m_fragments.Contains(below))
+				{
 					transaction.Remove(below);
+					if (below is ConsortiumFragment gone)
+						m_rightButtons.Remove(gone);
+				}
+				else if (!below.IsHidden)
+					transaction.Hide(below);
 			}
 			transaction.Add(ContentId, fragment).Commit();
 			m_fragments.Add(fragment);
 			return true;
 		}
 
-		/// <summary>Removes the fragment and shows the one below; the activity finishes when none is left.</summary>
+		/// <summary>Removes the fragment and shows the one below with its bar buttons; the activity finishes when none is left.</summary>
 		public virtual bool Detach(IConsortiumViewSource source)
 		{
 			var fragment = source as ConsortiumFragment;
+			var wasTop = fragment != null && fragment == m_fragments.LastOrDefault();
 			if (fragment == null || !m_fragments.Remove(fragment))
 				return false;
+			m_rightButtons.Remove(fragment);
 			var transaction = SupportFragmentManager.BeginTransaction().Remove(fragment);
 			var below = m_fragments.LastOrDefault();
 			if (below != null)
@@ -146,6 +160,12 @@ namespace Consortium.Client.Droid
 					NavBar.Title = below.Title;
 			}
 			transaction.Commit();
+			if (wasTop)
+			{
+				NavBar.RightButtons = below != null && m_rightButtons.TryGetValue(below, out var buttons) ? buttons : null;
+				if (below != null)
+					m_rightButtons.Remove(below);
+			}
 			if (below == null && m_layoutId == 0)
 				Finish();
 			return true;
