@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Android.App;
 using Android.OS;
 using Consortium.App.Core;
@@ -46,6 +47,16 @@ namespace Consortium.App.Droid
 			bindingSet.Bind(this).For(v => v.DrawerOpen).To(vm => vm.DrawerOpen);
 			bindingSet.Bind(NavBar).For(v => v.BackgroundColor).To(vm => vm.Theme.PrimaryColor).WithConversion("ColorFromHex");
 			bindingSet.Apply();
+		}
+
+		/// <summary>Back closes an open menu first, then the screens the shown one opened; the drawer keeps its last screen.</summary>
+		public override void OnBackPressed()
+		{
+			var viewModel = BindContext as AppDrawerViewModel;
+			if (viewModel != null && viewModel.DrawerOpen)
+				viewModel.DrawerOpen = false;
+			else if (SupportFragmentManager.Fragments.Count(f => f.Id == ContentId) > 1)
+				base.OnBackPressed();
 		}
 	}
 }
