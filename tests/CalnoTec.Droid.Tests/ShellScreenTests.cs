@@ -56,6 +56,42 @@ namespace CalnoTec.Droid.Tests
 		}
 
 		[Fact]
+		public async Task DrawerScreensShowTheirOwnBarButtonsAndBackGoesThroughTheScreensOpened()
+		{
+			using var server = await SignIn();
+			_presenter.Show(typeof(PELDAVIKDrawerViewModel), null, ViewShowType.Resetting, null, null);
+			var view = Assert.IsType<Consortium.App.Droid.AppDrawerView>(ActivityHost.Current);
+			void Choose(System.Type model)
+			{
+				var row = view.Drawer.ItemAdapter.Rows.ToList().FindIndex(r => (r as IAppDrawer)?.Model == model);
+				view.Drawer.PerformItemClick(null, row, row);
+			}
+
+			Choose(typeof(ESSViewModels.MyProfileViewModel));
+			var profile = Fragment<ESS.Views.MyProfileView>();
+			Assert.Equal(new[] { profile.EditButton }, view.NavBar.RightButtons);
+			// A drawer choice starts a fresh stack, with the chosen screen's buttons alone.
+			Choose(typeof(ESSViewModels.MyPunchesViewModel));
+			Assert.Equal(new[] { Fragment<ESS.Views.MyPunchesView>().RefreshButton }, view.NavBar.RightButtons);
+			Assert.DoesNotContain(_presenter.ViewModels, v => v is ESSViewModels.MyProfileViewModel);
+
+			Choose(typeof(ESSViewModels.MyProfileViewModel));
+			profile = Fragment<ESS.Views.MyProfileView>();
+			profile.EditButton.PerformClick();
+			Assert.DoesNotContain(profile.EditButton, view.NavBar.RightButtons);
+			// Back closes the open menu, then the editor, and the profile gets its button back; the last screen stays.
+			((PELDAVIKDrawerViewModel)view.BindContext).DrawerOpen = true;
+			view.OnBackPressed();
+			Assert.IsType<ESS.Views.MyProfileEditView>(view.SupportFragmentManager.Fragments.Last());
+			view.OnBackPressed();
+			Assert.Equal(new[] { profile.EditButton }, view.NavBar.RightButtons);
+			view.OnBackPressed();
+			Assert.Same(profile, Fragment<ESS.Views.MyProfileView>());
+			Assert.Same(view, ActivityHost.Current);
+			await Settled();
+		}
+
+		[Fact]
 		public void ErrorScreenShowsTheMessageItWasOpenedWith()
 		{
 			_presenter.Show(typeof(ErrorViewModel), new Dictionary<string, string> { ["Message"] = "No supported modules were found" }, ViewShowType.Push, null, null);

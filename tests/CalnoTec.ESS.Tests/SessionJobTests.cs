@@ -4,7 +4,9 @@ using CalnoTec.Core.ESS;
 using CalnoTec.Core.Services;
 using CalnoTec.Core.Services.Abstract;
 using CalnoTec.Core.ViewModels;
+using AndroidHost;
 using Consortium.App.Core;
+using Consortium.Client.Core;
 using Xunit;
 
 namespace CalnoTec.ESS.Tests
@@ -22,6 +24,21 @@ namespace CalnoTec.ESS.Tests
 			Assert.Single(app.Server.State.Sessions);
 			await app.Session.SignOutAsync();
 			Assert.Empty(app.Server.State.Sessions);
+		}
+
+		[Fact]
+		public async Task SignOutFromTheDrawerShowsTheSignInScreenWithItsMessageAndAnotherUserSignsIn()
+		{
+			using var app = new EssApp();
+			Assert.True(await app.SignIn());
+			await EssApp.Until(() => app.Screen is PELDAVIKDrawerViewModel && Device.Find("scheduleweekfittedcollection") != null);
+			Assert.True(Device.Tap("signout_container"));
+			Assert.True(Device.Tap("positive"));
+
+			await EssApp.Until(() => app.Screen is PELDAVIKSessionViewModel session && session.Message == app.Resolve<IStringService>().Get("session_signed_out"));
+			Assert.False(app.Session.IsSignedIn);
+			Assert.True(string.IsNullOrEmpty(((SessionViewModel)app.Screen).Password));
+			Assert.True(await app.SignIn("bob"));
 		}
 
 		[Fact]
