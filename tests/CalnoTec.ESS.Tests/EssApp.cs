@@ -27,6 +27,8 @@ namespace CalnoTec.ESS.Tests
 			var edits = Guid.NewGuid();
 			File.WriteAllText(Path.Combine(Documents, $"UserEdittedConfig_{edits}.json"), "{\"CanResetPassword\":\"true\"}");
 			File.WriteAllText(Path.Combine(Documents, "UserEnvironments.json"), $"[{{\"Name\":\"Test\",\"Address\":\"{Server.BaseUri}\",\"Theme\":\"Default\",\"Editable\":true,\"EditedConfigID\":\"{edits}\"}}]");
+			// A new start shows none of the dialogs an earlier test left open.
+			Android.App.Dialog.Showing.Clear();
 			Device.Launch();
 			// Chosen as the settings screen chooses it, which also applies the environment's edited configuration.
 			var config = Resolve<IConfigurationService>();
