@@ -30,6 +30,8 @@ namespace CalnoTec.ESS.Tests
 			// A new start shows none of the dialogs an earlier test left open.
 			Android.App.Dialog.Showing.Clear();
 			Device.Launch();
+			// The sign-in screen's start-up reads the bundled environment's settings; another is chosen once it has ended.
+			System.Threading.SpinWait.SpinUntil(() => (Screen as CalnoTec.Core.ViewModels.PELDAVIKSessionViewModel)?.HasStartupFinished == true, 10000);
 			// Chosen as the settings screen chooses it, which also applies the environment's edited configuration.
 			var config = Resolve<IConfigurationService>();
 			config.SetEnvironment(config.Environments.Single(e => e.Name == "Test"));
