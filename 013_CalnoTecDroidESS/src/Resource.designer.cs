@@ -170,11 +170,11 @@ namespace CalnoTec.Droid.ESS {
 			// aapt resource value: 0x7f0700f7
 			public static int whoelseisworkingframe = 2131165431;
 			
-			// aapt resource value: 0x7f7a001d
-			public static int clockTable = 2138701853;
+			// aapt resource value: 0x7f7a0140
+			public static int clockTable = 2138702144;
 			
-			// aapt resource value: 0x7f7a001e
-			public static int clockName = 2138701854;
+			// aapt resource value: 0x7f7a0141
+			public static int clockName = 2138702145;
 			
 			// aapt resource value: 0x7f7a001f
 			public static int jobTable = 2138701855;
@@ -247,6 +247,21 @@ namespace CalnoTec.Droid.ESS {
 			
 			// aapt resource value: 0x7f7a0037
 			public static int saveButton = 2138701879;
+			
+			// aapt resource value: 0x7f7a0142
+			public static int currentStatusTitle = 2138702146;
+			
+			// aapt resource value: 0x7f7a0143
+			public static int currentStatus = 2138702147;
+			
+			// aapt resource value: 0x7f7a0144
+			public static int punchHistoryTable = 2138702148;
+			
+			// aapt resource value: 0x7f7a0145
+			public static int punchType = 2138702149;
+			
+			// aapt resource value: 0x7f7a0146
+			public static int punchTime = 2138702150;
 			
 			static Id() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -341,6 +356,9 @@ namespace CalnoTec.Droid.ESS {
 			
 			// aapt resource value: 0x7f7a110f
 			public static int CellShiftSwapSection = 2138706191;
+			
+			// aapt resource value: 0x7f7a1140
+			public static int CellPunchHistory = 2138706240;
 			
 			static Layout() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();

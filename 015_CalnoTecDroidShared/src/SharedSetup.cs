@@ -111,6 +111,8 @@ namespace CalnoTec.Droid.Shared
             bindingConverterRegistry.AddValueConverter("StringFromNullableDateTimeWithDateFormat", new StringFromNullableDateTimeWithDateFormatConverter());
             bindingConverterRegistry.AddValueConverter("StringFromArrayByIndex", new StringFromArrayByIndexConverter());
             bindingConverterRegistry.AddValueConverter("StringByJoiningArrayWithSeparator", new StringByJoiningArrayWithSeparatorConverter());
+            bindingConverterRegistry.AddValueConverter("ClockingTypeToString", new CalnoTec.Core.ESS.Converters.ClockingTypeToStringConverter());
+            bindingConverterRegistry.AddValueConverter("ClockingStatusToString", new CalnoTec.Core.ESS.Converters.ClockingStatusToStringConverter());
 
             // Resolution is lazy, so registrations made after the IAppManager factory above are
             // still in place when that factory first runs.

@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using Consortium.App.Core;
 using Consortium.Client.Core;
 using CalnoTec.Core.Services;
@@ -8,13 +9,17 @@ namespace CalnoTec.Core.Controls
 {
     /// <summary>
     /// Steps a date by day, week or month. Weeks start on the site's first day of the week and
-    /// months on their first day; every change of CurrentDate raises OnUpdatedDate.
+    /// months on their first day; every change of CurrentDate raises OnUpdatedDate, and of DateLabel
+    /// its PropertyChanged, so a bound label follows.
     /// </summary>
-    public class DateSpinnerHandler : IDateSpinnerHandler
+    public class DateSpinnerHandler : IDateSpinnerHandler, INotifyPropertyChanged
     {
         private readonly IStringService m_localiser;
         private readonly IModuleSettingsService m_moduleSettings;
         private DateTime m_currentDate;
+        private string m_dateLabel;
+
+        public event PropertyChangedEventHandler PropertyChanged;
 
         public DateSpinnerHandler(IStringService localiser, IConfigurationService config, IModuleSettingsService moduleSettings)
         {
@@ -22,7 +27,15 @@ namespace CalnoTec.Core.Controls
             m_moduleSettings = moduleSettings;
         }
 
-        public string DateLabel { get; set; }
+        public string DateLabel
+        {
+            get { return m_dateLabel; }
+            set
+            {
+                m_dateLabel = value;
+                PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(DateLabel)));
+            }
+        }
 
         public DateTime CurrentDate
         {

@@ -349,6 +349,8 @@ namespace CalnoTec.Droid.ESS.Views
 		public override void OnViewCreated(View view, Bundle savedInstanceState)
 		{
 			base.OnViewCreated(view, savedInstanceState);
+
+			view.FindViewById<CollectionControl>(Resource.Id.scheduleTable).RegisterView<AvailableShiftCell>();
 		}
 	}
 

@@ -279,27 +279,39 @@ namespace Consortium.Client.Droid
 
 		/// <summary>
 		/// Binds a layout inflated into root to the owner's context: each element of the layout file
-		/// with a "binding" attribute (the root, or one with an id) and each IConsortiumViewContainer.
+		/// and of the layouts it includes with a "binding" attribute (the root, or one with an id)
+		/// and each IConsortiumViewContainer.
 		/// </summary>
 		public static void BindLayout(IBindTarget owner, Android.Views.View root, int layoutId)
 		{
 			var bindings = new List<ConsortiumBinding>();
-			var layout = ConsortiumResources.LoadLayout(layoutId, out var resourceType);
-			if (layout != null)
-			{
-				foreach (var element in layout.DescendantsAndSelf())
-				{
-					var text = element.Attributes().FirstOrDefault(a => a.Name.LocalName == "binding")?.Value;
-					if (text == null)
-						continue;
-					var id = element.Attributes().FirstOrDefault(a => a.Name.LocalName == "id" && a.Name.NamespaceName == Android.Views.View.AndroidNs)?.Value;
-					var view = element == layout ? root : id == null ? null : root.FindViewById(Android.Runtime.ResourceIdManager.GetId("Id", id.Substring(id.IndexOf('/') + 1), resourceType));
-					if (view != null)
-						bindings.AddRange(Parse(view, text));
-				}
-			}
+			AddLayout(root, root, layoutId, bindings);
 			AddContainers(root, root, bindings);
 			Add(owner, bindings);
+		}
+
+		/// <summary>The bindings of a layout file; an included layout's root is found by its id (layoutRoot null).</summary>
+		private static void AddLayout(Android.Views.View root, Android.Views.View layoutRoot, int layoutId, List<ConsortiumBinding> bindings)
+		{
+			var layout = ConsortiumResources.LoadLayout(layoutId, out var resourceType);
+			if (layout == null)
+				return;
+			foreach (var element in layout.DescendantsAndSelf())
+			{
+				if (element.Name.LocalName == "include")
+				{
+					var name = (string)element.Attribute("layout") ?? string.Empty;
+					AddLayout(root, null, Android.Runtime.ResourceIdManager.GetId("Layout", name.Substring(name.IndexOf('/') + 1), resourceType), bindings);
+					continue;
+				}
+				var text = element.Attributes().FirstOrDefault(a => a.Name.LocalName == "binding")?.Value;
+				if (text == null)
+					continue;
+				var id = element.Attributes().FirstOrDefault(a => a.Name.LocalName == "id" && a.Name.NamespaceName == Android.Views.View.AndroidNs)?.Value;
+				var view = element == layout && layoutRoot != null ? layoutRoot : id == null ? null : root.FindViewById(Android.Runtime.ResourceIdManager.GetId("Id", id.Substring(id.IndexOf('/') + 1), resourceType));
+				if (view != null)
+					bindings.AddRange(Parse(view, text));
+			}
 		}
 
 		/// <summary>Containers in the tree, not looking into other bound views (they bind their own).</summary>

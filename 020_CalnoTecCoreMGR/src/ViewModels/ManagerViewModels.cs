@@ -7,6 +7,7 @@ using Consortium.App.Core;
 using Consortium.Client.Core;
 using PELDAVIK.WFM.API;
 using CalnoTec.Core.Common;
+using CalnoTec.Core.Controls;
 using CalnoTec.Core.MGR.Models;
 using CalnoTec.Core.MGR.Models.DailyOverview;
 using CalnoTec.Core.MGR.Services.Abstract;
@@ -14,6 +15,8 @@ using CalnoTec.Core.MGR.Services.Schedule.Abstract;
 using CalnoTec.Core.Models.Employee;
 using CalnoTec.Core.Models.Holiday;
 using CalnoTec.Core.Models.Schedule;
+using CalnoTec.Core.Services;
+using TinyIoC;
 
 namespace CalnoTec.Core.MGR.ViewModels
 {
@@ -58,7 +61,9 @@ namespace CalnoTec.Core.MGR.ViewModels
         protected override string[] Headers => new[] { "manager_column_employee", "manager_column_job", "manager_column_start", "manager_column_end" };
         protected override int FilterColumn => 1;
 
-        public DateTime Date { get; set; } = DateTime.Today;
+        /// <summary>The day the date spinner shows; a new day loads.</summary>
+        public IDateSpinnerHandler DateSpinner { get; }
+        public DateTime Date { get => DateSpinner.CurrentDate; set => DateSpinner.CurrentDate = value; }
         public int CenterOnIndex { get; private set; }
         public string ScheduleCoverage { get; private set; }
         public string Accuracy { get; private set; }
@@ -73,12 +78,19 @@ namespace CalnoTec.Core.MGR.ViewModels
             : base(service, resultHandler, configuration, stringService)
         {
             m_scheduleModel = scheduleModel;
+            DateSpinner = new DateSpinnerHandler(stringService, configuration, TinyIoCContainer.Current.Resolve<IModuleSettingsService>());
+            DateSpinner.Init(DateTime.Today, CalnoTec.Core.Controls.DateSpinner.TimePeriod.Day);
+        }
+
+        public override void OnViewInit(IConfiguration values)
+        {
+            base.OnViewInit(values);
+            DateSpinner.OnUpdatedDate = Load;
         }
 
         public void RetrieveDataCurrent()
         {
             Date = DateTime.Today;
-            Load();
         }
 
         protected override bool Shows(EmployeeShift item) => base.Shows(item) && (!m_filteredToExceptions || item.Shift.Exceptions?.Length > 0);
@@ -176,10 +188,22 @@ namespace CalnoTec.Core.MGR
         protected override string AnalyticsViewModelName => "MGR: Timecards";
         protected override string[] Headers => new[] { "manager_column_employee", "manager_column_scheduled", "manager_column_worked", "manager_column_exceptions" };
 
-        public DateTime WeekStart { get; set; } = DateTime.Today.AddDays(-(int)DateTime.Today.DayOfWeek);
+        /// <summary>The pay week the date spinner shows, from the site's first day of the week; a new week loads.</summary>
+        public IDateSpinnerHandler DateSpinner { get; }
+        public DateTime WeekStart { get => DateSpinner.CurrentDate; set => DateSpinner.CurrentDate = value; }
 
         public ManagerTimecardSummaryViewModel(ISiteMgrService service, ResultHandler resultHandler, IConfigurationService configuration, IStringService stringService)
-            : base(service, resultHandler, configuration, stringService) { }
+            : base(service, resultHandler, configuration, stringService)
+        {
+            DateSpinner = new DateSpinnerHandler(stringService, configuration, TinyIoCContainer.Current.Resolve<IModuleSettingsService>());
+            DateSpinner.Init(DateTime.Today, CalnoTec.Core.Controls.DateSpinner.TimePeriod.Week);
+        }
+
+        public override void OnViewInit(IConfiguration values)
+        {
+            base.OnViewInit(values);
+            DateSpinner.OnUpdatedDate = Load;
+        }
 
         protected async Task<List<(PELDAVIKEmployeeTimecardSummary Summary, string Name)>> LoadSummaries()
         {

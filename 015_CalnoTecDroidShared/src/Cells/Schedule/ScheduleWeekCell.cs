@@ -1,13 +1,27 @@
 using Android.Content;
 using Consortium.Controls.Droid;
+using CalnoTec.Droid.Shared.Controls;
 
 namespace CalnoTec.Droid.Shared.Cells.Schedule
 {
-	/// <summary>A day of the schedule week: its date and events, shown by its layout's bindings.</summary>
+	/// <summary>A day of the schedule week: its date, events and punches, shown by its layout's bindings.</summary>
 	public class ScheduleWeekCell : CollectionItemView
 	{
 		public ScheduleWeekCell(Context context, object dataContext) : base(context, dataContext)
 		{
+		}
+
+		/// <summary>The day's events and punches are drawn once they have a least height: one event's.</summary>
+		protected override void OnFinishInflate()
+		{
+			base.OnFinishInflate();
+			var eventHeight = Resources.GetDimensionPixelSize(Resource.Dimension.schedule_week_event_height);
+			var events = FindViewById<ScheduleLayoutControl>(Resource.Id.scheduleControl);
+			var punches = FindViewById<SchedulePunchesLayoutControl>(Resource.Id.punches);
+			if (events != null)
+				events.MinHeight = eventHeight;
+			if (punches != null)
+				punches.MinHeight = eventHeight;
 		}
 	}
 }
