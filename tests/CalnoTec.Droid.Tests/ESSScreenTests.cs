@@ -68,7 +68,8 @@ namespace CalnoTec.Droid.Tests
 			using var server = await SignIn();
 			((Geolocator.Plugin.DeviceGeolocator)Geolocator.Plugin.CrossGeolocator.Current).Position = new Geolocator.Plugin.Abstractions.Position { Latitude = 39.7817, Longitude = -89.6501 };
 			var punches = Show<ESSViewModels.MyPunchesViewModel>();
-			await Until(() => !punches.PunchesBeingFetched);
+			// The tap needs the clock state, loaded after the day, and no fetch running.
+			await Until(() => punches.CurrentClockState != null && !punches.PunchesBeingFetched);
 
 			ActivityHost.Current.FindViewById<TextView>(ESS.Resource.Id.createClockingText).PerformClick();
 			await Until(() => _presenter.ViewModels.Last() is ESSViewModels.CreatePunchViewModel);
@@ -139,6 +140,66 @@ namespace CalnoTec.Droid.Tests
 			var table = ActivityHost.Current.FindViewById<CollectionControl>(ESS.Resource.Id.scheduleTable);
 			var cell = table.ItemAdapter.GetView(0, null, table);
 			Assert.Equal(new CalnoTec.Core.Converters.NullableDateTimeToCustomTimeStringConverter().ConvertValue(start, null), cell.FindViewById<TextView>(ESS.Resource.Id.startText).Text);
+		}
+
+		[Fact]
+		public async Task ScheduleWeekShowsEachDaysShiftsAndStepsBackToLastWeeksPunches()
+		{
+			using var server = await SignIn();
+			var viewModel = Show<ESSViewModels.ScheduleWeekViewModel>();
+			var week = viewModel.DateSpinner.CurrentDate;
+			var table = ActivityHost.Current.FindViewById<CollectionControl>(ESS.Resource.Id.scheduleweekfittedcollection);
+			string Text(int day, int id) => table.ItemAdapter.GetView(day, null, table).FindViewById<TextView>(id)?.Text;
+			await Until(() => !viewModel.Loading && !viewModel.BackgroundLoading && table.ItemAdapter.Count == 7);
+			Assert.Equal("Cashier", Text(0, Shared.Resource.Id.job));
+			Assert.Equal("Host", Text(2, Shared.Resource.Id.job));
+
+			ActivityHost.Current.FindViewById<Button>(Shared.Resource.Id.datespinner_previousbutton).PerformClick();
+			Assert.Equal(viewModel.DateSpinner.DateLabel, ActivityHost.Current.FindViewById<TextView>(Shared.Resource.Id.datespinner_currentDate).Text);
+			await Until(() => !viewModel.Loading && !viewModel.BackgroundLoading && viewModel.Days?[0].Date == week.AddDays(-7) && table.ItemAdapter.Count == 7);
+			var punches = (Android.Views.ViewGroup)table.ItemAdapter.GetView(1, null, table).FindViewById(Shared.Resource.Id.punches);
+			Assert.Equal(1, punches.ChildCount);
+			Assert.Equal("Cashier", punches.FindViewById<TextView>(Shared.Resource.Id.job).Text);
+		}
+
+		[Fact]
+		public async Task PunchesStepBackToADayAndListItsPunchesWithTheStatus()
+		{
+			using var server = await SignIn();
+			var viewModel = Show<ESSViewModels.MyPunchesViewModel>();
+			// The seed's punches are on the Tuesday of last week (weeks start on Monday).
+			var today = DateTime.Today;
+			var days = (today - today.AddDays(-(((int)today.DayOfWeek + 6) % 7) - 6)).Days;
+			for (var i = 0; i < days; i++)
+				ActivityHost.Current.FindViewById<Button>(Shared.Resource.Id.datespinner_previousbutton).PerformClick();
+
+			var table = ActivityHost.Current.FindViewById<CollectionControl>(ESS.Resource.Id.punchHistoryTable);
+			await Until(() => viewModel.FilteredPunchHistory?.Count == 4 && table.ItemAdapter.Count == 4);
+			var cell = table.ItemAdapter.GetView(3, null, table);
+			Assert.Equal("Shift start", cell.FindViewById<TextView>(ESS.Resource.Id.punchType).Text);
+			Assert.Equal(viewModel.FilteredPunchHistory[3].TimeLabel, cell.FindViewById<TextView>(ESS.Resource.Id.punchTime).Text);
+			Assert.Equal(new CalnoTec.Core.ESS.Converters.ClockingStatusToStringConverter().ConvertValue(viewModel.CurrentStatus, null), ActivityHost.Current.FindViewById<TextView>(ESS.Resource.Id.currentStatus).Text);
+			await Until(() => !viewModel.PunchesBeingFetched);
+			await Settled();
+		}
+
+		[Fact]
+		public void AvailableShiftsPlaceholderRowShowsItsMessageAlone()
+		{
+			var viewModel = Show<ESSViewModels.ShiftPickupListViewModel>();
+			viewModel.Items = new[] { new PELDAVIK.WFM.API.Models.AvailableShift { EmptyString = "none" } };
+
+			var table = ActivityHost.Current.FindViewById<CollectionControl>(ESS.Resource.Id.scheduleTable);
+			var cell = table.ItemAdapter.GetView(0, null, table);
+			Assert.Equal(Android.Views.ViewStates.Gone, cell.FindViewById(ESS.Resource.Id.start).Visibility);
+			Assert.Equal("none", cell.FindViewById<TextView>(ESS.Resource.Id.emptyText).Text);
+		}
+
+		[Fact]
+		public void EachViewIdHasOneName()
+		{
+			var ids = typeof(Shared.Resource).Assembly.GetTypes().Where(t => t.Name == "Id" && t.DeclaringType?.Name == "Resource").SelectMany(t => t.GetFields()).GroupBy(f => (int)f.GetValue(null));
+			Assert.All(ids, id => Assert.Single(id.Select(f => f.Name).Distinct()));
 		}
 	}
 }

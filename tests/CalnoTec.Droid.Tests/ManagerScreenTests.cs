@@ -25,6 +25,23 @@ namespace CalnoTec.Droid.Tests
 		}
 
 		[Fact]
+		public async Task TimecardsStepBackToLastWeeksWorkedHours()
+		{
+			using var server = await SignIn("manager", "Manager1");
+			var timecards = Show<CalnoTec.Core.MGR.ManagerTimecardSummaryViewModel>();
+			await Until(() => !timecards.Loading && timecards.Items.Count > 0);
+			var week = timecards.WeekStart;
+
+			ActivityHost.Current.FindViewById<Android.Widget.Button>(Shared.Resource.Id.datespinner_previousbutton).PerformClick();
+			Assert.Equal(week.AddDays(-7), timecards.WeekStart);
+			await Until(() => !timecards.Loading && timecards.Items.Any(r => r.Columns[0] == "Archer, Alice" && r.Columns[2] != Hours(0)));
+			Assert.Equal(timecards.DateSpinner.DateLabel, ActivityHost.Current.FindViewById<Android.Widget.TextView>(Shared.Resource.Id.datespinner_currentDate).Text);
+			await Settled();
+		}
+
+		private static string Hours(double hours) => hours.ToString("0.00", System.Globalization.CultureInfo.CurrentCulture);
+
+		[Fact]
 		public async Task ApprovalsOpenAPendingRequestWhoseApproveButtonApprovesIt()
 		{
 			using var server = await SignIn("manager", "Manager1");
