@@ -19,6 +19,10 @@ namespace CalnoTec.ESS.Tests
 			vm.DateSpinner.OnPrevious();
 			await EssApp.Until(() => vm.HasTimeCardData);
 			Assert.Equal(7.48, vm.NetPunchedHours);
+			// The week before holds an approved day off.
+			vm.DateSpinner.OnPrevious();
+			await EssApp.Until(() => vm.Days?.Any(d => d.HasTimeOff) == true);
+			Assert.Contains(vm.Days.SelectMany(d => d.Events), e => e.TimeOffStatusLabel == "Approved");
 		}
 	}
 }

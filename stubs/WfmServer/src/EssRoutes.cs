@@ -218,7 +218,8 @@ namespace WfmStub
 					["PayScheduledShifts"] = new JsonArray(shifts.Select(s => (JsonNode)ShiftJson(s)).ToArray()),
 					["TimeOffRequestDays"] = new JsonArray(TimeOffOn(me, day).Select(r => (JsonNode)new JsonObject
 					{
-						["StatusCode"] = r.Status == Store.Approved ? "Approved" : "Pending", ["CalendarDate"] = Store.Stamp(day), ["IsAllDay"] = true,
+						// The status as the app reads it: a (approved) or p (pending).
+						["StatusCode"] = r.Status == Store.Approved ? "a" : "p", ["CalendarDate"] = Store.Stamp(day), ["IsAllDay"] = true,
 						["TimeOffType"] = TimeOffType(r.TypeId), ["TimeOffRequestID"] = r.Id
 					}).ToArray())
 				});
