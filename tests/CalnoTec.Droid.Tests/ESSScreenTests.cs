@@ -133,7 +133,7 @@ namespace CalnoTec.Droid.Tests
 			using var server = await SignIn();
 			var viewModel = Show<ESSViewModels.MyPunchesViewModel>();
 			// The day's punch history and clock state load after the schedule; they finish before the test goes on.
-			await Until(() => !viewModel.Loading && !viewModel.PunchesBeingFetched);
+			await Until(() => !viewModel.Loading && viewModel.CurrentClockState != null && !viewModel.PunchesBeingFetched);
 			var start = DateTime.Today.AddHours(9);
 			viewModel.ShiftEvents = new System.Collections.Generic.List<ScheduleEvent> { new ScheduleEvent { Start = start, End = start.AddHours(8) } };
 

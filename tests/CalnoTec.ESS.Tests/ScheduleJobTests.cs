@@ -23,6 +23,7 @@ namespace CalnoTec.ESS.Tests
 			vm.DateSpinner.OnPrevious();
 			await EssApp.Until(() => vm.Days?.Any(d => d.HasTimeOff) == true);
 			Assert.Contains(vm.Days.SelectMany(d => d.Events), e => e.TimeOffStatusLabel == "Approved");
+			await EssApp.Until(() => !vm.Loading && !vm.BackgroundLoading);
 		}
 	}
 }
