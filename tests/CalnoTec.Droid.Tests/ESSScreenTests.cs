@@ -169,9 +169,13 @@ namespace CalnoTec.Droid.Tests
 			var viewModel = Show<ESSViewModels.MyPunchesViewModel>();
 			// The seed's punches are on the Tuesday of last week (weeks start on Monday).
 			var today = DateTime.Today;
-			var days = (today - today.AddDays(-(((int)today.DayOfWeek + 6) % 7) - 6)).Days;
-			for (var i = 0; i < days; i++)
+			var tuesday = today.AddDays(-(((int)today.DayOfWeek + 6) % 7) - 6);
+			// A day at a time, each once its punches have loaded, as a user steps.
+			while (viewModel.CurrentDate > tuesday)
+			{
+				await Until(() => !viewModel.Loading && !viewModel.BackgroundLoading && viewModel.CurrentClockState != null && !viewModel.PunchesBeingFetched);
 				ActivityHost.Current.FindViewById<Button>(Shared.Resource.Id.datespinner_previousbutton).PerformClick();
+			}
 
 			var table = ActivityHost.Current.FindViewById<CollectionControl>(ESS.Resource.Id.punchHistoryTable);
 			await Until(() => viewModel.FilteredPunchHistory?.Count == 4 && table.ItemAdapter.Count == 4);

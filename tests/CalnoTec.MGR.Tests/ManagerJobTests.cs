@@ -30,8 +30,8 @@ namespace CalnoTec.MGR.Tests
 		{
 			using var shell = new ManagerShell();
 			var vm = shell.Open<ManagerScheduleViewModel>();
+			await ManagerShell.Until(() => !vm.Loading);
 			vm.Date = Week;
-			vm.Load();
 			await ManagerShell.Until(() => vm.Items.Any(s => s.Employee.EmployeeID == 1001));
 			Assert.Equal("0%", vm.ScheduleCoverage);
 		}
@@ -67,8 +67,9 @@ namespace CalnoTec.MGR.Tests
 		{
 			using var shell = new ManagerShell();
 			var vm = shell.Open<ManagerPaySummaryViewModel>();
+			await ManagerShell.Until(() => !vm.Loading);
+			// A new week loads, as the date spinner steps it.
 			vm.WeekStart = Week.AddDays(-7);
-			vm.Load();
 			await ManagerShell.Until(() => vm.Items.Count == 3 && vm.Items[0].Columns[1] != "0.00");
 			Assert.Equal((17.0 + 1 / 60.0 - 9 - 2 / 60.0).ToString("0.00"), vm.Items[0].Columns[1]);
 		}
