@@ -113,6 +113,8 @@ namespace CalnoTec.Droid.Shared
             bindingConverterRegistry.AddValueConverter("StringFromFormat", new StringFromFormatConverter());
             bindingConverterRegistry.AddValueConverter("StringByJoiningArrayWithSeparator", new StringByJoiningArrayWithSeparatorConverter());
             bindingConverterRegistry.AddValueConverter("EmployeeAvailabilityRequestStatus", new CalnoTec.Core.ESS.Converters.EmployeeAvailabilityRequestStatusConverter());
+            bindingConverterRegistry.AddValueConverter("ClockingTypeToString", new CalnoTec.Core.ESS.Converters.ClockingTypeToStringConverter());
+            bindingConverterRegistry.AddValueConverter("ClockingStatusToString", new CalnoTec.Core.ESS.Converters.ClockingStatusToStringConverter());
 
             // Resolution is lazy, so registrations made after the IAppManager factory above are
             // still in place when that factory first runs.
