@@ -156,8 +156,7 @@ namespace Consortium.Client.Droid
 			if (below != null)
 			{
 				transaction.Show(below);
-				if (below.Title != null)
-					NavBar.Title = below.Title;
+				NavBar.Title = below.Title;
 			}
 			transaction.Commit();
 			if (wasTop)

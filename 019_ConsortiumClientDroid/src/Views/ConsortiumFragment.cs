@@ -71,7 +71,8 @@ namespace Consortium.Client.Droid
 		public override void OnViewCreated(View view, Bundle savedInstanceState)
 		{
 			base.OnViewCreated(view, savedInstanceState);
-			if (NavBar != null && Title != null)
+			// A screen with no title of its own shows none, not the last screen's.
+			if (NavBar != null)
 				NavBar.Title = Title;
 			ConsortiumBindings.BindLayout(this, view, LayoutId);
 		}
