@@ -366,6 +366,9 @@ namespace CalnoTec.Droid.ESS {
 			// aapt resource value: 0x7f7a1140
 			public static int CellPunchHistory = 2138706240;
 			
+			// aapt resource value: 0x7f7a1141
+			public static int ScheduleDayView = 2138706241;
+			
 			static Layout() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}

@@ -43,7 +43,7 @@ namespace CalnoTec.Core.ESS.ViewModels
 
 		protected abstract void RetrieveData();
 
-		/// <summary>The period the spinner steps by; the screen opens on the one holding today.</summary>
+		/// <summary>The period the spinner steps by; the screen opens on the one holding today (or the "date" it is given).</summary>
 		protected abstract DateSpinner.TimePeriod Period { get; }
 
 		/// <summary>The spinner is set to today's period without a reload, then the first load runs.</summary>
@@ -51,7 +51,7 @@ namespace CalnoTec.Core.ESS.ViewModels
 		{
 			var onUpdated = DateSpinner.OnUpdatedDate;
 			DateSpinner.OnUpdatedDate = null;
-			DateSpinner.Init(System.DateTime.Today, Period);
+			DateSpinner.Init(values != null && values.HasValue("date") ? values.GetObject<System.DateTime>("date").Date : System.DateTime.Today, Period);
 			DateSpinner.OnUpdatedDate = onUpdated;
 			base.OnViewInit(values);
 			RetrieveData();

@@ -276,6 +276,19 @@ namespace CalnoTec.Core.ESS.ViewModels
             this.Loading = false;
         }
 
+        /// <summary>
+        /// Opened for a shift, the form asks for its date ("date") off.
+        /// </summary>
+        public override void OnViewInit(IConfiguration values)
+        {
+            base.OnViewInit(values);
+            if (values != null && values.HasValue("date"))
+            {
+                FromDate = values.GetObject<DateTime>("date").Date;
+                ToDate = FromDate;
+            }
+        }
+
         public void SetToAllDay()
         {
             IsPartialDay = false;

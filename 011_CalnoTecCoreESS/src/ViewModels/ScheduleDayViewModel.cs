@@ -1,7 +1,12 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
 using Consortium.App.Core;
 using Consortium.Client.Core;
+using Consortium.Controls.Core;
 using CalnoTec.Core.Common;
+using CalnoTec.Core.ESS.Models;
 using CalnoTec.Core.ESS.Services;
 using CalnoTec.Core.Models.Schedule;
 using CalnoTec.Core.Services;
@@ -10,6 +15,7 @@ namespace CalnoTec.Core.ESS.ViewModels
 {
 	/// <summary>
 	/// One day of the employee's schedule: the day of Days that falls on the spinner's date and its events.
+	/// A shift's actions show its swap, request it off, ask to swap it and list who else is working.
 	/// </summary>
 	public class ScheduleDayViewModel : BaseEmployeeScheduleViewModel
 	{
@@ -18,6 +24,8 @@ namespace CalnoTec.Core.ESS.ViewModels
 		protected readonly ISpinnerService m_spinnerService;
 		protected readonly ISwapShiftService m_swapService;
 		protected readonly ITimeFormatService m_timeFormatService;
+		private ScheduleEvent m_swapShift;
+		private List<PELDAVIK.WFM.API.PELDAVIKAvailableSwapShiftDetail> m_swapChoices;
 
 		protected override string AnalyticsViewModelName => "ESS: Schedule Day";
 
@@ -63,6 +71,67 @@ namespace CalnoTec.Core.ESS.ViewModels
 		{
 			base.OnRetrievedData();
 			OnEventsChanged();
+		}
+
+		/// <summary>Opens the swap the shift is part of, found among the user's swaps by its ID.</summary>
+		public async void OnShowSwap(int swapId)
+		{
+			Loading = true;
+			var mine = await m_swapService.GetRequestedByMe();
+			var others = await m_swapService.GetPendingApprovalRequests();
+			Loading = false;
+			var swap = (mine.Object ?? new List<SwapShiftRequest>()).Concat(others.Object ?? new List<SwapShiftRequest>()).FirstOrDefault(x => x.SwapID == swapId);
+			if (swap != null)
+				ShowViewModel<SwapShiftRequestViewModel>(new { swapRequest = swap });
+		}
+
+		/// <summary>Opens the time-off form on the shift's date.</summary>
+		public void OnRequestOff(ScheduleEvent shift)
+		{
+			ShowViewModel<RaiseHolidayRequestViewModel>(new { date = shift.Start.GetValueOrDefault(CurrentDate).Date });
+		}
+
+		/// <summary>Lists the shifts the shift can be swapped with; the one picked is asked for (OnReturn).</summary>
+		public async void OnSwapShift(ScheduleEvent shift)
+		{
+			Loading = true;
+			var result = await m_swapService.GetAvailableShifts(shift.ShiftId.ToString());
+			Loading = false;
+			if (!result.Success) {
+				if (!m_resultHandler.TryHandleResponse(result))
+					m_resultHandler.ShowUnknownError(result);
+				return;
+			}
+			m_swapShift = shift;
+			m_swapChoices = result.Object ?? new List<PELDAVIK.WFM.API.PELDAVIKAvailableSwapShiftDetail>();
+			ShowViewModel<PickerViewModel>(new
+			{
+				title = Localiser.Get("ess_shiftswaps"),
+				rows = m_swapChoices.Select(x => x.EmployeeName + " " + x.Date.ToString("ddd d MMM") + " " + x.TimeText).ToList(),
+				selectedRow = 0
+			});
+		}
+
+		public async void OnReturn(int pickerResult, bool done)
+		{
+			if (m_swapShift == null || m_swapChoices == null || pickerResult < 0 || pickerResult >= m_swapChoices.Count)
+				return;
+			var shift = m_swapShift;
+			m_swapShift = null;
+			Loading = true;
+			var result = await m_swapService.SubmitShiftSwap(shift.ShiftId, m_swapChoices[pickerResult].ShiftID);
+			Loading = false;
+			if (result.Success)
+				OnViewReload();
+			else if (!m_resultHandler.TryHandleResponse(result))
+				m_resultHandler.ShowUnknownError(result);
+		}
+
+		/// <summary>Lists who else works around the shift, where the configuration turns it on.</summary>
+		public void OnWhoElseIsWorking(ScheduleEvent shift)
+		{
+			if (m_essConfigurationService.WhoElseIsWorking)
+				ShowViewModel<WhoElseIsWorkingViewModel>(new { shift = shift });
 		}
 	}
 }

@@ -70,6 +70,33 @@ namespace CalnoTec.Droid.ESS.Views
 		}
 	}
 
+	public class ScheduleDayView : ConsortiumFragment
+	{
+		public override Type AttachTarget
+		{
+			get
+			{
+				return typeof(ConsortiumDrawerView);
+			}
+		}
+
+		/// <summary>
+		/// Creates a new instance of <see cref="ScheduleDayView"/>: the day's events, each with its actions.
+		/// </summary>
+		public ScheduleDayView()
+			: base(Resource.Layout.ScheduleDayView)
+		{
+
+		}
+
+		public override void OnViewCreated(Android.Views.View view, Bundle bundle)
+		{
+			base.OnViewCreated(view, bundle);
+
+			view.FindViewById<CollectionControl>(Resource.Id.scheduleTable).RegisterView<CalnoTec.Droid.ESS.Cells.Schedule.ScheduleDayCell>();
+		}
+	}
+
 	#endregion
 
 	#region SwapShifts

@@ -104,7 +104,7 @@ namespace WfmStub
 					return Ok(new JsonArray(State.Swaps.Where(w => w.SwappeeId == Store.Id(me) && w.Status == "SwapPending").Select(w => (JsonNode)new JsonObject
 					{
 						["swapId"] = w.Id, ["swapperName"] = Store.FullName(State.Employee(w.SwapperId)), ["swapperNetWeeklyHoursDelta"] = Hours(ShiftById(w.SwapperShift)) - Hours(ShiftById(w.SwappeeShift)),
-						["swappeeStatusCode"] = "r", ["startOfWeek"] = Store.Stamp(State.WeekOf(ShiftById(w.SwappeeShift).Start)),
+						["swappeeStatusCode"] = "y", ["startOfWeek"] = Store.Stamp(State.WeekOf(ShiftById(w.SwappeeShift).Start)),
 						["lostShift"] = SwapShiftJson(ShiftById(w.SwappeeShift), "Losing"), ["gainedShift"] = SwapShiftJson(ShiftById(w.SwapperShift), "Gaining")
 					}).ToArray()));
 				}
@@ -156,6 +156,9 @@ namespace WfmStub
 					});
 				}
 			}));
+
+			// Who else is working (GetWhoElseIsWorkingRequest): the others' shifts around one of the employee's shifts.
+			app.MapGet("/wfmplus/schedule/surroundingshift", Auth((ctx, me) => { lock (State) return WhoElseIsWorking(me, ctx.Request.Query); }));
 
 			// Availability: private API (GetMyAvailability and the 2018 request list/create, above 2016.1).
 			app.MapPost("/data/ess/services/Employee.asmx/GetMyAvailability", Auth((ctx, me) => { lock (State) return Ok(Availability(me)); }));
@@ -387,12 +390,22 @@ namespace WfmStub
 			["jobNames"] = (string)State.Job(s.JobId)["name"], ["jobColor"] = (string)State.Job(s.JobId)["color"], ["fixedShift"] = false
 		};
 
+		/// <summary>
+		/// A swap's status as the app reads it: the name whose code (GetRequestStatusCode) GetApprovalStatus takes for it -
+		/// "y" waiting on the other employee, "n" on the manager, "a" approved, "d" denied by the manager, "r" declined, "x" cancelled.
+		/// </summary>
+		static string SentStatus(string status) => status switch
+		{
+			"SwapPending" => "AwaitingManager", "AwaitingManager" => "RecipientDenied", "Approved" => "ManagerApproved",
+			"Denied" => "ManagerDenied", "RecipientDenied" => "SwapPending", _ => "Canceled"
+		};
+
 		/// <summary>SwapShiftRequestResource, seen by the swapper.</summary>
 		JsonNode SwapJson(SwapRec w) => new JsonObject
 		{
 			["swapRequestId"] = w.Id.ToString(), ["swapperScheduledShiftId"] = w.SwapperShift.ToString(), ["swappeeScheduledShiftId"] = w.SwappeeShift.ToString(),
 			["swappeeName"] = Store.FullName(State.Employee(w.SwappeeId)), ["swapperNetWeeklyHoursDelta"] = Hours(ShiftById(w.SwappeeShift)) - Hours(ShiftById(w.SwapperShift)),
-			["startOfWeek"] = Store.Stamp(State.WeekOf(ShiftById(w.SwapperShift).Start)), ["requestStatus"] = w.Status,
+			["startOfWeek"] = Store.Stamp(State.WeekOf(ShiftById(w.SwapperShift).Start)), ["requestStatus"] = SentStatus(w.Status),
 			["lostShift"] = SwapShiftJson(ShiftById(w.SwapperShift), "Losing"), ["gainedShift"] = SwapShiftJson(ShiftById(w.SwappeeShift), "Gaining")
 		};
 
@@ -426,6 +439,32 @@ namespace WfmStub
 			return Ok(SwapJson(w));
 		}
 		#endregion
+
+		/// <summary>
+		/// The other employees with a shift around the given one: overlapping it, within ProximityHours of it or on its
+		/// day (FilterOnTime), in any job or its own (FilterOnShiftDetail SameJobType).
+		/// </summary>
+		IResult WhoElseIsWorking(JsonObject me, IQueryCollection query)
+		{
+			var mine = State.Shifts.FirstOrDefault(s => s.Id.ToString() == query["SurroundingShiftId"] && s.EmployeeId == Store.Id(me));
+			if (mine == null) return Json(new JsonObject { ["Success"] = false, ["Messages"] = "No such shift" });
+			double.TryParse(query["ProximityHours"], out var hours);
+			var around = State.Shifts.Where(s => s.EmployeeId != null && s.EmployeeId != mine.EmployeeId && (string)query["FilterOnTime"] switch
+			{
+				"IncludeEntireDay" => s.Start.Date == mine.Start.Date,
+				"IncludeWithinProximity" => s.Start < mine.End.AddHours(hours) && mine.Start.AddHours(-hours) < s.End,
+				_ => s.Start < mine.End && mine.Start < s.End
+			} && ((string)query["FilterOnShiftDetail"] != "SameJobType" || s.JobId == mine.JobId));
+			return Json(new JsonObject
+			{
+				["Success"] = true,
+				["Schedule"] = new JsonObject { ["Employees"] = new JsonArray(around.GroupBy(s => s.EmployeeId.Value).Select(g => (JsonNode)new JsonObject
+				{
+					["EmployeeID"] = g.Key, ["FullName"] = Store.FullName(State.Employee(g.Key)),
+					["Shifts"] = new JsonArray(g.Select(s => (JsonNode)new JsonObject { ["ShiftID"] = s.Id, ["EmployeeID"] = g.Key }).ToArray())
+				}).ToArray()) }
+			});
+		}
 
 		#region Profile and availability
 		/// <summary>PELDAVIKEmployeeInfoByHomeSite: seeded details with the saved changes over them.</summary>

@@ -1,10 +1,14 @@
 using Android.Content;
+using Consortium.Client.Core;
 using Consortium.Controls.Droid;
 using CalnoTec.Droid.Shared.Controls;
 
 namespace CalnoTec.Droid.Shared.Cells.Schedule
 {
-	/// <summary>A day of the schedule week: its date, events and punches, shown by its layout's bindings.</summary>
+	/// <summary>
+	/// A day of the schedule week: its date, events and punches, shown by its layout's bindings. A tapped
+	/// event runs the collection's CustomCommand1.
+	/// </summary>
 	public class ScheduleWeekCell : CollectionItemView
 	{
 		public ScheduleWeekCell(Context context, object dataContext) : base(context, dataContext)
@@ -19,7 +23,10 @@ namespace CalnoTec.Droid.Shared.Cells.Schedule
 			var events = FindViewById<ScheduleLayoutControl>(Resource.Id.scheduleControl);
 			var punches = FindViewById<SchedulePunchesLayoutControl>(Resource.Id.punches);
 			if (events != null)
+			{
+				events.SelectedCommand = new ConsortiumCommand<object>(ev => CustomCommand1?.Execute(ev));
 				events.MinHeight = eventHeight;
+			}
 			if (punches != null)
 				punches.MinHeight = eventHeight;
 		}
