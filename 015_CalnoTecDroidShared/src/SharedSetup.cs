@@ -88,6 +88,7 @@ namespace CalnoTec.Droid.Shared
             bindingConverterRegistry.AddValueConverter("HolidayRequestTextColor", new HolidayRequestTextColorConverter());
             bindingConverterRegistry.AddValueConverter("HolidayRequestText", new HolidayRequestTextConverter());
             bindingConverterRegistry.AddValueConverter("EmptyString", new EmptyStringConverter());
+            bindingConverterRegistry.AddValueConverter("ShiftSwapStatusToString", new CalnoTec.Droid.ESS.Converters.ShiftSwapStatusToStringConverter());
             bindingConverterRegistry.AddValueConverter("EmployeeName", new EmployeeNameConverter());
             bindingConverterRegistry.AddValueConverter("ScheduleEventShiftSwapToString", new ScheduleEventShiftSwapToStringConverter());
             bindingConverterRegistry.AddValueConverter("NextOfKinToString", new NextOfKinToStringConverter());

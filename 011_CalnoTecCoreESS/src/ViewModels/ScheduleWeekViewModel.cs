@@ -32,5 +32,13 @@ namespace CalnoTec.Core.ESS.ViewModels
 			else if (ev.IsShift)
 				ShowViewModel<ScheduleDayViewModel>(new { date = ev.Start.GetValueOrDefault().Date });
 		}
+
+		/// <summary>A request cancelled on its screen leaves the week: it loads again.</summary>
+		public override void OnViewDidReturn(IConfiguration values)
+		{
+			base.OnViewDidReturn(values);
+			if (values.GetBoolean("cancelled"))
+				OnViewReload();
+		}
 	}
 }

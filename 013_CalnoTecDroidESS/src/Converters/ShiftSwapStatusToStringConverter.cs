@@ -21,6 +21,7 @@ namespace CalnoTec.Droid.ESS.Converters
                 case PELDAVIK.WFM.API.RequestStatus.Approved:
                     return localiser.Get("shiftswap_requests_approved");
                 case PELDAVIK.WFM.API.RequestStatus.Cancelled:
+                case PELDAVIK.WFM.API.RequestStatus.ACCEPTED:
                     return localiser.Get("shiftswap_requests_pendingmanager");
                 case PELDAVIK.WFM.API.RequestStatus.InProgress:
                     // In progress reads as waiting on the other employee for the user's own
