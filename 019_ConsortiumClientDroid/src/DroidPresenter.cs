@@ -160,10 +160,11 @@ namespace Consortium.Client.Droid
 			var index = m_stack.FindIndex(e => e.ViewModel == viewModel);
 			if (index < 0)
 				return;
-			// CloseStack closes the screens above the view model (a sign-out's sign-in screen), which the one right above returns to.
+			// CloseStack closes the screens above the view model (a sign-out's sign-in screen), which the one right above returns to;
+			// the lowest goes first, so none of them comes back (and reloads) as a screen over it closes.
 			var stack = closeType == ViewCloseType.CloseStack;
 			var closing = stack ? m_stack.Skip(index + 1).Reverse().ToList() : new List<Entry> { m_stack[index] };
-			foreach (var entry in closing)
+			foreach (var entry in Enumerable.Reverse(closing))
 				Drop(entry, true);
 			var below = stack ? m_stack[index] : index > 0 && index <= m_stack.Count ? m_stack[index - 1] : null;
 			foreach (var entry in closing)
