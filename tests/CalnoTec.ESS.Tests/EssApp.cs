@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reactive.Linq;
 using System.Threading.Tasks;
 using Android.Content;
 using AndroidHost;
@@ -29,12 +30,19 @@ namespace CalnoTec.ESS.Tests
 			File.WriteAllText(Path.Combine(Documents, "UserEnvironments.json"), $"[{{\"Name\":\"Test\",\"Address\":\"{Server.BaseUri}\",\"Theme\":\"Default\",\"Editable\":true,\"EditedConfigID\":\"{edits}\"}}]");
 			// A new start shows none of the dialogs an earlier test left open.
 			Android.App.Dialog.Showing.Clear();
+			// Nor the terms of use an earlier test accepted: the app keeps them in its in-memory cache, which a new start empties.
+			Akavache.BlobCache.Secure.Invalidate(CalnoTec.Core.Services.TermsOfUseService.USER_CACHE_KEY).Wait();
 			Device.Launch();
 			// The sign-in screen's start-up reads the bundled environment's settings; another is chosen once it has ended.
 			System.Threading.SpinWait.SpinUntil(() => (Screen as CalnoTec.Core.ViewModels.PELDAVIKSessionViewModel)?.HasStartupFinished == true, 10000);
-			// Chosen as the settings screen chooses it, which also applies the environment's edited configuration.
+			// Chosen as the settings screen chooses it, which also applies the environment's edited configuration; the sign-in
+			// screen then takes it and fills in the user name stored for it, before anything is typed.
+			var screen = (CalnoTec.Core.ViewModels.PELDAVIKSessionViewModel)Screen;
+			var filled = false;
+			screen.PropertyChanged += (sender, e) => filled |= e.PropertyName == "UserName" && screen.WFMAddress == Server.BaseUri.ToString();
 			var config = Resolve<IConfigurationService>();
 			config.SetEnvironment(config.Environments.Single(e => e.Name == "Test"));
+			System.Threading.SpinWait.SpinUntil(() => filled, 10000);
 			// A user who has answered the quick sign-in offer: a sign-in goes straight on.
 			Resolve<CalnoTec.Core.Services.Abstract.ISettingsService>().AutoLoginMode = CalnoTec.Core.Models.AutoLoginMode.Disabled;
 		}

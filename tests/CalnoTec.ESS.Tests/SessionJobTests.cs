@@ -30,16 +30,33 @@ namespace CalnoTec.ESS.Tests
 		[Fact]
 		public async Task SignOutFromTheDrawerShowsTheSignInScreenWithItsMessageAndAnotherUserSignsIn()
 		{
+			var skipped = Path.Combine(EssApp.Documents, "app_skipped_version.txt");
+			File.WriteAllText(skipped, "1.1");
 			using var app = new EssApp();
 			Assert.True(await app.SignIn());
+			// alice's first sign-in in this run asks for the terms of use over the drawer.
+			await AcceptTerms(app);
 			await EssApp.Until(() => app.Screen is PELDAVIKDrawerViewModel && Device.Find("scheduleweekfittedcollection") != null);
-			Assert.True(Device.Tap("signout_container"));
-			Assert.True(Device.Tap("positive"));
+			await SignOut(app);
 
-			await EssApp.Until(() => app.Screen is PELDAVIKSessionViewModel session && session.Message == app.Resolve<IStringService>().Get("session_signed_out"));
-			Assert.False(app.Session.IsSignedIn);
 			Assert.True(string.IsNullOrEmpty(((SessionViewModel)app.Screen).Password));
 			Assert.True(await app.SignIn("bob"));
+			File.Delete(skipped);
+		}
+
+		static async Task AcceptTerms(EssApp app)
+		{
+			await EssApp.Until(() => app.Screen is TermsOfUseViewModel);
+			Device.Tap("acceptbutton");
+		}
+
+		/// <summary>Signs out from the drawer; the sign-in screen shows with its message.</summary>
+		static async Task SignOut(EssApp app)
+		{
+			Assert.True(Device.Tap("signout_container"));
+			Assert.True(Device.Tap("positive"));
+			await EssApp.Until(() => app.Screen is PELDAVIKSessionViewModel session && session.Message == app.Resolve<IStringService>().Get("session_signed_out"));
+			Assert.False(app.Session.IsSignedIn);
 		}
 
 		[Fact]
@@ -101,15 +118,23 @@ namespace CalnoTec.ESS.Tests
 			using var app = new EssApp();
 			Assert.True(await app.SignIn());
 			await EssApp.Until(() => app.Screen is TermsOfUseViewModel && Device.Screen().Contains("This app shows your schedule"));
+			// Declining signs out to the sign-in screen; the drawer's screen under the terms closes without coming back
+			// (a load of its own would end in the post-sign-in message over the sign-in screen).
+			var schedule = ((Consortium.Client.Droid.DroidPresenter)app.Resolve<IConsortiumPresenter>()).ViewModels.OfType<CalnoTec.Core.ESS.ViewModels.ScheduleWeekViewModel>().Single();
+			await EssApp.Until(() => schedule.Days != null);
+			var loads = 0;
+			schedule.PropertyChanged += (sender, e) => loads += e.PropertyName == "Loading" && schedule.Loading ? 1 : 0;
 			Device.Tap("declinebutton");
-			await EssApp.Until(() => !app.Session.IsSignedIn);
+			await EssApp.Until(() => !app.Session.IsSignedIn && app.Screen is PELDAVIKSessionViewModel);
+			await Task.Delay(500);
+			Assert.Equal(0, loads);
 
-			Assert.True(await app.SignInSession());
-			app.Open<PELDAVIKDrawerViewModel>();
-			await EssApp.Until(() => app.Screen is TermsOfUseViewModel);
-			Device.Tap("acceptbutton");
-			await EssApp.Until(() => !(app.Screen is TermsOfUseViewModel));
-			app.Open<PELDAVIKDrawerViewModel>();
+			Assert.True(await app.SignIn());
+			await AcceptTerms(app);
+			await EssApp.Until(() => app.Screen is PELDAVIKDrawerViewModel);
+			await SignOut(app);
+			Assert.True(await app.SignIn());
+			await EssApp.Until(() => app.Screen is PELDAVIKDrawerViewModel && Device.Find("scheduleweekfittedcollection") != null);
 			Assert.IsNotType<TermsOfUseViewModel>(app.Screen);
 			Assert.False(app.Resolve<ITermsOfUseService>().ShouldShowToS("alice"));
 			File.Delete(skipped);

@@ -65,7 +65,6 @@ namespace CalnoTec.ESS.Tests
 			await Shows("signinbutton");
 			Assert.True(await app.SignIn());
 			Assert.Equal(app.Server.BaseUri.ToString(), app.Resolve<IConfigurationService>().UserSettings.Environment.Address);
-			await Shows("consortium_drawer_menu");
 		}
 
 		[Fact]
@@ -86,7 +85,8 @@ namespace CalnoTec.ESS.Tests
 			await EssApp.Until(() => Text("ErrorLabel") == "New password and confirm password do not match");
 			Device.Type("confirmPasswordEdit", "Summer2026");
 			Device.Tap("submitButton");
-			await Shows("consortium_drawer_menu");
+			// Signed in with it, the sign-in goes on (to the update offered, or the drawer with dave's terms of use).
+			await EssApp.Until(() => app.Session.IsSignedIn && !(app.Screen is SessionViewModel));
 			var dave = app.Server.State.Employee(1004);
 			Assert.Equal("Summer2026", (string)dave["password"]);
 			Assert.Null(dave["passwordExpired"]);
@@ -95,11 +95,16 @@ namespace CalnoTec.ESS.Tests
 		[Fact]
 		public async Task APinIsOfferedAfterTheFirstSignInThenSignsInAndTheSwitchTurnsItOff()
 		{
+			var skipped = System.IO.Path.Combine(EssApp.Documents, "app_skipped_version.txt");
+			System.IO.File.WriteAllText(skipped, "1.1");
 			using var app = new EssApp();
 			var settings = app.Resolve<ISettingsService>();
 			settings.AutoLoginMode = AutoLoginMode.NotSet;
 			await Started();
-			Assert.True(await app.SignIn());
+			Device.Type("username", "alice");
+			Device.Type("password", "Password1");
+			Device.Tap("signinbutton");
+			// The offer comes over the sign-in screen, before the sign-in goes on.
 			await Dialog("Sign in with a PIN?");
 			Device.Tap("Use a PIN");
 			await Dialog("Enter PIN");
@@ -114,11 +119,13 @@ namespace CalnoTec.ESS.Tests
 			Device.Type("dialog_edittext_input", "1234");
 			Device.Tap("positive");
 			await EssApp.Until(() => settings.AutoLoginMode == AutoLoginMode.PIN);
+			// Then alice's first sign-in goes on to the terms of use.
+			await Shows("acceptbutton");
+			Device.Tap("acceptbutton");
 			await Shows("consortium_drawer_menu");
 
-			await app.Session.SignOutAsync();
-			// The sign-in screen as the app's start shows it.
-			app.Resolve<IConsortiumPresenter>().Show(typeof(PELDAVIKSessionViewModel), null, ViewShowType.Resetting, null, null);
+			Device.Tap("signout_container");
+			Device.Tap("positive");
 			await Shows("pinentry");
 			Device.Type("pinentry", "1234");
 			Device.Tap("pinsigninbutton");
@@ -131,6 +138,7 @@ namespace CalnoTec.ESS.Tests
 			Device.Tap("pin_toggle_switch");
 			Assert.Equal(AutoLoginMode.Disabled, settings.AutoLoginMode);
 			Assert.False(await app.Resolve<IAutoLoginModeService>().CanSignIn(AutoLoginMode.PIN));
+			System.IO.File.Delete(skipped);
 		}
 	}
 }
