@@ -41,6 +41,8 @@ namespace CalnoTec.ESS.Tests
 
 			Assert.True(string.IsNullOrEmpty(((SessionViewModel)app.Screen).Password));
 			Assert.True(await app.SignIn("bob"));
+			// bob has his own terms to accept.
+			await EssApp.Until(() => app.Screen is TermsOfUseViewModel);
 			File.Delete(skipped);
 		}
 

@@ -57,6 +57,7 @@ namespace CalnoTec.ESS.Tests
 			await Shows("signinbutton");
 			Assert.False(await app.SignIn());
 
+			await Shows("settingsButton");
 			Device.Tap("settingsButton");
 			Device.Tap("Edit");
 			Device.Tap("Other");
@@ -85,8 +86,8 @@ namespace CalnoTec.ESS.Tests
 			await EssApp.Until(() => Text("ErrorLabel") == "New password and confirm password do not match");
 			Device.Type("confirmPasswordEdit", "Summer2026");
 			Device.Tap("submitButton");
-			// Signed in with it, the sign-in goes on (to the update offered, or the drawer with dave's terms of use).
-			await EssApp.Until(() => app.Session.IsSignedIn && !(app.Screen is SessionViewModel));
+			// Signed in with it, the sign-in goes on to the update offered (or, once skipped, to dave's terms of use).
+			await EssApp.Until(() => app.Screen is AppUpdateViewModel || app.Screen is TermsOfUseViewModel);
 			var dave = app.Server.State.Employee(1004);
 			Assert.Equal("Summer2026", (string)dave["password"]);
 			Assert.Null(dave["passwordExpired"]);
