@@ -72,6 +72,10 @@ namespace CalnoTec.ESS.Tests
 		public T Open<T>(object parameters = null) where T : ConsortiumViewModel =>
 			(T)ConsortiumViewModel.Create(typeof(T), Consortium.Client.Core.Utility.MethodUtility.ToJsonParameters(null, parameters));
 
+		/// <summary>Waits until no screen shown is loading, so that no request of a screen outlives its session or the server.</summary>
+		public void Settled() =>
+			System.Threading.SpinWait.SpinUntil(() => ((DroidPresenter)Resolve<IConsortiumPresenter>()).ViewModels.OfType<AppViewModel>().All(v => !v.Loading), 10000);
+
 		public static async Task Until(Func<bool> done)
 		{
 			for (var i = 0; i < 400 && !done(); i++)
@@ -81,6 +85,7 @@ namespace CalnoTec.ESS.Tests
 
 		public void Dispose()
 		{
+			Settled();
 			Session.SignOutAsync().Wait();
 			// A dialog left open (the PIN offer after a sign-in) goes with the app.
 			foreach (var dialog in Android.App.Dialog.Showing.ToList())

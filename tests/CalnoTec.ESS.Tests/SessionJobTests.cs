@@ -55,6 +55,7 @@ namespace CalnoTec.ESS.Tests
 		/// <summary>Signs out from the drawer; the sign-in screen shows with its message.</summary>
 		static async Task SignOut(EssApp app)
 		{
+			app.Settled();
 			Assert.True(Device.Tap("signout_container"));
 			Assert.True(Device.Tap("positive"));
 			await EssApp.Until(() => app.Screen is PELDAVIKSessionViewModel session && session.Message == app.Resolve<IStringService>().Get("session_signed_out"));

@@ -121,9 +121,10 @@ namespace CalnoTec.ESS.Tests
 			Device.Tap("positive");
 			await EssApp.Until(() => settings.AutoLoginMode == AutoLoginMode.PIN);
 			// Then alice's first sign-in goes on to the terms of use.
-			await Shows("acceptbutton");
+			await EssApp.Until(() => app.Screen is TermsOfUseViewModel);
 			Device.Tap("acceptbutton");
 			await Shows("consortium_drawer_menu");
+			app.Settled();
 
 			Device.Tap("signout_container");
 			Device.Tap("positive");
