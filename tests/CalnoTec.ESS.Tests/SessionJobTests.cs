@@ -49,7 +49,8 @@ namespace CalnoTec.ESS.Tests
 		static async Task AcceptTerms(EssApp app)
 		{
 			await EssApp.Until(() => app.Screen is TermsOfUseViewModel);
-			Device.Tap("acceptbutton");
+			// Tapped until taken: the test runs beside the app's main thread, which may still be binding the screen.
+			await EssApp.Until(() => !(app.Screen is TermsOfUseViewModel) || !Device.Tap("acceptbutton"));
 		}
 
 		/// <summary>Signs out from the drawer; the sign-in screen shows with its message.</summary>

@@ -122,7 +122,8 @@ namespace CalnoTec.ESS.Tests
 			await EssApp.Until(() => settings.AutoLoginMode == AutoLoginMode.PIN);
 			// Then alice's first sign-in goes on to the terms of use.
 			await EssApp.Until(() => app.Screen is TermsOfUseViewModel);
-			Device.Tap("acceptbutton");
+			// Tapped until taken: the test runs beside the app's main thread, which may still be binding the screen.
+			await EssApp.Until(() => !(app.Screen is TermsOfUseViewModel) || !Device.Tap("acceptbutton"));
 			await Shows("consortium_drawer_menu");
 			app.Settled();
 
