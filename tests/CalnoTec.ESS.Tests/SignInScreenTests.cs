@@ -57,6 +57,7 @@ namespace CalnoTec.ESS.Tests
 			await Shows("signinbutton");
 			Assert.False(await app.SignIn());
 
+			await Shows("settingsButton");
 			Device.Tap("settingsButton");
 			Device.Tap("Edit");
 			Device.Tap("Other");
@@ -65,7 +66,6 @@ namespace CalnoTec.ESS.Tests
 			await Shows("signinbutton");
 			Assert.True(await app.SignIn());
 			Assert.Equal(app.Server.BaseUri.ToString(), app.Resolve<IConfigurationService>().UserSettings.Environment.Address);
-			await Shows("consortium_drawer_menu");
 		}
 
 		[Fact]
@@ -86,7 +86,8 @@ namespace CalnoTec.ESS.Tests
 			await EssApp.Until(() => Text("ErrorLabel") == "New password and confirm password do not match");
 			Device.Type("confirmPasswordEdit", "Summer2026");
 			Device.Tap("submitButton");
-			await Shows("consortium_drawer_menu");
+			// Signed in with it, the sign-in goes on to the update offered (or, once skipped, to dave's terms of use).
+			await EssApp.Until(() => app.Screen is AppUpdateViewModel || app.Screen is TermsOfUseViewModel);
 			var dave = app.Server.State.Employee(1004);
 			Assert.Equal("Summer2026", (string)dave["password"]);
 			Assert.Null(dave["passwordExpired"]);
@@ -95,11 +96,16 @@ namespace CalnoTec.ESS.Tests
 		[Fact]
 		public async Task APinIsOfferedAfterTheFirstSignInThenSignsInAndTheSwitchTurnsItOff()
 		{
+			var skipped = System.IO.Path.Combine(EssApp.Documents, "app_skipped_version.txt");
+			System.IO.File.WriteAllText(skipped, "1.1");
 			using var app = new EssApp();
 			var settings = app.Resolve<ISettingsService>();
 			settings.AutoLoginMode = AutoLoginMode.NotSet;
 			await Started();
-			Assert.True(await app.SignIn());
+			Device.Type("username", "alice");
+			Device.Type("password", "Password1");
+			Device.Tap("signinbutton");
+			// The offer comes over the sign-in screen, before the sign-in goes on.
 			await Dialog("Sign in with a PIN?");
 			Device.Tap("Use a PIN");
 			await Dialog("Enter PIN");
@@ -114,11 +120,15 @@ namespace CalnoTec.ESS.Tests
 			Device.Type("dialog_edittext_input", "1234");
 			Device.Tap("positive");
 			await EssApp.Until(() => settings.AutoLoginMode == AutoLoginMode.PIN);
+			// Then alice's first sign-in goes on to the terms of use.
+			await EssApp.Until(() => app.Screen is TermsOfUseViewModel);
+			// Tapped until taken: the test runs beside the app's main thread, which may still be binding the screen.
+			await EssApp.Until(() => !(app.Screen is TermsOfUseViewModel) || !Device.Tap("acceptbutton"));
 			await Shows("consortium_drawer_menu");
+			app.Settled();
 
-			await app.Session.SignOutAsync();
-			// The sign-in screen as the app's start shows it.
-			app.Resolve<IConsortiumPresenter>().Show(typeof(PELDAVIKSessionViewModel), null, ViewShowType.Resetting, null, null);
+			Device.Tap("signout_container");
+			Device.Tap("positive");
 			await Shows("pinentry");
 			Device.Type("pinentry", "1234");
 			Device.Tap("pinsigninbutton");
@@ -131,6 +141,7 @@ namespace CalnoTec.ESS.Tests
 			Device.Tap("pin_toggle_switch");
 			Assert.Equal(AutoLoginMode.Disabled, settings.AutoLoginMode);
 			Assert.False(await app.Resolve<IAutoLoginModeService>().CanSignIn(AutoLoginMode.PIN));
+			System.IO.File.Delete(skipped);
 		}
 	}
 }
