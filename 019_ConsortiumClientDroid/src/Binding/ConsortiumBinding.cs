@@ -75,9 +75,12 @@ namespace Consortium.Client.Droid
 
 		public void Unbind()
 		{
-			foreach (var subscription in m_subscriptions)
-				subscription.Item1.PropertyChanged -= subscription.Item2;
-			m_subscriptions.Clear();
+			lock (m_subscriptions)
+			{
+				foreach (var subscription in m_subscriptions)
+					subscription.Item1.PropertyChanged -= subscription.Item2;
+				m_subscriptions.Clear();
+			}
 			if (m_event != null && m_handler != null)
 				m_event.RemoveEventHandler(Target, m_handler);
 			m_event = null;
@@ -144,8 +147,14 @@ namespace Consortium.Client.Droid
 			m_subscriptions.Add(Tuple.Create(notify, handler));
 		}
 
-		/// <summary>Sets the target from the source, through the converter.</summary>
+		/// <summary>Sets the target from the source, through the converter; one update of a binding at a time (a change raised off the main looper updates on its own thread).</summary>
 		public void Update()
+		{
+			lock (m_subscriptions)
+				UpdateTarget();
+		}
+
+		private void UpdateTarget()
 		{
 			if (m_context == null && !(SourcePath ?? string.Empty).StartsWith("$", StringComparison.Ordinal))
 				return;
