@@ -98,6 +98,7 @@ namespace CalnoTec.Droid.Tests
 			var fill = Show<ManagerFillShiftViewModel>(new { shiftId = 604, employeeId = 1003, employeeName = "Chen, Carol", employeeJob = "Host" });
 			await Until(() => fill.EmployeeDetails != null);
 			var details = ActivityHost.Current.FindViewById<CollectionControl>(MGR.Resource.Id.employeeDetails);
+			await Until(() => details.ItemAdapter.Count > 1);
 			var job = (Android.Views.ViewGroup)details.ItemAdapter.GetView(1, null, details);
 			Assert.Equal("Host", job.FindViewById<Android.Widget.TextView>(MGR.Resource.Id.keyValueKey).Text);
 

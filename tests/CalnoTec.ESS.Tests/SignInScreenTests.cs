@@ -50,6 +50,7 @@ namespace CalnoTec.ESS.Tests
 			using var app = new EssApp();
 			await Started();
 			Device.Tap("settingsButton");
+			await Shows("Edit");
 			Device.Tap("Edit");
 			Device.Tap("Add new environment...");
 			await EditEnvironment("Other", "http://127.0.0.1:9/", "Invalid");
@@ -59,6 +60,7 @@ namespace CalnoTec.ESS.Tests
 
 			await Shows("settingsButton");
 			Device.Tap("settingsButton");
+			await Shows("Edit");
 			Device.Tap("Edit");
 			Device.Tap("Other");
 			await EditEnvironment("Other", app.Server.BaseUri.ToString(), "Verified");
