@@ -52,6 +52,7 @@ namespace CalnoTec.ESS.Tests
 			Device.Tap("settingsButton");
 			await Shows("Edit");
 			Device.Tap("Edit");
+			await Shows("Save");
 			Device.Tap("Add new environment...");
 			await EditEnvironment("Other", "http://127.0.0.1:9/", "Invalid");
 			Device.Tap("Other");
@@ -62,6 +63,7 @@ namespace CalnoTec.ESS.Tests
 			Device.Tap("settingsButton");
 			await Shows("Edit");
 			Device.Tap("Edit");
+			await Shows("Save");
 			Device.Tap("Other");
 			await EditEnvironment("Other", app.Server.BaseUri.ToString(), "Verified");
 			Device.Tap("Other");
