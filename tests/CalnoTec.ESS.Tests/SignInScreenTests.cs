@@ -64,7 +64,12 @@ namespace CalnoTec.ESS.Tests
 			await Shows("Edit");
 			Device.Tap("Edit");
 			await Shows("Save");
-			Device.Tap("Other");
+			// The tap opens the editor once the list has taken edit mode; until then it is tapped again.
+			for (var i = 0; i < 20 && Device.Find("editText") == null; i++)
+			{
+				Device.Tap("Other");
+				await Task.Delay(500);
+			}
 			await EditEnvironment("Other", app.Server.BaseUri.ToString(), "Verified");
 			Device.Tap("Other");
 			await Shows("signinbutton");
