@@ -57,6 +57,8 @@ namespace CalnoTec.ESS.Tests
 		public async Task<bool> SignIn(string user = "alice", string password = "Password1")
 		{
 			var session = Assert.IsAssignableFrom<SessionViewModel>(Screen);
+			// The sign-in screen signs in at the environment chosen, once it has taken it.
+			await Until(() => (session as CalnoTec.Core.ViewModels.PELDAVIKSessionViewModel)?.WFMAddress == Resolve<IConfigurationService>().UserSettings.Environment.Address);
 			Device.Type("username", user);
 			Device.Type("password", password);
 			Device.Tap("signinbutton");
