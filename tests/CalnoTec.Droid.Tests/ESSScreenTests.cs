@@ -86,7 +86,7 @@ namespace CalnoTec.Droid.Tests
 		}
 
 		[Fact]
-		public async Task TimeOffFormTakesTypeAndDatesFromItsPickersAndSubmitsTheRequest()
+		public async Task TimeOffFormTakesTypeAndDatesFromItsPickersSubmitsTheRequestAndStaysForTheNext()
 		{
 			using var server = await SignIn();
 			var form = Show<ESSViewModels.RaiseHolidayRequestViewModel>();
@@ -104,9 +104,13 @@ namespace CalnoTec.Droid.Tests
 			Tap(ESS.Resource.Id.raiseButton);
 
 			var tomorrow = DateTime.Today.AddDays(1);
-			await Until(() => !_presenter.ViewModels.Contains(form));
-			lock (server.State)
-				Assert.Contains(server.State.TimeOff, r => r.Start == tomorrow);
+			await Until(() => { lock (server.State) return server.State.TimeOff.Any(r => r.Start == tomorrow); });
+			// Shown as the drawer shows it (for no shift's date), the form says the request was sent and is empty again.
+			await Until(() => form.FromDate == null && !form.Loading);
+			Assert.Same(form, _presenter.ViewModels.Last());
+			lock (Toast.Shown)
+				Assert.Contains(TinyIoC.TinyIoCContainer.Current.Resolve<Consortium.Client.Core.IStringService>().Get("raiserequest_sent"), Toast.Shown);
+			Assert.Equal(string.Empty, ActivityHost.Current.FindViewById<Button>(ESS.Resource.Id.typeButton).Text ?? string.Empty);
 		}
 
 		[Fact]

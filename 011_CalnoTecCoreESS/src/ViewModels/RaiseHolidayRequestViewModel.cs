@@ -27,8 +27,11 @@ namespace CalnoTec.Core.ESS.ViewModels
         private readonly ResultHandler m_resultHandler;
         private readonly IConfigurationService m_configService;
         private readonly IESSConfigurationService m_essConfigurationService;
+        private readonly IToastService m_toastService;
 
         private ViewShowType m_selectorShowType;
+
+        private bool m_forShift;
 
         public const int MAX_COMMENT_CHARS = 255;
 
@@ -234,8 +237,9 @@ namespace CalnoTec.Core.ESS.ViewModels
 
         public RaiseHolidayRequestViewModel(EmployeeHolidayRequestService requestService, IAlertBox alertService, 
             ISpinnerService spinnerService, ResultHandler resultHandler, IConfigurationService configService,
-            IMobileDevice device, IStringService stringService, IESSConfigurationService essConfigurationService): base(configService, stringService)
+            IMobileDevice device, IStringService stringService, IESSConfigurationService essConfigurationService, IToastService toastService): base(configService, stringService)
         {
+            m_toastService = toastService;
             m_requestService = requestService;
             m_alertService = alertService;
             m_spinnerService = spinnerService;
@@ -284,6 +288,7 @@ namespace CalnoTec.Core.ESS.ViewModels
             base.OnViewInit(values);
             if (values != null && values.HasValue("date"))
             {
+                m_forShift = true;
                 FromDate = values.GetObject<DateTime>("date").Date;
                 ToDate = FromDate;
             }
@@ -547,7 +552,17 @@ namespace CalnoTec.Core.ESS.ViewModels
 
             if(result.Object==true)
             {
-                Close(new { success = true });
+                // Opened for a shift the form goes back to its day; as the drawer's own screen it
+                // stays, says the request was sent and is reset for the next one.
+                if (m_forShift)
+                {
+                    Close(new { success = true });
+                }
+                else
+                {
+                    m_toastService.Show(Localiser.Get("raiserequest_sent"));
+                    await Init();
+                }
                 return;
             }
 

@@ -91,6 +91,14 @@ namespace CalnoTec.Core.ESS.ViewModels
 			ShowViewModel<RaiseHolidayRequestViewModel>(new { date = shift.Start.GetValueOrDefault(CurrentDate).Date });
 		}
 
+		/// <summary>A request the form raised ("success") shows on the day: it loads again.</summary>
+		public override void OnViewDidReturn(IConfiguration values)
+		{
+			base.OnViewDidReturn(values);
+			if (values.GetBoolean("success"))
+				OnViewReload();
+		}
+
 		/// <summary>Lists the shifts the shift can be swapped with; the one picked is asked for (OnReturn).</summary>
 		public async void OnSwapShift(ScheduleEvent shift)
 		{
