@@ -93,6 +93,8 @@ namespace CalnoTec.Droid.Tests
 
 			var list = Find<CollectionControl>(ESS.Resource.Id.scheduleTable);
 			Assert.Equal("Cashier", list.ItemAdapter.GetView(0, null, list).FindViewById<TextView>(ESS.Resource.Id.job).Text);
+			var times = TinyIoCContainer.Current.Resolve<CalnoTec.Core.ITimeFormatService>();
+			Assert.Equal(times.FormatTime(start) + " - " + times.FormatTime(start.AddHours(4)), list.ItemAdapter.GetView(0, null, list).FindViewById<TextView>(Shared.Resource.Id.time).Text);
 			Android.App.Dialog.Showing.Clear();
 			list.PerformItemClick(null, 0, 0);
 			Assert.Single(Android.App.Dialog.Showing);
@@ -127,6 +129,7 @@ namespace CalnoTec.Droid.Tests
 			var table = Find<CollectionControl>(ESS.Resource.Id.scheduleTable);
 			await Until(() => table.Items?.Count > 0);
 			Assert.All(Enumerable.Range(0, table.ItemAdapter.Count), i => table.ItemAdapter.GetView(i, null, table));
+			Assert.Equal(TinyIoCContainer.Current.Resolve<IStringService>().Get("whoelseisworking_title"), table.ItemAdapter.GetView(0, null, table).FindViewById<TextView>(Shared.Resource.Id.sectionTitle).Text);
 		}
 	}
 }

@@ -6,7 +6,7 @@ using PELDAVIK.WFM.API.Models;
 namespace CalnoTec.Droid.ESS.Cells
 {
 	/// <summary>
-	/// An open shift of Available Shifts: its start and jobs; the placeholder row of a day with none
+	/// An open shift of Available Shifts: its date, times and jobs; the placeholder row of a day with none
 	/// (no ShiftID) shows its empty message alone.
 	/// </summary>
 	public class AvailableShiftCell : CollectionItemView
@@ -20,6 +20,7 @@ namespace CalnoTec.Droid.ESS.Cells
 			base.OnShow();
 			var placeholder = string.IsNullOrEmpty((BindContext as AvailableShift)?.ShiftID);
 			SetShown(Resource.Id.start, !placeholder);
+			SetShown(CalnoTec.Droid.Shared.Resource.Id.time, !placeholder);
 			SetShown(Resource.Id.job, !placeholder);
 			SetShown(Resource.Id.emptyText, placeholder);
 		}

@@ -181,7 +181,10 @@ namespace CalnoTec.Core.MGR.ViewModels
         public bool DisplayHistoricApprovals { get; private set; }
 
         public ManagerApprovalsViewModel(ISiteMgrService service, ResultHandler resultHandler, IConfigurationService configuration, IStringService stringService)
-            : base(service, resultHandler, configuration, stringService) { }
+            : base(service, resultHandler, configuration, stringService)
+        {
+            Title = Localiser.Get("manager_approvals");
+        }
 
         protected override bool Shows(HolidayData item) => base.Shows(item) && (item.Request == null || DisplayHistoricApprovals != ManagerTimeOffDetailsViewModel.Undecided(item.Request));
 
