@@ -269,6 +269,36 @@ namespace CalnoTec.Droid.ESS {
 			// aapt resource value: 0x7f7a0146
 			public static int punchTime = 2138702150;
 			
+			// aapt resource value: 0x7f9214c0
+			public static int swapOriginalShift = 2140280000;
+			
+			// aapt resource value: 0x7f9214c1
+			public static int swapOriginalDate = 2140280001;
+			
+			// aapt resource value: 0x7f9214c2
+			public static int swapOriginalTime = 2140280002;
+			
+			// aapt resource value: 0x7f9214c3
+			public static int swapOriginalJob = 2140280003;
+			
+			// aapt resource value: 0x7f9214c4
+			public static int swapRequestedDate = 2140280004;
+			
+			// aapt resource value: 0x7f9214c5
+			public static int swapRequestedTime = 2140280005;
+			
+			// aapt resource value: 0x7f9214c6
+			public static int swapRequestedJob = 2140280006;
+			
+			// aapt resource value: 0x7f9214c7
+			public static int scheduleDayShift = 2140280007;
+			
+			// aapt resource value: 0x7f9214c8
+			public static int timeOffType = 2140280008;
+			
+			// aapt resource value: 0x7f9214c9
+			public static int timeOffStatus = 2140280009;
+			
 			static Id() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}

@@ -72,12 +72,14 @@ namespace CalnoTec.Droid.Tests
 		[Fact]
 		public void SwapRequestShowsBothShiftsAndOffersTheRequesterCancelOnly()
 		{
-			var request = new SwapShiftRequest { IsMine = true, RequestedStatus = RequestStatus.New, OriginalShift = new PELDAVIKRequestShiftSwapScheduleDetail { Date = new DateTime(2024, 3, 4) }, RequestedShift = new PELDAVIKRequestShiftSwapScheduleDetail { Date = new DateTime(2024, 3, 6) } };
+			var request = new SwapShiftRequest { IsMine = true, EmployeeName = "Bob Baker", RequestedStatus = RequestStatus.New,
+				OriginalShift = new PELDAVIKRequestShiftSwapScheduleDetail { Date = new DateTime(2024, 3, 4), ShiftStart = new DateTime(2024, 3, 4, 9, 0, 0), ShiftEnd = new DateTime(2024, 3, 4, 17, 0, 0), JobNames = "Cashier" },
+				RequestedShift = new PELDAVIKRequestShiftSwapScheduleDetail { Date = new DateTime(2024, 3, 6), ShiftStart = new DateTime(2024, 3, 6, 10, 0, 0), ShiftEnd = new DateTime(2024, 3, 6, 18, 0, 0), JobNames = "Cook" } };
 			Show<ESSViewModels.SwapShiftRequestViewModel>(new { swapRequest = request });
 
-			var shifts = Find<CollectionControl>(ESS.Resource.Id.scheduleweekfittedcollection);
-			Assert.Equal(2, shifts.Items.Count);
-			Assert.Equal(new DateTime(2024, 3, 6).ToString("d"), shifts.ItemAdapter.GetView(1, null, shifts).FindViewById<TextView>(Shared.Resource.Id.datetext).Text);
+			string Text(int id) => Find<TextView>(id).Text;
+			Assert.Equal(new[] { new DateTime(2024, 3, 4).ToString("d"), "09:00 - 17:00", "Cashier" }, new[] { Text(ESS.Resource.Id.swapOriginalDate), Text(ESS.Resource.Id.swapOriginalTime), Text(ESS.Resource.Id.swapOriginalJob) });
+			Assert.Equal(new[] { "Bob Baker", new DateTime(2024, 3, 6).ToString("d"), "10:00 - 18:00", "Cook" }, new[] { Text(ESS.Resource.Id.swapEmployee), Text(ESS.Resource.Id.swapRequestedDate), Text(ESS.Resource.Id.swapRequestedTime), Text(ESS.Resource.Id.swapRequestedJob) });
 			Assert.Equal(ViewStates.Visible, Find<Button>(ESS.Resource.Id.cancelButton).Visibility);
 			Assert.Equal(ViewStates.Gone, Find<Button>(ESS.Resource.Id.approveButton).Visibility);
 		}

@@ -26,9 +26,6 @@ namespace CalnoTec.Core.ESS.ViewModels
 
 		public SwapShiftRequest SwapRequest { get; private set; }
 
-		/// <summary>The two shifts of the swap: the one given up, then the one asked for.</summary>
-		public PELDAVIKRequestShiftSwapScheduleDetail[] Shifts { get; private set; }
-
 		public bool CanRespond { get { return SwapRequest != null && !SwapRequest.IsMine && SwapRequest.RequestedStatus == RequestStatus.Approval; } }
 
 		public bool CanCancel { get { return SwapRequest != null && SwapRequest.IsMine && (SwapRequest.RequestedStatus == RequestStatus.New || SwapRequest.RequestedStatus == RequestStatus.Approval); } }
@@ -44,7 +41,6 @@ namespace CalnoTec.Core.ESS.ViewModels
 		{
 			base.OnViewInit(values);
 			SwapRequest = values.GetObject<SwapShiftRequest>("swapRequest");
-			Shifts = new[] { SwapRequest?.OriginalShift, SwapRequest?.RequestedShift }.Where(s => s != null).ToArray();
 		}
 
 		public Task OnApprove() { return Respond(m_swapShiftService.ApproveShiftSwap); }

@@ -103,9 +103,6 @@ namespace CalnoTec.Droid.ESS.Views
 
 	public class SwapShiftRequestView : ConsortiumFragment
 	{
-
-		private FittedCollectionControl m_schedule;
-
 		public override Type AttachTarget
 		{
 			get
@@ -115,20 +112,13 @@ namespace CalnoTec.Droid.ESS.Views
 		}
 
 		/// <summary>
-		/// Creates a new instance of <see cref="SwapShiftRequestView"/>.
+		/// Creates a new instance of <see cref="SwapShiftRequestView"/>: each side of the swap (who, the
+		/// date, the times and the job) as its layout binds it.
 		/// </summary>
 		public SwapShiftRequestView()
 			: base(Resource.Layout.SwapShiftRequestView)
 		{
 
-		}
-
-		public override void OnViewCreated(View view, Bundle bundle)
-		{
-			base.OnViewCreated(view, bundle);
-
-			m_schedule = view.FindViewById<FittedCollectionControl>(Resource.Id.scheduleweekfittedcollection);
-			m_schedule.RegisterView<ScheduleWeekCell>();
 		}
 	}
 
