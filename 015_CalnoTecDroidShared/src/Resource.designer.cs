@@ -2940,6 +2940,9 @@ namespace CalnoTec.Droid.Shared {
 
 			// aapt resource value: 0x7f0a003f
 			public static int TooltipNullXOrYInCenterPoint = 2131361855;
+
+			// aapt resource value: 0x7f7a2001
+			public static int raiserequest_allday = 2138710017;
 			
 			static String() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();

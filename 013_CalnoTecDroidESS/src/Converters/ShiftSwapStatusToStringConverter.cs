@@ -28,11 +28,18 @@ namespace CalnoTec.Droid.ESS.Converters
                     // requests, and as waiting on the user otherwise.
                     return source.IsMine ? localiser.Get("shiftswap_requests_pendingemployee") : localiser.Get("shiftswap_requests_pendingme");
                 case PELDAVIK.WFM.API.RequestStatus.Deleted:
+                // A cancelled swap comes as "x" (GetApprovalStatus: HistoricalError).
+                case PELDAVIK.WFM.API.RequestStatus.HistoricalError:
                     return localiser.Get("shiftswap_requests_deleted");
                 case PELDAVIK.WFM.API.RequestStatus.DeniedM:
                     return localiser.Get("shiftswap_requests_denied");
                 case PELDAVIK.WFM.API.RequestStatus.DeniedME:
                     return localiser.Get("shiftswap_requests_deniedmanager");
+                case PELDAVIK.WFM.API.RequestStatus.Rejected:
+                    // A swap declined by the employee asked comes as "r"; that employee reads it as denied.
+                    if (!source.IsMine)
+                        return localiser.Get("shiftswap_requests_denied");
+                    goto case PELDAVIK.WFM.API.RequestStatus.DeniedMS;
                 case PELDAVIK.WFM.API.RequestStatus.DeniedMS:
                     // The localised text must have a {0} slot, which receives the other employee's
                     // name.

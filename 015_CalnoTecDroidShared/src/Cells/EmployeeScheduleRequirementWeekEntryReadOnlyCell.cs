@@ -106,6 +106,11 @@ namespace CalnoTec.Droid.Shared.Cells
                     // argument 1.
                     m_timespanText.Text = String.Format(m_localiser.Get("employeeschedulerequirements_timespan"), startTime, endTime);
 				}
+                else if (EmployeeAvailabilityRequestDetails.AvailabilityRangeType == EmployeeAvailabilityRangeType.AllDay)
+                {
+                    // An all-day entry has no span; it reads as all day.
+                    m_timespanText.Text = Context.GetString(Resource.String.raiserequest_allday);
+                }
             }
         }
     }

@@ -101,10 +101,10 @@ namespace WfmStub
 			{
 				lock (State)
 				{
-					return Ok(new JsonArray(State.Swaps.Where(w => w.SwappeeId == Store.Id(me) && w.Status == "SwapPending").Select(w => (JsonNode)new JsonObject
+					return Ok(new JsonArray(State.Swaps.Where(w => w.SwappeeId == Store.Id(me)).Select(w => (JsonNode)new JsonObject
 					{
 						["swapId"] = w.Id, ["swapperName"] = Store.FullName(State.Employee(w.SwapperId)), ["swapperNetWeeklyHoursDelta"] = Hours(ShiftById(w.SwapperShift)) - Hours(ShiftById(w.SwappeeShift)),
-						["swappeeStatusCode"] = "y", ["startOfWeek"] = Store.Stamp(State.WeekOf(ShiftById(w.SwappeeShift).Start)),
+						["swappeeStatusCode"] = ApprovalCode(w.Status), ["startOfWeek"] = Store.Stamp(State.WeekOf(ShiftById(w.SwappeeShift).Start)),
 						["lostShift"] = SwapShiftJson(ShiftById(w.SwappeeShift), "Losing"), ["gainedShift"] = SwapShiftJson(ShiftById(w.SwapperShift), "Gaining")
 					}).ToArray()));
 				}
@@ -400,6 +400,15 @@ namespace WfmStub
 			"Denied" => "ManagerDenied", "RecipientDenied" => "SwapPending", _ => "Canceled"
 		};
 
+		/// <summary>
+		/// A swap's code as the recipient's list (MyShiftSwapsViewModel.BuildData) reads it through GetApprovalStatus: "y" waiting
+		/// on them, "n" on the manager, "a" approved, "d" denied by the manager, "r" declined, "x" cancelled.
+		/// </summary>
+		static string ApprovalCode(string status) => status switch
+		{
+			"SwapPending" => "y", "AwaitingManager" => "n", "Approved" => "a", "Denied" => "d", "RecipientDenied" => "r", _ => "x"
+		};
+
 		/// <summary>SwapShiftRequestResource, seen by the swapper.</summary>
 		JsonNode SwapJson(SwapRec w) => new JsonObject
 		{
@@ -508,13 +517,14 @@ namespace WfmStub
 		{
 			var start = Store.ParseDate((string)body["Start"]);
 			DateTime? end = body["End"] == null ? null : Store.ParseDate((string)body["End"]);
-			if (start.Date <= DateTime.Today) return Error(400, "AvailabilityStartMustBeInFuture", "Availability changes must start after today");
-			if (end != null && end < start) return Error(400, "InvalidDateRange", "The end is before the start");
+			// Refused with a string key as the user message, as EmployeeScheduleRequirementsAddViewModel shows it (Localiser.Get).
+			if (start.Date <= DateTime.Today) return Error(400, "AvailabilityRequestErrorCodes.AvailabilityStartMustBeInFuture", "AvailabilityRequestErrorCodes.AvailabilityStartMustBeInFuture");
+			if (end != null && end < start) return Error(400, "AvailabilityRequestErrorCodes.InvalidDateRange", "AvailabilityRequestErrorCodes.InvalidDateRange");
 			var ranges = body["AvailabilityRequestRange"]?.AsArray() ?? new JsonArray();
 			if (ranges.Any(r => (bool?)r["IsAllDay"] != true && TimeSpan.Parse((string)r["StartOffset"] ?? "00:00") >= TimeSpan.Parse((string)r["EndOffset"] ?? "1.00:00")))
-				return Error(400, "InvalidAvailabilityRange", "A range ends before it starts");
+				return Error(400, "AvailabilityRequestErrorCodes.InvalidAvailabilityRange", "AvailabilityRequestErrorCodes.InvalidAvailabilityRange");
 			if (State.AvailabilityRequests.Any(r => (int)r["EmployeeID"] == Store.Id(me) && (string)r["StatusCode"] == "Requested"))
-				return Error(409, "AvailabilityRequestPending", "Another availability request is awaiting approval");
+				return Error(409, "AvailabilityRequestErrorCodes.AvailabilityRequestPending", "AvailabilityRequestErrorCodes.AvailabilityRequestPending");
 			var rec = new JsonObject
 			{
 				["ID"] = State.NextId(), ["EmployeeID"] = Store.Id(me), ["StatusCode"] = "Requested", ["StartDate"] = Store.Stamp(start), ["EndDate"] = end == null ? null : Store.Stamp(end.Value),
