@@ -128,6 +128,24 @@ namespace CalnoTec.Droid.Tests
 		}
 
 		[Fact]
+		public async Task MyShiftSwapsListsADeclinedAndACancelledSwapWithTheirStatus()
+		{
+			using var server = await SignIn();
+			lock (server.State)
+			{
+				server.State.Swaps.Add(new WfmStub.SwapRec { Id = 9001, SwapperId = 1001, SwapperShift = 503, SwappeeId = 1002, SwappeeShift = 505, Status = "RecipientDenied" });
+				server.State.Swaps.Add(new WfmStub.SwapRec { Id = 9002, SwapperId = 1001, SwapperShift = 502, SwappeeId = 1003, SwappeeShift = 506, Status = "SenderCanceled" });
+			}
+			Show<ESSViewModels.MyShiftSwapsViewModel>();
+			var table = ActivityHost.Current.FindViewById<CollectionControl>(ESS.Resource.Id.swapsTable);
+			await Until(() => table.ItemAdapter.Rows.OfType<CalnoTec.Core.ESS.Models.SwapShiftRequest>().Count(r => r.SwapID != 0) == 2);
+			string Status(int id) => (string)new ESS.Converters.ShiftSwapStatusToStringConverter().ConvertValue(table.ItemAdapter.Rows.OfType<CalnoTec.Core.ESS.Models.SwapShiftRequest>().Single(r => r.SwapID == id), null);
+			Assert.Equal("Declined by Bob Baker", Status(9001));
+			Assert.Equal("Deleted", Status(9002));
+			await Settled();
+		}
+
+		[Fact]
 		public async Task AvailabilityRequestFromMyAvailabilityTakesAChangedDayAndIsListed()
 		{
 			using var server = await SignIn();
@@ -171,6 +189,20 @@ namespace CalnoTec.Droid.Tests
 			var row = requests.ItemAdapter.GetView(0, null, requests);
 			Assert.Equal("", row.FindViewById<TextView>(ESS.Resource.Id.end).Text);
 			Assert.Equal("Awaiting approval", row.FindViewById<TextView>(ESS.Resource.Id.emptyText).Text);
+		}
+
+		[Fact]
+		public async Task MyAvailabilityShowsAllDayAndUnavailableDays()
+		{
+			using var server = await SignIn();
+			var availability = Show<ESSViewModels.EmployeeScheduleRequirementsViewModel>();
+			await Until(() => availability.Weeks?.Count > 0);
+			System.Collections.Generic.IEnumerable<string> Texts(Android.Views.View view, int id) =>
+				(view.Id == id ? new[] { ((TextView)view).Text } : new string[0]).Concat(view is Android.Views.ViewGroup group ? Enumerable.Range(0, group.ChildCount).SelectMany(i => Texts(group.GetChildAt(i), id)) : new string[0]);
+			var root = Fragment<ESS.Views.EmployeeScheduleRequirementsView>().View;
+			await Until(() => Texts(root, Shared.Resource.Id.timespanText).Count(t => t == "All day") == 2);
+			Assert.Equal(2, Texts(root, Shared.Resource.Id.emptyText).Count(t => t == "Unavailable"));
+			await Settled();
 		}
 
 		[Fact]

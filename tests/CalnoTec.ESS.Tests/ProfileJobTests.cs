@@ -42,5 +42,17 @@ namespace CalnoTec.ESS.Tests
 			await EssApp.Until(() => requests.Requests?.Count == 1);
 			Assert.Equal(DateTime.Today.AddDays(7), requests.Requests[0].StartDate?.Date);
 		}
+
+		[Fact]
+		public async Task AnAvailabilityRefusalIsAStringTheAppHolds()
+		{
+			using var app = new EssApp();
+			await app.SignInSession();
+			var service = app.Resolve<IEmployeeInfoService>();
+			var today = new PELDAVIKEmployeeCreateAvailabilityRequest { Start = DateTime.Today, AvailabilityRequestRange = new() };
+			var refused = await service.RaiseRequestAvailability(today);
+			Assert.False(refused.Success);
+			Assert.False(app.Resolve<Consortium.Client.Core.IStringService>().Get(refused.Message).StartsWith("_"));
+		}
 	}
 }

@@ -38,5 +38,22 @@ namespace CalnoTec.ESS.Tests
 			Assert.True((await swaps.CancelShiftSwap(505, mine.SwapID)).Success);
 			Assert.Equal("SenderCanceled", app.Server.State.Swaps.Single().Status);
 		}
+
+		[Fact]
+		public async Task MyShiftSwapsListsTheSwapsTheRecipientAnsweredBesideThoseWaitingOnThem()
+		{
+			using var app = new EssApp();
+			app.Server.State.Swaps.Add(new WfmStub.SwapRec { Id = 9001, SwapperId = 1001, SwapperShift = 503, SwappeeId = 1002, SwappeeShift = 505, Status = "SwapPending" });
+			app.Server.State.Swaps.Add(new WfmStub.SwapRec { Id = 9002, SwapperId = 1001, SwapperShift = 508, SwappeeId = 1002, SwappeeShift = 505, Status = "AwaitingManager" });
+			app.Server.State.Swaps.Add(new WfmStub.SwapRec { Id = 9003, SwapperId = 1001, SwapperShift = 503, SwappeeId = 1002, SwappeeShift = 504, Status = "RecipientDenied" });
+			await app.SignInSession("bob");
+			var vm = app.Open<MyShiftSwapsViewModel>();
+			await EssApp.Until(() => vm.Data != null);
+			var strings = app.Resolve<Consortium.Client.Core.IStringService>();
+			int[] Swaps(string section) => vm.Data.Single(s => s.Name == strings.Get(section)).Data.Select(w => w.SwapID).ToArray();
+			Assert.Equal(new[] { 9001 }, Swaps("shiftswap_requests_pendingme"));
+			Assert.Equal(new[] { 9002 }, Swaps("shiftswap_requests_pendingother"));
+			Assert.Equal(new[] { 9003 }, Swaps("shiftswap_requests_rejected"));
+		}
 	}
 }
