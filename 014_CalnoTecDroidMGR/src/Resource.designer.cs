@@ -577,6 +577,12 @@ namespace CalnoTec.Droid.MGR {
 			// aapt resource value: 0x7f7e408e
 			public static int approvalSummary = 2138980494;
 			
+			// aapt resource value: 0x7f923bd0
+			public static int majorexceptionstext = 2140290000;
+			
+			// aapt resource value: 0x7f923bd1
+			public static int minorexceptionstext = 2140290001;
+			
 			static Id() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}

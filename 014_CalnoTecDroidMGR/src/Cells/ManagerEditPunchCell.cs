@@ -176,6 +176,7 @@ namespace CalnoTec.Droid.MGR.Cells
             m_scheduledTime = (TextView)FindViewById(Resource.Id.ScheduledTime);
             m_actualTime = (TextView)FindViewById(Resource.Id.ActualTime);
             m_matchButton = (TextView)FindViewById(Resource.Id.MatchButton);
+            m_matchButton.Text = Localiser.Get("manager_editpunches_match");
 
             m_majorExceptionsView = FindViewById<RelativeLayout>(Resource.Id.majorexceptionscollection);
             m_minorExceptionsView = FindViewById<RelativeLayout>(Resource.Id.minorexceptionscollection);

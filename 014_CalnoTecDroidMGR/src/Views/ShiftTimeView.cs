@@ -90,6 +90,7 @@ namespace CalnoTec.Droid.MGR.Views
 			m_startTimePicker = (WFMIntervalTimePicker)view.FindViewById(Resource.Id.starttimepicker);
 			m_endTimePicker = (WFMIntervalTimePicker)view.FindViewById(Resource.Id.endtimepicker);
 			m_saveButton = (TextView)view.FindViewById(Resource.Id.saveButton);
+			m_saveButton.Text = Localiser.Get("edit_shift_save_text");
 			m_durationLabel = (TextView)view.FindViewById(Resource.Id.durationLabel);
 
 			m_startTimePicker.SetTimePickerTextColorAndSize(Android.Graphics.Color.Black);

@@ -74,6 +74,7 @@ namespace CalnoTec.Core.MGR.Models.EditPunches
     {
         public string ExceptionName { get; set; }
         public bool IsAcknowledged { get; set; }
+        public override string ToString() => ExceptionName;
     }
 
     /// <summary>One punch of the shift being edited: its scheduled and actual time.</summary>

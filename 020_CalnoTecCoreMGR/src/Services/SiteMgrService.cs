@@ -33,6 +33,7 @@ namespace CalnoTec.Core.MGR.Services.Abstract
         Task<Result<bool>> CancelTimeOff(long requestId, string comment);
         Task<Result<PELDAVIKPunchesForSchedule>> GetPunchesForShift(int shiftId);
         Task<Result<bool>> EditPunchedShift(int punchedShiftId, DateTime? start, DateTime? end);
+        Task<Result<bool>> AddPunchedShift(int employeeId, int scheduledShiftId, DateTime start, DateTime end);
         Task<Result<List<PELDAVIKAvailableUnfilledShift>>> GetUnfilledShifts(DateTime weekDay);
         Task<Result<bool>> FillShift(int shiftId, int employeeId);
         Task<Result<List<PELDAVIKEmployeeScheduleRequirementSummary>>> GetEmployeeAvailability(int employeeId);
@@ -151,6 +152,10 @@ namespace CalnoTec.Core.MGR.ServicesImplementation
                 commands.Add(new PELDAVIKModifyPunchedShiftEnd { PunchedShiftID = punchedShiftId, End = end });
             return Process(commands.ToArray());
         }
+
+        /// <summary>The employee's punched shift from start to end, for their scheduled shift.</summary>
+        public Task<Result<bool>> AddPunchedShift(int employeeId, int scheduledShiftId, DateTime start, DateTime end) =>
+            Process(new PELDAVIKAddPunchedShift { SiteID = SiteId, EmployeeID = employeeId, ScheduledShiftID = scheduledShiftId, Start = start }, new PELDAVIKAddPunchedShiftEnd { End = end });
 
         public async Task<Result<List<PELDAVIKAvailableUnfilledShift>>> GetUnfilledShifts(DateTime weekDay)
         {

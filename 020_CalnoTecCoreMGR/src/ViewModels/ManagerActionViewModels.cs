@@ -97,12 +97,14 @@ namespace CalnoTec.Core.MGR.ViewModels
 
     /// <summary>
     /// The punches of one worked shift; in edit mode the start and end punch take new times, and saving sends them
-    /// as punched-shift changes and reloads. Leaving with unsaved edits asks first.
+    /// as punched-shift changes and reloads. A scheduled shift without punches is added from picked times. The shift's
+    /// exceptions are its timecard's, the minor ones (in late, out early: the schedule's punch times don't mark them)
+    /// apart. Leaving with unsaved edits asks first; after a save the screen below reloads.
     /// </summary>
     public class ManagerEditPunchesViewModel : WFMViewModelWithService
     {
         private readonly IAlertBox m_alert;
-        private int m_shiftId, m_punchedShiftId;
+        private int m_employeeId, m_shiftId, m_punchedShiftId;
         private bool m_editing;
 
         protected override string AnalyticsViewModelName => "MGR: Edit Punches";
@@ -116,6 +118,16 @@ namespace CalnoTec.Core.MGR.ViewModels
         public string EditButtonText => Localiser.Get(m_editing ? "edit_shift_save_text" : "manager_edit_punches_edit_shift_text");
         public double ShiftDuration => Punches.Count(p => p.Actual.HasValue) == 2 ? (Punches.Last().Actual.Value - Punches.First().Actual.Value).TotalHours : 0;
 
+        public override bool Loading
+        {
+            get => base.Loading;
+            protected set
+            {
+                base.Loading = value;
+                RaisePropertyChanged(() => CanEditShift);
+            }
+        }
+
         public ManagerEditPunchesViewModel(ISiteMgrService service, ResultHandler resultHandler, IAlertBox alert, IConfigurationService configuration, IStringService stringService)
             : base(service, resultHandler, configuration, stringService)
         {
@@ -124,6 +136,7 @@ namespace CalnoTec.Core.MGR.ViewModels
 
         public override void OnViewInit(IConfiguration values)
         {
+            m_employeeId = values.GetInt("employeeId");
             m_shiftId = values.GetInt("shiftId");
             m_punchedShiftId = values.GetInt("punchedShiftId");
             base.OnViewInit(values);
@@ -142,6 +155,14 @@ namespace CalnoTec.Core.MGR.ViewModels
                 new EditShiftPunchData { IsStart = true, PunchCode = PELDAVIK.WFM.API.TnA.PunchCodes.ShiftStart, Scheduled = shift.ScheduledStartTime, Actual = shift.Start },
                 new EditShiftPunchData { IsStart = false, PunchCode = PELDAVIK.WFM.API.TnA.PunchCodes.ShiftStart, Scheduled = shift.ScheduledEndTime, Actual = shift.End },
             };
+            var day = shift.ScheduledStartTime ?? shift.Start;
+            var timecards = day.HasValue ? await m_service.GetSiteTimecards(day.Value) : null;
+            if (timecards != null && !Check(timecards))
+                return;
+            var exceptions = timecards?.Object.FirstOrDefault(t => m_punchedShiftId != 0 ? t.PunchedShiftID == m_punchedShiftId : t.ScheduledShiftID == m_shiftId)?.PunchExceptions ?? new string[0];
+            bool Minor(string name) => name == CalnoTec.Core.Models.Schedule.ShiftSummary.IN_LATE || name == CalnoTec.Core.Models.Schedule.ShiftSummary.OUT_EARLY;
+            MajorExceptions = exceptions.Where(x => !Minor(x)).Select(x => new EditPunchesExceptionItem { ExceptionName = x }).ToList();
+            MinorExceptions = exceptions.Where(Minor).Select(x => new EditPunchesExceptionItem { ExceptionName = x }).ToList();
             Changed();
         }
 
@@ -170,9 +191,15 @@ namespace CalnoTec.Core.MGR.ViewModels
 
         DateTime Time(bool start) => Punches.Where(p => p.IsStart == start).Select(p => p.Actual ?? p.Scheduled).FirstOrDefault() ?? DateTime.Now;
 
-        /// <summary>The picked shift times: the start and end punches that changed take them.</summary>
-        public void OnReturn(DateTime start, DateTime end)
+        /// <summary>The picked shift times: a new shift is stored with them, else the start and end punches that changed take them.</summary>
+        public async void OnReturn(DateTime start, DateTime end)
         {
+            if (IsNewShift)
+            {
+                if (Saved(await m_service.AddPunchedShift(m_employeeId, m_shiftId, start, end)))
+                    await LoadData();
+                return;
+            }
             foreach (var punch in Punches.Where(p => p.Actual != (p.IsStart ? start : end)).ToList())
                 SetPunchTime(punch, punch.IsStart ? start : end);
         }
@@ -208,10 +235,19 @@ namespace CalnoTec.Core.MGR.ViewModels
                 m_alert.ShowOK(Localiser.Get("manager_edit_punches"), Localiser.Get("manager_editpunches_end_before_start"));
                 return false;
             }
-            return Check(await m_service.EditPunchedShift(m_punchedShiftId, start, end));
+            return Saved(await m_service.EditPunchedShift(m_punchedShiftId, start, end));
         }
 
-        public void OnAddShift() => ShowViewModel<ShiftEdit.ShiftTimeViewModel>(new { start = DateTime.Now.ToString("o"), end = DateTime.Now.ToString("o") });
+        /// <summary>A stored change also tells the screen below, when this one closes, to read its data again.</summary>
+        bool Saved(PELDAVIK.WFM.API.Common.Result<bool> result)
+        {
+            if (!Check(result))
+                return false;
+            SetReturnParameters(new Params<bool>(true));
+            return true;
+        }
+
+        public void OnAddShift() => ShowViewModel<ShiftEdit.ShiftTimeViewModel>(new { start = Time(true).ToString("o"), end = Time(false).ToString("o") });
 
         public void OnShiftExceptionsClicked()
         {

@@ -140,6 +140,13 @@ namespace CalnoTec.Core.MGR.ViewModels
             if (shift?.Shift != null)
                 ShowViewModel<ManagerEditPunchesViewModel>(new { employeeId = shift.Employee.EmployeeID, shiftId = shift.Shift.ShiftId ?? 0, punchedShiftId = shift.Shift.PunchedShiftId ?? 0 });
         }
+
+        /// <summary>The punch edit screen closed after storing a change: the day is read again.</summary>
+        public void OnReturn(bool changed)
+        {
+            if (changed)
+                Load();
+        }
     }
 
     /// <summary>Time off requests of the site from a month back to three months ahead; a request opens its details.</summary>

@@ -110,7 +110,9 @@ namespace WfmStub
 			}));
 			app.MapPost(Mgr + "Utility.asmx/ProcessChangeCommands", Manager((me, body) =>
 			{
-				var errors = body["jsChangeCommands"]?.AsArray().Select(c => Command(me, c.AsObject())).Where(e => e != null).ToList() ?? new List<string> { "No commands" };
+				var punched = new Dictionary<PunchRec, DateTime?[]>();
+				var errors = body["jsChangeCommands"]?.AsArray().Select(c => Command(me, c.AsObject(), punched)).Where(e => e != null).ToList() ?? new List<string> { "No commands" };
+				errors.AddRange(punched.Select(p => PunchedShift(p.Key, p.Value[0], p.Value[1])).Where(e => e != null));
 				return Ok(new JsonObject { ["ResultCode"] = errors.Count == 0 ? 0 : 1, ["ErrorMessage"] = errors.FirstOrDefault() });
 			}));
 			// The site's unfilled shifts of the week holding selectedWeekDay (GetAvailableUnfilledShiftsRequest).
@@ -125,8 +127,11 @@ namespace WfmStub
 			}));
 		}
 
-		/// <summary>Applies one change command; the refusal's text, or null when done.</summary>
-		string Command(JsonObject me, JsonObject c)
+		/// <summary>
+		/// Applies one change command; the refusal's text, or null when done. A punched shift's new start and end (and a shift the
+		/// manager adds) are gathered in punched, and applied once the call's commands are all read (<see cref="PunchedShift"/>).
+		/// </summary>
+		string Command(JsonObject me, JsonObject c, Dictionary<PunchRec, DateTime?[]> punched)
 		{
 			string type = (string)c["__TYPE"] ?? string.Empty;
 			if (type.EndsWith("TimeOffRequest"))
@@ -139,26 +144,24 @@ namespace WfmStub
 				Audit(r, me, status, (string)c["Comment"] ?? string.Empty);
 				return null;
 			}
-			if (type.EndsWith("ModifyPunchedShiftStart") || type.EndsWith("ModifyPunchedShiftEnd"))
+			if (type.EndsWith("ModifyPunchedShiftStart") || type.EndsWith("ModifyPunchedShiftEnd") || type.EndsWith("AddPunchedShiftEnd"))
 			{
-				var start = State.Punches.FirstOrDefault(p => p.Id == ((int?)c["PunchedShiftID"] ?? 0) && p.Function == "START_SHIFT");
+				// An added shift's end names no punched shift: it is the one added before it in the call.
+				var id = (int?)c["PunchedShiftID"];
+				var start = id == null ? punched.Keys.Where(p => !State.Punches.Contains(p)).OrderBy(p => p.Id).LastOrDefault() : State.Punches.FirstOrDefault(p => p.Id == id && p.Function == "START_SHIFT");
 				if (start == null) return "No such punched shift";
-				var end = EndOf(start);
-				if (type.EndsWith("Start"))
-				{
-					var time = DateTime.Parse((string)c["Start"]);
-					if (end != null && time >= end.Time) return "The start must be before the end";
-					start.Original ??= start.Time;
-					start.Time = time;
-				}
-				else
-				{
-					var time = DateTime.Parse((string)c["End"]);
-					if (time <= start.Time) return "The end must be after the start";
-					if (end == null) State.Punches.Add(end = new PunchRec { Id = State.NextId(), EmployeeId = start.EmployeeId, Function = "END_SHIFT", JobId = start.JobId, Time = start.Time });
-					end.Original ??= end.Time;
-					end.Time = time;
-				}
+				if (!punched.TryGetValue(start, out var times)) punched[start] = times = new DateTime?[2];
+				if (type.EndsWith("Start")) times[0] = DateTime.Parse((string)c["Start"]);
+				else times[1] = DateTime.Parse((string)c["End"]);
+				return null;
+			}
+			if (type.EndsWith("AddPunchedShift"))
+			{
+				var e = State.Employee((int?)c["EmployeeID"] ?? 0);
+				var shift = State.Shifts.FirstOrDefault(s => s.Id == ((int?)c["ScheduledShiftID"] ?? 0));
+				if (e == null || shift != null && shift.EmployeeId != Store.Id(e)) return "No such employee or shift";
+				var job = (int?)c["JobID"] ?? shift?.JobId;
+				punched[new PunchRec { Id = State.NextId(), EmployeeId = Store.Id(e), Function = "START_SHIFT", JobId = job?.ToString(), Time = DateTime.Parse((string)c["Start"]) }] = new DateTime?[2];
 				return null;
 			}
 			if (type.EndsWith("AssignShift"))
@@ -198,6 +201,30 @@ namespace WfmStub
 				}).ToArray()),
 				["PreferredAvailList"] = new JsonArray(), ["FixedShiftList"] = new JsonArray()
 			};
+		}
+
+		/// <summary>
+		/// A punched shift's new start and end (null: unchanged), checked together so that they may pass each other's old times;
+		/// a start not yet stored is a shift the manager added. The refusal's text, or null when done.
+		/// </summary>
+		string PunchedShift(PunchRec start, DateTime? from, DateTime? to)
+		{
+			var added = !State.Punches.Contains(start);
+			var end = added ? null : EndOf(start);
+			if ((to ?? end?.Time) <= (from ?? start.Time)) return to.HasValue ? "The end must be after the start" : "The start must be before the end";
+			if (added) State.Punches.Add(start);
+			if (to.HasValue && end == null) State.Punches.Add(end = new PunchRec { Id = State.NextId(), EmployeeId = start.EmployeeId, Function = "END_SHIFT", JobId = start.JobId, Time = start.Time });
+			if (from.HasValue)
+			{
+				start.Original ??= start.Time;
+				start.Time = from.Value;
+			}
+			if (to.HasValue)
+			{
+				end.Original ??= end.Time;
+				end.Time = to.Value;
+			}
+			return null;
 		}
 
 		PunchRec EndOf(PunchRec start) => State.Punches.Where(p => p.EmployeeId == start.EmployeeId && p.Time > start.Time && (p.Function == "END_SHIFT" || p.Function == "START_SHIFT"))
