@@ -106,6 +106,41 @@ namespace CalnoTec.MGR.Tests
 		}
 
 		[Fact]
+		public async Task EditingBothPunchesPastTheOldEndIsSaved()
+		{
+			using var shell = new ManagerShell();
+			var state = shell.Server.State;
+			var day = Week.AddDays(-2);
+			var start = new WfmStub.PunchRec { Id = state.NextId(), EmployeeId = 1002, Function = "START_SHIFT", JobId = "11", Time = day.AddHours(6.5) };
+			lock (state)
+				state.Punches.AddRange(new[] { start, new WfmStub.PunchRec { Id = state.NextId(), EmployeeId = 1002, Function = "END_SHIFT", JobId = "11", Time = start.Time.AddMinutes(1) } });
+			var vm = shell.Open<ManagerEditPunchesViewModel>(new { punchedShiftId = start.Id });
+			await ManagerShell.Until(() => vm.Punches.Count == 2 && vm.Punches[1].Actual.HasValue);
+			vm.OnEditShift();
+			vm.SetPunchTime(vm.Punches[0], day.AddHours(9));
+			vm.SetPunchTime(vm.Punches[1], day.AddHours(17));
+			Assert.True(await vm.Save());
+			Assert.Equal(new[] { day.AddHours(9), day.AddHours(17) }, state.Punches.Where(p => p.EmployeeId == 1002).Select(p => p.Time));
+		}
+
+		[Fact]
+		public async Task AddingAShiftStoresItsPunchesAndTheirExceptionsShow()
+		{
+			using var shell = new ManagerShell();
+			var vm = shell.Open<ManagerEditPunchesViewModel>(new { employeeId = 1002, shiftId = 504 });
+			await ManagerShell.Until(() => vm.Punches.Count == 2 && vm.CanEditShift);
+			Assert.True(vm.IsNewShift);
+			vm.OnAddShift();
+			var scheduled = Week.AddDays(3).AddHours(8);
+			Assert.Equal(scheduled, DateTime.Parse(shell.Shown.Last().Item2["start"]));
+			vm.OnReturn(scheduled.AddMinutes(15), scheduled.AddHours(8.5));
+			await ManagerShell.Until(() => !vm.IsNewShift && vm.MinorExceptions.Count == 1);
+			Assert.Equal(new[] { scheduled.AddMinutes(15), scheduled.AddHours(8.5) }, shell.Server.State.Punches.Where(p => p.EmployeeId == 1002).Select(p => p.Time));
+			Assert.Equal("Out Late", vm.MajorExceptions.Single().ExceptionName);
+			Assert.Equal("In Late", vm.MinorExceptions.Single().ExceptionName);
+		}
+
+		[Fact]
 		public async Task FillingAnUnfilledShiftAssignsItAndAnEmployeeWhoCannotWorkItIsRefused()
 		{
 			using var shell = new ManagerShell();
