@@ -157,9 +157,7 @@ namespace CalnoTec.Core.MGR.ViewModels
             };
             var day = shift.ScheduledStartTime ?? shift.Start;
             var timecards = day.HasValue ? await m_service.GetSiteTimecards(day.Value) : null;
-            if (timecards != null && !Check(timecards))
-                return;
-            var exceptions = timecards?.Object.FirstOrDefault(t => m_punchedShiftId != 0 ? t.PunchedShiftID == m_punchedShiftId : t.ScheduledShiftID == m_shiftId)?.PunchExceptions ?? new string[0];
+            var exceptions = (timecards != null && Check(timecards) ? timecards.Object.FirstOrDefault(t => m_punchedShiftId != 0 ? t.PunchedShiftID == m_punchedShiftId : t.ScheduledShiftID == m_shiftId)?.PunchExceptions : null) ?? new string[0];
             bool Minor(string name) => name == CalnoTec.Core.Models.Schedule.ShiftSummary.IN_LATE || name == CalnoTec.Core.Models.Schedule.ShiftSummary.OUT_EARLY;
             MajorExceptions = exceptions.Where(x => !Minor(x)).Select(x => new EditPunchesExceptionItem { ExceptionName = x }).ToList();
             MinorExceptions = exceptions.Where(Minor).Select(x => new EditPunchesExceptionItem { ExceptionName = x }).ToList();
