@@ -1,6 +1,6 @@
 // Stand-in replacement of the workforce-management server, written from the app's request classes:
 // the site manager (MGR) routes - team, site timecards and their summary, time off and its approval,
-// punched shifts and their edits, unfilled shifts and filling them, employees' availability. Only managers may call them.
+// punched shifts, their edits and the shifts a manager adds, unfilled shifts and filling them, employees' availability. Only managers may call them.
 using System;
 using System.Collections.Generic;
 using System.Linq;
