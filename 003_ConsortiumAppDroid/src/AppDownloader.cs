@@ -19,9 +19,10 @@ namespace Consortium.App.Droid
 	[ConsortiumService]
 	public class AppDownloader : IAppDownloader
 	{
-		public AppDownloader(FileService file, IConfigurationService config, ILogger logger)
+		public AppDownloader(FileService file, IConfigurationService config, ILogger logger, IConsortiumClientProvider appManagerClient)
 		{
 			m_file = file;
+			m_client = appManagerClient.Client;
 			m_appName = config.AppConfig.GetString("AppName");
 			m_appFilename = m_appName.Replace(" ", string.Empty).ToLower();
 			m_logger = logger;
@@ -31,6 +32,7 @@ namespace Consortium.App.Droid
 		private System.Threading.CancellationTokenSource m_cancelSource;
 
 		private readonly FileService m_file;
+		private readonly Siesta.ISiestaClient m_client;
 		private readonly DownloadManager m_downloadManager;
 		private readonly ILogger m_logger;
 
@@ -77,6 +79,7 @@ namespace Consortium.App.Droid
 			try
 			{
 				m_logger.Info(@"--- DOWNLOADING APK: {0} ---", url);
+				downloadTask = m_client.DownloadFile(url, m_apkPath, m_cancelSource.Token, (done, total) => m_dialog.Progress = total > 0 ? (int)(done * 100 / total) : 0);
 
 				var downloadReply = await downloadTask.ConfigureAwait(false);
 

@@ -234,6 +234,8 @@ namespace Android.App
 		public ProgressDialog (Context context, int theme) : base (context, theme) { }
 		public string Message { get; private set; }
 		public bool Indeterminate { get; set; } = true;
+		/// <summary>How far the bar is, out of 100.</summary>
+		public int Progress { get; set; }
 		public void SetMessage (string message) => Message = message;
 		public void SetProgressStyle (ProgressDialogStyle style) { }
 	}

@@ -95,6 +95,8 @@ namespace Android.Content
 		public static List<Android.App.Activity> Stack { get; } = new List<Android.App.Activity> ();
 		public static Android.App.Activity Current => Stack.LastOrDefault ();
 		public static event EventHandler Changed;
+		/// <summary>The intents for another app (no activity of this one; an apk's install goes to the package installer), taken as they come.</summary>
+		public static List<Intent> Taken { get; } = new List<Intent> ();
 
 		public static void Start (Context from, Intent intent)
 		{
@@ -102,8 +104,10 @@ namespace Android.Content
 				Starter (from, intent);
 				return;
 			}
-			if (intent.Component == null || !typeof (Android.App.Activity).IsAssignableFrom (intent.Component))
+			if (intent.Component == null || !typeof (Android.App.Activity).IsAssignableFrom (intent.Component)) {
+				lock (Taken) Taken.Add (intent);
 				return;
+			}
 			if ((intent.Flags & (ActivityFlags.ClearTask | ActivityFlags.ClearTop)) != 0)
 				foreach (var old in Stack.ToArray ().Reverse ())
 					Close (old);

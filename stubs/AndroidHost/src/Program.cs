@@ -1,7 +1,8 @@
 // Stand-in for the Android host: the device's main thread and its screen, as a console. It launches the app, runs the
 // main looper (work the app posts and the awaits that come back to the main thread), prints the screen whenever it
-// changes, and takes commands from standard input: tap ID, type ID TEXT, back, gps LATITUDE LONGITUDE (the device's
-// position fix, as an emulator's location setting gives it), screen, quit. What the app itself
+// changes (and each toast, and each intent the app hands to another app, such as an update's install), and takes
+// commands from standard input: tap ID, type ID TEXT, back, gps LATITUDE LONGITUDE (the device's position fix, as an
+// emulator's location setting gives it), screen, quit. What the app itself
 // writes to the console is its log (as logcat on a device) and goes to standard error.
 using System;
 using System.Collections.Concurrent;
@@ -27,12 +28,15 @@ namespace AndroidHost
 			screenOut.WriteLine (c_usage);
 			Device.Launch ();
 			string shown = null;
-			int toasts = 0;
+			int toasts = 0, taken = 0;
 			while (true) {
 				Looper.MainLooper.RunPending ();
 				lock (Toast.Shown)
 					for (; toasts < Toast.Shown.Count; toasts++)
 						screenOut.WriteLine ("toast: " + Toast.Shown [toasts]);
+				lock (ActivityHost.Taken)
+					for (; taken < ActivityHost.Taken.Count; taken++)
+						screenOut.WriteLine ("intent: " + ActivityHost.Taken [taken].Action + " " + ActivityHost.Taken [taken].Data + " " + ActivityHost.Taken [taken].Type);
 				if (ActivityHost.Current == null) {
 					screenOut.WriteLine ("(the app has closed)");
 					return 0;

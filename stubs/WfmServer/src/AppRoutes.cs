@@ -1,7 +1,7 @@
 // Stand-in replacement of the workforce-management server, written from the app's request classes:
 // what the app reads beside the signed-in session - the customer's app configuration (010
 // JalvaviaDownloadRequest), the careers page and the app manager's versions (004 GetAppRequest,
-// GetListRequest), all from the seed.
+// GetListRequest) with their builds' downloads, all from the seed.
 using System.Linq;
 using System.Text.Json.Nodes;
 using Microsoft.AspNetCore.Builder;
@@ -29,6 +29,18 @@ namespace WfmStub
 			});
 			app.MapGet("/app/list/{platform}", (string platform) =>
 				Json(new JsonObject { ["Apps"] = new JsonArray(Builds(null, platform).Select(b => (JsonNode)new JsonObject { ["Version"] = (string)b["version"] }).ToArray()) }));
+			// The build a DownloadUrl names, as the package the device installs: an archive (as an apk is) holding its manifest.
+			app.MapGet("/app/download/{token}", (string token) =>
+			{
+				var build = (State.Seed["appBuilds"]?.AsArray() ?? new JsonArray()).FirstOrDefault(b => (string)b["token"] == token);
+				if (build == null)
+					return Results.NotFound();
+				var package = new System.IO.MemoryStream();
+				using (var archive = new System.IO.Compression.ZipArchive(package, System.IO.Compression.ZipArchiveMode.Create, true))
+				using (var manifest = new System.IO.StreamWriter(archive.CreateEntry("AndroidManifest.xml").Open()))
+					manifest.Write($"<manifest xmlns:android=\"http://schemas.android.com/apk/res/android\" package=\"{build["bundleId"]}\" android:versionName=\"{build["version"]}\" />");
+				return Results.File(package.ToArray(), "application/vnd.android.package-archive", $"{build["bundleId"]}.v{build["version"]}.apk");
+			});
 		}
 
 		/// <summary>The seeded builds of the app (all apps when bundleId is null) on the platform, oldest first.</summary>
