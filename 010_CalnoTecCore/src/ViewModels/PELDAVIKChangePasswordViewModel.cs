@@ -13,5 +13,11 @@ namespace CalnoTec.Core.ViewModels
             : base(localiser, configuration, session, spinner, themeService)
         {
         }
+
+        /// <summary>The reason the screen opened (an expired password) shows until a refusal replaces it.</summary>
+        public void Init(string reason)
+        {
+            ErrorMessage = reason;
+        }
     }
 }
