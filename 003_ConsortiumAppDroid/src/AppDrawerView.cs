@@ -49,12 +49,14 @@ namespace Consortium.App.Droid
 			bindingSet.Apply();
 		}
 
-		/// <summary>Back closes an open menu first, then the screens the shown one opened; the drawer keeps its last screen.</summary>
+		/// <summary>Back closes an open menu first, then a screen shown inside the shown one (a detail), then the screens the shown one opened; the drawer keeps its last screen.</summary>
 		public override void OnBackPressed()
 		{
 			var viewModel = BindContext as AppDrawerViewModel;
 			if (viewModel != null && viewModel.DrawerOpen)
 				viewModel.DrawerOpen = false;
+			else if ((SupportFragmentManager.Fragments.LastOrDefault(f => f.Id == ContentId) as ConsortiumFragment)?.GetTopFragment() is ConsortiumFragment inside)
+				inside.Close();
 			else if (SupportFragmentManager.Fragments.Count(f => f.Id == ContentId) > 1)
 				base.OnBackPressed();
 		}

@@ -106,7 +106,7 @@ namespace Consortium.Client.Droid
 				if (!target.Attach(view, request))
 					throw new InvalidOperationException(targetType.Name + " did not take " + viewType.Name);
 				// The screens the target let go for it (a fresh stack) are closed.
-				foreach (var gone in m_stack.Where(e => e.Target == target && e.View is Android.Support.V4.App.Fragment f && !f.IsAdded).ToList())
+				foreach (var gone in m_stack.Where(e => e.Target == target && e.View is Android.Support.V4.App.Fragment f && !f.IsAdded).SelectMany(WithHeld).ToList())
 				{
 					Drop(gone, false);
 					gone.ViewModel.Dispose();
@@ -161,10 +161,10 @@ namespace Consortium.Client.Droid
 			if (index < 0)
 				return;
 			// CloseStack closes the screens above the view model (a sign-out's sign-in screen), which the one right above returns to;
-			// the lowest goes first, so none of them comes back (and reloads) as a screen over it closes.
+			// the lowest goes first, so none of them comes back (and reloads) as a screen over it closes, but after the screens shown in it.
 			var stack = closeType == ViewCloseType.CloseStack;
-			var closing = stack ? m_stack.Skip(index + 1).Reverse().ToList() : new List<Entry> { m_stack[index] };
-			foreach (var entry in Enumerable.Reverse(closing))
+			var closing = stack ? m_stack.Skip(index + 1).Reverse().ToList() : WithHeld(m_stack[index]).ToList();
+			foreach (var entry in Enumerable.Reverse(closing).SelectMany(WithHeld).Distinct().ToList())
 				Drop(entry, true);
 			var below = stack ? m_stack[index] : index > 0 && index <= m_stack.Count ? m_stack[index - 1] : null;
 			foreach (var entry in closing)
@@ -173,6 +173,12 @@ namespace Consortium.Client.Droid
 					below?.ViewModel.DeliverReturn(entry.ViewModel);
 				entry.ViewModel.Dispose();
 			}
+		}
+
+		/// <summary>The entry after the screens shown in it, and in those: the order they close in, none after the screen that holds it.</summary>
+		private IEnumerable<Entry> WithHeld(Entry entry)
+		{
+			return m_stack.Where(e => e.Target != null && e.Target == entry.View as IConsortiumViewTarget).SelectMany(WithHeld).Append(entry).ToList();
 		}
 
 		private void Drop(Entry entry, bool detach)

@@ -67,7 +67,7 @@ namespace CalnoTec.Droid.DEMO.Views
 			// Compared by reference, so only the current top fragment is removed and any other
 			// source is refused.
 			if (source != null && (object)topFragment == (object)source) {
-				FragmentManager.BeginTransaction ().Remove (topFragment).Commit ();
+				ChildFragmentManager.BeginTransaction ().Remove (topFragment).Commit ();
 				return true;
 			}
 
