@@ -143,5 +143,28 @@ namespace CalnoTec.ESS.Tests
 			Assert.False(app.Resolve<ITermsOfUseService>().ShouldShowToS("alice"));
 			File.Delete(skipped);
 		}
+
+		[Fact]
+		public async Task SignOutWithTheDemoDetailOpenShowsTheSignInScreenAndAnotherUserSignsIn()
+		{
+			using var app = new EssApp();
+			var skipped = Path.Combine(EssApp.Documents, "app_skipped_version.txt");
+			File.WriteAllText(skipped, "1.1");
+			Assert.True(await app.SignIn("manager", "Manager1"));
+			await AcceptTerms(app);
+			await EssApp.Until(() => app.Screen is PELDAVIKDrawerViewModel);
+			// The district manager's Demo, and a work item's detail shown inside its list's screen.
+			Assert.True(Device.Tap("consortium_drawer_menu"));
+			await EssApp.Until(() => Device.Find("Demo") != null);
+			Device.Tap("Demo");
+			await EssApp.Until(() => Device.Find("Count the safe") != null);
+			Device.Tap("Count the safe");
+			await EssApp.Until(() => Device.Screen().Contains("workitemtitle \"Count the safe\""));
+			await SignOut(app);
+
+			Assert.True(await app.SignIn("bob"));
+			await EssApp.Until(() => app.Screen is TermsOfUseViewModel);
+			File.Delete(skipped);
+		}
 	}
 }

@@ -498,11 +498,13 @@ namespace Android.App
 		public FragmentTransaction SetCustomAnimations (int enter, int exit) => this;
 		public FragmentTransaction SetCustomAnimations (int enter, int exit, int popEnter, int popExit) => this;
 
-		/// <summary>Runs the transaction now (there is no frame loop to defer it to).</summary>
+		/// <summary>Runs the transaction now (there is no frame loop to defer it to); the child fragments of a removed fragment are gone with it.</summary>
 		public int Commit ()
 		{
 			if (m_committed)
 				throw new Java.Lang.IllegalStateException ("commit already called");
+			if (m_manager.HostFragment != null && m_manager.HostFragment.IsRemoving && m_manager.HostFragment.m_state == 0)
+				throw new Java.Lang.IllegalStateException ("FragmentManager has been destroyed");
 			m_committed = true;
 			m_manager.Run (m_ops, m_backStackName, m_addToBackStack);
 			return m_addToBackStack ? m_manager.BackStackEntryCount - 1 : -1;
