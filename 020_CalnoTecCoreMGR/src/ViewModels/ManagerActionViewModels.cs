@@ -304,7 +304,7 @@ namespace CalnoTec.Core.MGR.ViewModels
         public static DateTime Time(IConfiguration values, string key) => DateTime.Parse(values.GetString(key, DateTime.Today.ToString("o")), CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind);
     }
 
-    /// <summary>The team members whose primary job is one of the unfilled shift's jobs; one opens the fill confirmation.</summary>
+    /// <summary>The team members who hold one of the unfilled shift's jobs (their jobs as the employee's jobs read them); one opens the fill confirmation.</summary>
     public class ManagerAvailableEmployeesViewModel : ManagerListViewModel<ManagerDataRow>
     {
         private IConfiguration m_shift;
@@ -326,14 +326,25 @@ namespace CalnoTec.Core.MGR.ViewModels
         {
             var team = await m_service.GetTeam();
             var jobs = (m_shift.GetString("jobNames") ?? string.Empty).Split(',').Select(j => j.Trim()).ToList();
-            if (Check(team))
-                SetItems(team.Object.Where(e => e.IsActive && jobs.Contains(e.PrimaryJobName)).Select(e => new ManagerDataRow { Item = e, Columns = new[] { $"{e.LastName}, {e.FirstName}", e.PrimaryJobName } }));
+            if (!Check(team))
+                return;
+            var rows = new List<ManagerDataRow>();
+            foreach (var e in team.Object.Where(e => e.IsActive))
+            {
+                var held = await m_service.GetEmployeeJobs(e.EmployeeID.GetValueOrDefault());
+                if (!Check(held))
+                    return;
+                var job = held.Object.Select(j => j.Name).FirstOrDefault(jobs.Contains);
+                if (job != null)
+                    rows.Add(new ManagerDataRow { Item = e, Columns = new[] { $"{e.LastName}, {e.FirstName}", job } });
+            }
+            SetItems(rows);
         }
 
         public void RowSelected(ManagerDataRow row)
         {
             if (row?.Item is PELDAVIKEmployeeContactInformation e)
-                ShowViewModel<ManagerFillShiftViewModel>(new { shiftId = m_shift.GetString("shiftId"), start = m_shift.GetString("start"), end = m_shift.GetString("end"), jobNames = m_shift.GetString("jobNames"), employeeId = e.EmployeeID.GetValueOrDefault(), employeeName = row.Columns[0], employeeJob = e.PrimaryJobName });
+                ShowViewModel<ManagerFillShiftViewModel>(new { shiftId = m_shift.GetString("shiftId"), start = m_shift.GetString("start"), end = m_shift.GetString("end"), jobNames = m_shift.GetString("jobNames"), employeeId = e.EmployeeID.GetValueOrDefault(), employeeName = row.Columns[0], employeeJob = row.Columns[1] });
         }
 
         public void OnReturn(bool filled)
