@@ -108,6 +108,9 @@ namespace CalnoTec.Core.MGR.Models.DailyOverview
             IsEmployeeBorrowed = timecard.IsEmployeeBorrowed ?? false;
             Exceptions = (timecard.PunchExceptions ?? new string[0]).Select(x => new SiteTimecardException { Text = x }).ToList();
             Jobs = (timecard.JobIDs ?? new int[0]).Select(x => new SiteTimecardJob { JobName = jobName(x) }).ToList();
+            EmployeeID = timecard.EmployeeID;
+            ShiftID = timecard.ScheduledShiftID;
+            PunchedShiftID = timecard.PunchedShiftID;
         }
 
         public DateTime? ShiftStartPlanned { get; }
@@ -119,6 +122,9 @@ namespace CalnoTec.Core.MGR.Models.DailyOverview
         public bool IsEmployeeBorrowed { get; }
         public List<SiteTimecardException> Exceptions { get; }
         public List<SiteTimecardJob> Jobs { get; }
+        public int EmployeeID { get; }
+        public int? ShiftID { get; }
+        public int? PunchedShiftID { get; }
     }
 
     public class DailyOverviewDetails : SortableData

@@ -348,6 +348,13 @@ namespace CalnoTec.Core.MGR.ViewModels
             string Job(int id) => team.Object.FirstOrDefault(e => e.PrimaryJobID == id)?.PrimaryJobName ?? id.ToString();
             SetItems(timecards.Object.Select(t => new DailyOverviewDetails { Timecard = new SiteTimecardEntry(t, Job), Columns = new[] { t.EmployeeFullName, t.JobIDs?.Length > 0 ? Job(t.JobIDs[0]) : string.Empty, string.Empty } }));
         }
+
+        /// <summary>An employee's name opens the punch edit of the day's shift, as on the Schedule.</summary>
+        public void ShowEditPunches(DailyOverviewDetails row)
+        {
+            if (row?.Timecard != null)
+                ShowViewModel<ManagerEditPunchesViewModel>(new { employeeId = row.Timecard.EmployeeID, shiftId = row.Timecard.ShiftID ?? 0, punchedShiftId = row.Timecard.PunchedShiftID ?? 0 });
+        }
     }
 
     /// <summary>The punch exceptions of the site's pay week: employee, day and exception (the filter).</summary>
