@@ -41,7 +41,7 @@ namespace CalnoTec.Core.MGR.ViewModels
             var swaps = (body?.SwapShiftApprovals ?? new PELDAVIKSwapShiftApproval[0]).Select(s => new ApprovalData
             {
                 Swap = s, ColorHighlight = Colour(s.StatusCode),
-                Columns = new[] { s.Swapper?.FullName, Date(s.RequestedFor), s.Swappee?.FullName, $"{StatusText(s.StatusCode, localiser)}\n{localiser.Get("manager_approval_shift_swap")}" }
+                Columns = new[] { $"{s.Swapper?.FullName}\n{s.Swappee?.FullName}", Date(s.RequestedFor), Date(s.RequestedFor), $"{StatusText(s.StatusCode, localiser)}\n{localiser.Get("manager_approval_shift_swap")}" }
             });
             var availability = (body?.AvailabilityApprovals ?? new PELDAVIKAvailabilityApproval[0]).Select(a => new ApprovalData
             {
