@@ -363,7 +363,7 @@ namespace CalnoTec.Core.MGR.ViewModels
         protected override string AnalyticsViewModelName => "MGR: Punch Exceptions";
         protected override string[] Headers => new[] { "manager_column_employee", "manager_column_date", "manager_column_exceptions" };
         protected override int FilterColumn => 2;
-        public DateTime WeekStart { get; set; } = DateTime.Today.AddDays(-(int)DateTime.Today.DayOfWeek);
+        public DateTime WeekStart { get; set; } = DateTime.Today.GetStartOfWeek(TinyIoCContainer.Current.Resolve<IModuleSettingsService>().FirstDayOfWeek.DayOfWeek);
 
         public ManagerPunchExceptionsViewModel(ISiteMgrService service, ResultHandler resultHandler, IConfigurationService configuration, IStringService stringService)
             : base(service, resultHandler, configuration, stringService) { }
