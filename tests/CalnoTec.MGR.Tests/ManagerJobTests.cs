@@ -125,8 +125,8 @@ namespace CalnoTec.MGR.Tests
 		{
 			using var shell = new ManagerShell();
 			var vm = shell.Open<ManagerAvailableEmployeesViewModel>(new { shiftId = 603, start = Week.ToString("o"), end = Week.ToString("o"), jobNames = "Host" });
-			await ManagerShell.Until(() => vm.Items.Count == 1);
-			Assert.Equal("Chen, Carol", vm.Items[0].Columns[0]);
+			await ManagerShell.Until(() => vm.Items.Count == 3);
+			Assert.Equal(new[] { "Archer, Alice", "Chen, Carol", "Lopez, Maria" }, vm.Items.Select(r => r.Columns[0]).OrderBy(n => n));
 		}
 
 		[Fact]
