@@ -59,8 +59,13 @@ namespace CalnoTec.ESS.Tests
 			var session = Assert.IsAssignableFrom<SessionViewModel>(Screen);
 			// The sign-in screen signs in at the environment chosen, once it has taken it.
 			await Until(() => (session as CalnoTec.Core.ViewModels.PELDAVIKSessionViewModel)?.WFMAddress == Resolve<IConfigurationService>().UserSettings.Environment.Address);
-			Device.Type("username", user);
-			Device.Type("password", password);
+			// A late refill of the stored user name (the screen taking its environment) replaces what was typed: typed again.
+			for (var i = 0; i < 10 && (i == 0 || ((CalnoTec.Core.ViewModels.PELDAVIKSessionViewModel)session).UserName != user); i++)
+			{
+				Device.Type("username", user);
+				Device.Type("password", password);
+				await Task.Delay(100);
+			}
 			Device.Tap("signinbutton");
 			await Until(() => Session.IsSignedIn || session.IsLoggingIn);
 			await Until(() => Session.IsSignedIn ? Screen != session : !session.IsLoggingIn);

@@ -40,7 +40,8 @@ namespace CalnoTec.ESS.Tests
 			Device.Tap("positive");
 			await EssApp.Until(() => Text("submitButton") == "Done");
 			Device.Tap("submitButton");
-			await Shows("Save");
+			// Saved once the editor has closed and its environment stands in the list.
+			await EssApp.Until(() => Device.Find("editText") == null && Device.Find(name) != null);
 			Device.Tap("Save");
 		}
 
