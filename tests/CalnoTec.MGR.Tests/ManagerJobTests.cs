@@ -37,6 +37,18 @@ namespace CalnoTec.MGR.Tests
 		}
 
 		[Fact]
+		public async Task ScheduleNamesAShiftsJobThatIsNobodysPrimaryJob()
+		{
+			using var shell = new ManagerShell();
+			Assert.True((await TinyIoCContainer.Current.Resolve<ISiteMgrService>().FillShift(602, 1000)).Success);
+			var vm = shell.Open<ManagerScheduleViewModel>();
+			await ManagerShell.Until(() => !vm.Loading);
+			vm.Date = Week.AddDays(6);
+			await ManagerShell.Until(() => vm.Items.Any(s => s.Employee.EmployeeID == 1000));
+			Assert.Equal("Cook", vm.Items.Single(s => s.Employee.EmployeeID == 1000).Columns[1]);
+		}
+
+		[Fact]
 		public async Task ApprovingATimeOffRequestStoresTheDecisionAndASecondIsRefused()
 		{
 			using var shell = new ManagerShell();
@@ -196,7 +208,7 @@ namespace CalnoTec.MGR.Tests
 		}
 
 		[Fact]
-		public async Task DailyOverviewShowsTheDaysPunches()
+		public async Task DailyOverviewShowsTheDaysPunchesAndReadsThemAgainAfterASavedEdit()
 		{
 			using var shell = new ManagerShell();
 			var vm = shell.Open<ManagerDailyOverviewViewModel>();
@@ -206,6 +218,13 @@ namespace CalnoTec.MGR.Tests
 			vm.Load();
 			await ManagerShell.Until(() => !vm.Loading && vm.Items.Count == 1);
 			Assert.Equal(Week.AddDays(-6).AddHours(9).AddMinutes(2), vm.Items[0].Timecard.ShiftStartActual);
+			var edit = shell.Open<ManagerEditPunchesViewModel>(new { punchedShiftId = vm.Items[0].Timecard.PunchedShiftID });
+			await ManagerShell.Until(() => edit.Punches.Count == 2 && edit.Punches[0].Actual.HasValue);
+			edit.OnEditShift();
+			edit.SetPunchTime(edit.Punches[0], Week.AddDays(-6).AddHours(9));
+			Assert.True(await edit.Save());
+			vm.DeliverReturn(edit);
+			await ManagerShell.Until(() => vm.Items[0].Timecard.ShiftStartActual == Week.AddDays(-6).AddHours(9));
 		}
 
 		[Fact]
@@ -240,6 +259,7 @@ namespace CalnoTec.MGR.Tests
 		public async Task ScheduleRequirementShowsTheEmployeesAvailabilityByDay()
 		{
 			using var shell = new ManagerShell();
+			Assert.True(await TinyIoCContainer.Current.Resolve<CalnoTec.Core.ESS.Services.ESSModuleSettingsService>().Setup(shell.Client, new PELDAVIK.WFM.API.PELDAVIKModule.Site { nativeId = "100" }));
 			var details = shell.Open<ManagerEmployeeScheduleRequirementsDetailsViewModel>(new { employeeId = 1001 });
 			await ManagerShell.Until(() => details.Weeks.Count == 1);
 			Assert.True(details.HasNoEndDate);
@@ -247,10 +267,11 @@ namespace CalnoTec.MGR.Tests
 			var vm = (ManagerEmployeeScheduleRequirementWeekDetailViewModel)ConsortiumViewModel.Create(shell.Shown.Last().Item1, shell.Shown.Last().Item2);
 			await ManagerShell.Until(() => vm.Sections.Count == 7);
 			vm.OnTabSelected(ManagerEmployeeScheduleRequirementWeekDetailViewModel.ScheduleRequirementWeekType.General);
-			var monday = (CalnoTec.Core.MGR.Models.Availability.ScheduleRequirementAvailabilityEntry)vm.Sections[1].Items[0];
+			Assert.Equal(DayOfWeek.Monday, vm.Sections[0].Day);
+			var monday = (CalnoTec.Core.MGR.Models.Availability.ScheduleRequirementAvailabilityEntry)vm.Sections[0].Items[0];
 			Assert.Equal(new TimeSpan?[] { TimeSpan.FromHours(8), TimeSpan.FromHours(18) }, new[] { monday.Start, monday.End });
-			Assert.True(vm.Sections[3].IsAllDay);
-			Assert.NotNull(((CalnoTec.Core.MGR.Models.Availability.ScheduleRequirementAvailabilityEntry)vm.Sections[0].Items[0]).EmptyString);
+			Assert.True(vm.Sections[2].IsAllDay);
+			Assert.NotNull(((CalnoTec.Core.MGR.Models.Availability.ScheduleRequirementAvailabilityEntry)vm.Sections[6].Items[0]).EmptyString);
 		}
 
 		[Fact]

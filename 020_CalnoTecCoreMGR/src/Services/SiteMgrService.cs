@@ -22,6 +22,8 @@ namespace CalnoTec.Core.MGR.Services.Abstract
     {
         string SiteId { get; set; }
         Task<Result<List<PELDAVIKEmployeeContactInformation>>> GetTeam();
+        /// <summary>The names of the site's jobs by id; none when the server gives none.</summary>
+        Task<Dictionary<int, string>> GetJobNames();
         Task<Result<List<PELDAVIKAvailableJobSummary>>> GetEmployeeJobs(int employeeId);
         Task<Result<PELDAVIKSiteTimecard[]>> GetSiteTimecards(DateTime date);
         Task<Result<List<PELDAVIKEmployeeTimecardSummary>>> GetTimecardSummary(DateTime start, DateTime end);
@@ -53,15 +55,17 @@ namespace CalnoTec.Core.MGR.ServicesImplementation
     {
         private readonly ISiestaClient _client;
         private readonly IJDAVersionService _version;
+        private readonly IBusinessUnitService _businessUnit;
 
         public string SiteId { get; set; }
 
         private int Site => int.TryParse(SiteId, out int id) ? id : 0;
 
-        public SiteMgrService(ISiestaClient client, IJDAVersionService version)
+        public SiteMgrService(ISiestaClient client, IJDAVersionService version, IBusinessUnitService businessUnit)
         {
             _client = client;
             _version = version;
+            _businessUnit = businessUnit;
         }
 
         /// <summary>The reply as a result, its object picked from the message when the server said success.</summary>
@@ -80,6 +84,9 @@ namespace CalnoTec.Core.MGR.ServicesImplementation
             var reply = await _client.Post<EmployeeContactInfoResponse>(new EmployeeContactInfoRequest { siteID = SiteId, effectiveTimestamp = DateTime.Today });
             return ToResult(reply, r => r.data?.ToList() ?? new List<PELDAVIKEmployeeContactInformation>());
         }
+
+        public async Task<Dictionary<int, string>> GetJobNames() =>
+            (await _businessUnit.GetJobs(_client, Site, System.Threading.CancellationToken.None))?.ToDictionary(j => j.JobID, j => j.JobName) ?? new Dictionary<int, string>();
 
         public async Task<Result<List<PELDAVIKAvailableJobSummary>>> GetEmployeeJobs(int employeeId)
         {

@@ -441,7 +441,8 @@ namespace CalnoTec.Core.MGR.ViewModels
             var times = SelectedTab == ScheduleRequirementWeekType.Fixed
                 ? (m_requirement.FixedShiftList ?? new PELDAVIKEmployeeScheduleFixedShiftCycleDay[0]).Where(d => d.WeekNumber == m_week).SelectMany(d => (d.JobSegments ?? new List<PELDAVIKEmployeeScheduleFixedShiftEntry>()).Select(j => new PELDAVIKEmployeeScheduleRequirementCycleDay { DayOfWeek = d.DayOfWeek, StartTime = j.StartTime, EndTime = j.EndTime }))
                 : ((SelectedTab == ScheduleRequirementWeekType.Preferred ? m_requirement.PreferredAvailList : m_requirement.GeneralAvailList) ?? new PELDAVIKEmployeeScheduleRequirementCycleDay[0]).Where(d => d.WeekNumber == m_week);
-            Sections = Enumerable.Range(0, 7).Select(day =>
+            var first = (int)TinyIoC.TinyIoCContainer.Current.Resolve<CalnoTec.Core.Services.IModuleSettingsService>().FirstDayOfWeek.DayOfWeek;
+            Sections = Enumerable.Range(first, 7).Select(day => day % 7).Select(day =>
             {
                 var mine = times.Where(t => t.DayOfWeek == day).ToList();
                 var allDay = mine.Any(t => t.EndTime - t.StartTime >= TimeSpan.FromDays(1));

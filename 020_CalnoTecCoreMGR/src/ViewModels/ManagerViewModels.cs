@@ -102,7 +102,7 @@ namespace CalnoTec.Core.MGR.ViewModels
             if (!Check(team) || !Check(timecards))
                 return;
             m_scheduleModel.Schedule = new PELDAVIKScheduleData { BUSettings = new PELDAVIKBusinessUnitSettings { LocalBusinessUnitTime = DateTime.Now } };
-            var jobs = team.Object.Where(e => e.PrimaryJobID.HasValue).GroupBy(e => e.PrimaryJobID.Value).ToDictionary(g => g.Key, g => g.First().PrimaryJobName);
+            var jobs = await m_service.GetJobNames();
             var shifts = timecards.Object.Select(t => Row(t, team.Object.FirstOrDefault(e => e.EmployeeID == t.EmployeeID) ?? new PELDAVIKEmployeeContactInformation { EmployeeID = t.EmployeeID, LastName = t.EmployeeFullName }, jobs)).ToList();
             var scheduled = timecards.Object.Where(t => t.ScheduledShiftID.HasValue).ToList();
             var worked = scheduled.Where(t => t.PunchedStart.HasValue).ToList();
@@ -355,7 +355,8 @@ namespace CalnoTec.Core.MGR.ViewModels
             var timecards = await m_service.GetSiteTimecards(Date);
             if (!Check(team) || !Check(timecards))
                 return;
-            string Job(int id) => team.Object.FirstOrDefault(e => e.PrimaryJobID == id)?.PrimaryJobName ?? id.ToString();
+            var jobs = await m_service.GetJobNames();
+            string Job(int id) => jobs.TryGetValue(id, out var name) ? name : id.ToString();
             SetItems(timecards.Object.Select(t => new DailyOverviewDetails { Timecard = new SiteTimecardEntry(t, Job), Columns = new[] { t.EmployeeFullName, t.JobIDs?.Length > 0 ? Job(t.JobIDs[0]) : string.Empty, string.Empty } }));
         }
 
@@ -364,6 +365,13 @@ namespace CalnoTec.Core.MGR.ViewModels
         {
             if (row?.Timecard != null)
                 ShowViewModel<ManagerEditPunchesViewModel>(new { employeeId = row.Timecard.EmployeeID, shiftId = row.Timecard.ShiftID ?? 0, punchedShiftId = row.Timecard.PunchedShiftID ?? 0 });
+        }
+
+        /// <summary>The punch edit screen closed after storing a change: the day is read again.</summary>
+        public void OnReturn(bool changed)
+        {
+            if (changed)
+                Load();
         }
     }
 
