@@ -132,20 +132,22 @@ namespace CalnoTec.Droid.Tests
 		}
 
 		[Fact]
-		public async Task MyShiftSwapsListsADeclinedAndACancelledSwapWithTheirStatus()
+		public async Task MyShiftSwapsListsADeclinedACancelledAndAManagerDeniedSwapWithTheirStatus()
 		{
 			using var server = await SignIn();
 			lock (server.State)
 			{
 				server.State.Swaps.Add(new WfmStub.SwapRec { Id = 9001, SwapperId = 1001, SwapperShift = 503, SwappeeId = 1002, SwappeeShift = 505, Status = "RecipientDenied" });
 				server.State.Swaps.Add(new WfmStub.SwapRec { Id = 9002, SwapperId = 1001, SwapperShift = 502, SwappeeId = 1003, SwappeeShift = 506, Status = "SenderCanceled" });
+				server.State.Swaps.Add(new WfmStub.SwapRec { Id = 9003, SwapperId = 1001, SwapperShift = 508, SwappeeId = 1003, SwappeeShift = 507, Status = "Denied" });
 			}
 			Show<ESSViewModels.MyShiftSwapsViewModel>();
 			var table = ActivityHost.Current.FindViewById<CollectionControl>(ESS.Resource.Id.swapsTable);
-			await Until(() => table.ItemAdapter.Rows.OfType<CalnoTec.Core.ESS.Models.SwapShiftRequest>().Count(r => r.SwapID != 0) == 2);
+			await Until(() => table.ItemAdapter.Rows.OfType<CalnoTec.Core.ESS.Models.SwapShiftRequest>().Count(r => r.SwapID != 0) == 3);
 			string Status(int id) => (string)new ESS.Converters.ShiftSwapStatusToStringConverter().ConvertValue(table.ItemAdapter.Rows.OfType<CalnoTec.Core.ESS.Models.SwapShiftRequest>().Single(r => r.SwapID == id), null);
 			Assert.Equal("Declined by Bob Baker", Status(9001));
 			Assert.Equal("Deleted", Status(9002));
+			Assert.Equal("Denied by manager", Status(9003));
 			await Settled();
 		}
 

@@ -12,7 +12,7 @@ using ESSViewModels = CalnoTec.Core.ESS.ViewModels;
 
 namespace CalnoTec.Droid.Tests
 {
-	/// <summary>My Schedule's week: a tapped shift's day and its swap, a tapped time-off request and its cancel.</summary>
+	/// <summary>My Schedule's week: a tapped shift's day, its swap and its time off, a tapped time-off request and its cancel.</summary>
 	public partial class DroidScreenTests
 	{
 		private async Task<(ESSViewModels.ScheduleWeekViewModel week, CollectionControl table)> ShowWeek(Func<ESSViewModels.ScheduleWeekViewModel, bool> loaded)
@@ -29,10 +29,9 @@ namespace CalnoTec.Droid.Tests
 			return Enumerable.Range(0, events.ChildCount).Select(events.GetChildAt).OfType<CollectionItemView>().First(c => which((ScheduleEvent)c.BindContext));
 		}
 
-		[Fact]
-		public async Task AShiftTappedInTheWeekOpensItsDayWhoseSwapActionSubmitsThePickedShift()
+		/// <summary>The week stepped to the next one and its Wednesday's shift tapped: the week and the shift's day opened above it.</summary>
+		private async Task<(ESSViewModels.ScheduleWeekViewModel week, ESSViewModels.ScheduleDayViewModel day)> OpenNextWeeksShiftDay()
 		{
-			using var server = await SignIn();
 			var (week, table) = await ShowWeek(w => true);
 			var next = week.DateSpinner.CurrentDate.AddDays(7);
 			Fragment<ESS.Views.ScheduleWeekView>().View.FindViewById<Button>(Shared.Resource.Id.datespinner_nextbutton).PerformClick();
@@ -41,6 +40,14 @@ namespace CalnoTec.Droid.Tests
 			EventCell(table, 2, e => e.IsShift).PerformClick();
 			var day = Assert.IsType<ESSViewModels.ScheduleDayViewModel>(_presenter.ViewModels.Last());
 			Assert.Equal(next.AddDays(2), day.CurrentDate);
+			return (week, day);
+		}
+
+		[Fact]
+		public async Task AShiftTappedInTheWeekOpensItsDayWhoseSwapActionSubmitsThePickedShift()
+		{
+			using var server = await SignIn();
+			await OpenNextWeeksShiftDay();
 			await Until(() => Fragment<ESS.Views.ScheduleDayView>().View.FindViewById(ESS.Resource.Id.swapShiftFrame) != null);
 			Fragment<ESS.Views.ScheduleDayView>().View.FindViewById(ESS.Resource.Id.swapShiftFrame).PerformClick();
 			await Until(() => _presenter.ViewModels.Last() is Consortium.Controls.Core.PickerViewModel);
@@ -48,6 +55,27 @@ namespace CalnoTec.Droid.Tests
 			ActivityHost.Current.FindViewById<View>(Shared.Resource.Id.done_button).PerformClick();
 
 			await Until(() => { lock (server.State) return server.State.Swaps.Any(w => w.SwapperShift == 508 && w.SwappeeShift == 505 && w.Status == "SwapPending"); });
+			await Settled();
+		}
+
+		[Fact]
+		public async Task ATimeOffRequestRaisedFromAShiftsDayShowsInTheWeekItReturnsTo()
+		{
+			using var server = await SignIn();
+			var (week, day) = await OpenNextWeeksShiftDay();
+			await Until(() => Fragment<ESS.Views.ScheduleDayView>().View.FindViewById(ESS.Resource.Id.requestOffFrame) != null);
+			Fragment<ESS.Views.ScheduleDayView>().View.FindViewById(ESS.Resource.Id.requestOffFrame).PerformClick();
+			var form = Assert.IsType<ESSViewModels.RaiseHolidayRequestViewModel>(_presenter.ViewModels.Last());
+			await Until(() => form.AccrualTypes != null);
+			ActivityHost.Current.FindViewById<View>(ESS.Resource.Id.typeButton).PerformClick();
+			ActivityHost.Current.FindViewById<CollectionControl>(Shared.Resource.Id.picker).PerformItemClick(null, 0, 0);
+			ActivityHost.Current.FindViewById<View>(Shared.Resource.Id.done_button).PerformClick();
+			ActivityHost.Current.FindViewById<View>(ESS.Resource.Id.raiseButton).PerformClick();
+			await Until(() => _presenter.ViewModels.Last() == day);
+
+			ActivityHost.Current.PerformBackPressed();
+			await Until(() => _presenter.ViewModels.Last() == week);
+			await Until(() => !week.Loading && !week.BackgroundLoading && week.Days[2].Events.Any(e => e.IsHoliday));
 			await Settled();
 		}
 

@@ -18,7 +18,7 @@ namespace CalnoTec.ESS.Tests
 			await app.SignInSession();
 			var vm = app.Open<ShiftPickupListViewModel>();
 			await EssApp.Until(() => vm.Items != null);
-			vm.DateSpinner.Init(DateTime.Today.AddDays(7), CalnoTec.Core.Controls.DateSpinner.TimePeriod.Day);
+			vm.DateSpinner.Init(app.Server.State.WeekOf(DateTime.Today).AddDays(11), CalnoTec.Core.Controls.DateSpinner.TimePeriod.Day);
 			await EssApp.Until(() => vm.Items?.Any(s => s.ShiftID == "603") == true);
 			vm.ShiftSelected(vm.Items.Single());
 			Dialog.Showing.Last().PerformButtonClick(DialogButtonType.Positive);

@@ -131,11 +131,11 @@ namespace CalnoTec.Core.ESS.ViewModels
 				requestSec.Data = pendingOther.ToArray();
 			}
 			returnValue.Add(requestSec);
-			// Shift swaps Reject or Cancelled - Not pending approval within requests you are making
+			// Shift swaps Reject, Cancelled or denied by the manager - Not pending approval within requests you are making
 			// Add in those that have been submitted for approval
-			List<SwapShiftRequest> rejected = m_requestData.Where((x) => { return x.RequestedStatus == RequestStatus.Complete || x.RequestedStatus == RequestStatus.Rejected || x.RequestedStatus == RequestStatus.Cancelled || x.RequestedStatus == RequestStatus.ApprovedWaitlae; }).ToList();
+			List<SwapShiftRequest> rejected = m_requestData.Where((x) => { return x.RequestedStatus == RequestStatus.Complete || x.RequestedStatus == RequestStatus.Rejected || x.RequestedStatus == RequestStatus.Cancelled || x.RequestedStatus == RequestStatus.ApprovedWaitlae || x.RequestedStatus == RequestStatus.ManagerDenied; }).ToList();
 			// Add in requests that you are being asked to approve
-			List<SwapShiftRequest> rejectedMine = m_approvalData.Where((x) => { return x.RequestedStatus == RequestStatus.Complete || x.RequestedStatus == RequestStatus.Rejected || x.RequestedStatus == RequestStatus.Cancelled || x.RequestedStatus == RequestStatus.ApprovedWaitlae; }).ToList();
+			List<SwapShiftRequest> rejectedMine = m_approvalData.Where((x) => { return x.RequestedStatus == RequestStatus.Complete || x.RequestedStatus == RequestStatus.Rejected || x.RequestedStatus == RequestStatus.Cancelled || x.RequestedStatus == RequestStatus.ApprovedWaitlae || x.RequestedStatus == RequestStatus.ManagerDenied; }).ToList();
 			// Added only when either list has closed entries; requested ones come before approval
 			// ones.
 			SwapShiftRequestSection rejectedSec = new SwapShiftRequestSection() { Name = Localiser.Get("shiftswap_requests_rejected") };

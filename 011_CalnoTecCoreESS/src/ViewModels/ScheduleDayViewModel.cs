@@ -91,12 +91,14 @@ namespace CalnoTec.Core.ESS.ViewModels
 			ShowViewModel<RaiseHolidayRequestViewModel>(new { date = shift.Start.GetValueOrDefault(CurrentDate).Date });
 		}
 
-		/// <summary>A request the form raised ("success") shows on the day: it loads again.</summary>
+		/// <summary>A request the form raised ("success") shows on the day: it loads again, and so does the week it returns to.</summary>
 		public override void OnViewDidReturn(IConfiguration values)
 		{
 			base.OnViewDidReturn(values);
-			if (values.GetBoolean("success"))
+			if (values.GetBoolean("success")) {
+				SetReturnParameters(new { success = true });
 				OnViewReload();
+			}
 		}
 
 		/// <summary>Lists the shifts the shift can be swapped with; the one picked is asked for (OnReturn).</summary>

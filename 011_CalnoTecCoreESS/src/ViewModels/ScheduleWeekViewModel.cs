@@ -33,11 +33,11 @@ namespace CalnoTec.Core.ESS.ViewModels
 				ShowViewModel<ScheduleDayViewModel>(new { date = ev.Start.GetValueOrDefault().Date });
 		}
 
-		/// <summary>A request cancelled on its screen leaves the week: it loads again.</summary>
+		/// <summary>A request cancelled on its screen, or raised from a day ("success"), changes the week: it loads again.</summary>
 		public override void OnViewDidReturn(IConfiguration values)
 		{
 			base.OnViewDidReturn(values);
-			if (values.GetBoolean("cancelled"))
+			if (values.GetBoolean("cancelled") || values.GetBoolean("success"))
 				OnViewReload();
 		}
 	}

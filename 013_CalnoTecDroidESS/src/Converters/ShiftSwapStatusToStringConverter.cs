@@ -27,13 +27,14 @@ namespace CalnoTec.Droid.ESS.Converters
                     // In progress reads as waiting on the other employee for the user's own
                     // requests, and as waiting on the user otherwise.
                     return source.IsMine ? localiser.Get("shiftswap_requests_pendingemployee") : localiser.Get("shiftswap_requests_pendingme");
-                case PELDAVIK.WFM.API.RequestStatus.Deleted:
                 // A cancelled swap comes as "x" (GetApprovalStatus: HistoricalError).
                 case PELDAVIK.WFM.API.RequestStatus.HistoricalError:
                     return localiser.Get("shiftswap_requests_deleted");
                 case PELDAVIK.WFM.API.RequestStatus.DeniedM:
                     return localiser.Get("shiftswap_requests_denied");
                 case PELDAVIK.WFM.API.RequestStatus.DeniedME:
+                // A swap the manager denied comes as "d" (GetApprovalStatus: Deleted).
+                case PELDAVIK.WFM.API.RequestStatus.ManagerDenied:
                     return localiser.Get("shiftswap_requests_deniedmanager");
                 case PELDAVIK.WFM.API.RequestStatus.Rejected:
                     // A swap declined by the employee asked comes as "r"; that employee reads it as denied.

@@ -58,8 +58,8 @@ namespace WfmStub
 			{
 				lock (State)
 				{
-					var week = State.WeekOf(Store.ParseDate((string)ctx.Request.RouteValues["calendarDate"]));
-					return Ok(new JsonArray(State.Shifts.Where(s => s.EmployeeId == null && s.Start >= week && s.Start < week.AddDays(7) && CanTake(me, s)).Select(AvailableJson).ToArray()));
+					var day = Store.ParseDate((string)ctx.Request.RouteValues["calendarDate"]).Date;
+					return Ok(new JsonArray(State.Shifts.Where(s => s.EmployeeId == null && s.Start.Date == day && CanTake(me, s)).Select(AvailableJson).ToArray()));
 				}
 			}));
 			app.MapPut("/data/wfmess/api/v1-beta1/myAvailableShifts/{shiftId}/claim", Auth((ctx, me) =>
