@@ -33,8 +33,8 @@ namespace CalnoTec.Droid.ESS.Converters
                 case PELDAVIK.WFM.API.RequestStatus.DeniedM:
                     return localiser.Get("shiftswap_requests_denied");
                 case PELDAVIK.WFM.API.RequestStatus.DeniedME:
-                // A swap the manager denied comes as "d" (GetApprovalStatus: Deleted).
-                case PELDAVIK.WFM.API.RequestStatus.ManagerDenied:
+                // A swap the manager denied comes as "d" (GetApprovalStatus: Deleted, the value of ManagerDenied).
+                case PELDAVIK.WFM.API.RequestStatus.Deleted:
                     return localiser.Get("shiftswap_requests_deniedmanager");
                 case PELDAVIK.WFM.API.RequestStatus.Rejected:
                     // A swap declined by the employee asked comes as "r"; that employee reads it as denied.
