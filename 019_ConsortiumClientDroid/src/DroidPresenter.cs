@@ -35,7 +35,7 @@ namespace Consortium.Client.Droid
 		}
 
 		/// <summary>The view models shown, the top one last.</summary>
-		public IEnumerable<ConsortiumViewModel> ViewModels { get { return m_stack.Select(e => e.ViewModel); } }
+		public IEnumerable<ConsortiumViewModel> ViewModels { get { lock (ActivityHost.Stack) return m_stack.Select(e => e.ViewModel).ToList(); } }
 
 		/// <summary>The view model an activity was started for (called in its OnCreate).</summary>
 		public static ConsortiumViewModel TakeViewModel(Intent intent)
@@ -64,9 +64,17 @@ namespace Consortium.Client.Droid
 
 		/// <summary>
 		/// A view model that shows another while it is set up (a drawer its landing screen) has its
-		/// own view up first: the inner show waits until the outer one is done.
+		/// own view up first: the inner show waits until the outer one is done. A show or close runs
+		/// whole, one at a time, as on the main thread: one from another thread (an await's, a timer's)
+		/// waits for the one under way, and the host reads the screen between them.
 		/// </summary>
 		public void Show(Type viewModelType, IDictionary<string, string> parameters, ViewShowType showType, Type attachTarget, ConsortiumViewModel source)
+		{
+			lock (ActivityHost.Stack)
+				ShowInTurn(viewModelType, parameters, showType, attachTarget, source);
+		}
+
+		private void ShowInTurn(Type viewModelType, IDictionary<string, string> parameters, ViewShowType showType, Type attachTarget, ConsortiumViewModel source)
 		{
 			if (m_deferred != null)
 			{
@@ -156,6 +164,12 @@ namespace Consortium.Client.Droid
 		}
 
 		public void Close(ConsortiumViewModel viewModel, ViewCloseType closeType)
+		{
+			lock (ActivityHost.Stack)
+				CloseInTurn(viewModel, closeType);
+		}
+
+		private void CloseInTurn(ConsortiumViewModel viewModel, ViewCloseType closeType)
 		{
 			var index = m_stack.FindIndex(e => e.ViewModel == viewModel);
 			if (index < 0)

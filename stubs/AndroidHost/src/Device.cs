@@ -61,6 +61,13 @@ namespace AndroidHost
 		/// </summary>
 		public static View Find (string id)
 		{
+			// Read between the app's shows and closes (which hold the activity stack), as a device's main thread takes a tap between its steps.
+			lock (ActivityHost.Stack)
+				return FindNow (id);
+		}
+
+		static View FindNow (string id)
+		{
 			if (Root == null)
 				return null;
 			var views = Visible (Root).ToList ();
