@@ -22,6 +22,21 @@ namespace CalnoTec.ESS.Tests
 		public readonly WfmStub.WfmServer Server = WfmStub.WfmServer.Start(0);
 		internal static readonly string Documents = Path.Combine(Path.GetTempPath(), "android-host", "data", "com.calnotec.wfm", "Documents");
 
+		/// <summary>The device's main thread, as the host runs it: the app starts on it, and its posted work and awaits come back to it.</summary>
+		static EssApp()
+		{
+			using var started = new System.Threading.ManualResetEventSlim();
+			new System.Threading.Thread(() =>
+			{
+				Android.OS.Looper.PrepareMainLooper();
+				started.Set();
+				while (true)
+					if (Android.OS.Looper.MainLooper.RunPending() == 0)
+						System.Threading.Thread.Sleep(5);
+			}) { IsBackground = true }.Start();
+			started.Wait();
+		}
+
 		public EssApp()
 		{
 			Directory.CreateDirectory(Documents);

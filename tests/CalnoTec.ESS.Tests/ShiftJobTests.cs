@@ -21,6 +21,8 @@ namespace CalnoTec.ESS.Tests
 			vm.DateSpinner.Init(app.Server.State.WeekOf(DateTime.Today).AddDays(11), CalnoTec.Core.Controls.DateSpinner.TimePeriod.Day);
 			await EssApp.Until(() => vm.Items?.Any(s => s.ShiftID == "603") == true);
 			vm.ShiftSelected(vm.Items.Single());
+			// The confirmation is shown on the main thread, once it takes it.
+			await EssApp.Until(() => Dialog.Showing.Count > 0);
 			Dialog.Showing.Last().PerformButtonClick(DialogButtonType.Positive);
 			await EssApp.Until(() => app.Server.State.Shifts.Single(s => s.Id == 603).EmployeeId == 1001);
 		}

@@ -42,7 +42,8 @@ namespace CalnoTec.ESS.Tests
 			again.SelectedType = again.AccrualTypes[1];
 			again.FromDate = again.ToDate = DateTime.Today.AddDays(3);
 			await again.SubmitRequest();
-			Assert.Equal(app.Resolve<IStringService>().Get("raiserequest_overlap_title"), Dialog.Showing.Last().Title);
+			// The refusal is shown on the main thread, once it takes it.
+			await EssApp.Until(() => Dialog.Showing.LastOrDefault()?.Title == app.Resolve<IStringService>().Get("raiserequest_overlap_title"));
 
 			Assert.True((await service.CancelHolidayRequest(listed.StartDate, listed.EndDate, listed.PayAdjustmentID, listed.ID, listed.LastModifiedTimestamp.Value)).Object);
 			Assert.Equal(WfmStub.Store.Cancelled, raised.Status);

@@ -22,6 +22,8 @@ namespace AndroidHost
 		/// <summary>Starts the app in the named assembly as a launcher tap does: Application, OnCreate, then the launcher activity.</summary>
 		public static Application Launch (string appAssembly = "CalnoTec.Droid")
 		{
+			if (!OnMainThread)
+				return OnMain (() => Launch (appAssembly));
 			JNIEnv.Load (new CalmeLiaCharts.ChartLibrary ());
 			// The device's locale (Settings > Languages), which the app formats dates and amounts in.
 			CultureInfo.DefaultThreadCurrentCulture = CultureInfo.DefaultThreadCurrentUICulture = CultureInfo.CurrentCulture = CultureInfo.CurrentUICulture = new CultureInfo ("en-US");
@@ -34,6 +36,24 @@ namespace AndroidHost
 			app.OnCreate ();
 			app.StartActivity (new Intent (app, types.Single (t => t.GetCustomAttribute<ActivityAttribute> ()?.MainLauncher == true)));
 			return app;
+		}
+
+		static bool OnMainThread => Android.OS.Looper.MainLooper.Thread == null || Android.OS.Looper.MainLooper.Thread == System.Threading.Thread.CurrentThread;
+
+		/// <summary>Input from another thread (a test's) is taken on the main thread, between the app's steps, as a device takes a finger's.</summary>
+		static T OnMain<T> (Func<T> step)
+		{
+			T result = default;
+			Exception error = null;
+			using (var done = new System.Threading.ManualResetEventSlim ()) {
+				new Android.OS.Handler (Android.OS.Looper.MainLooper).Post (() => {
+					try { result = step (); } catch (Exception e) { error = e; } finally { done.Set (); }
+				});
+				done.Wait ();
+			}
+			if (error != null)
+				System.Runtime.ExceptionServices.ExceptionDispatchInfo.Throw (error);
+			return result;
 		}
 
 		/// <summary>The top dialog's content, else the current activity's window.</summary>
@@ -107,6 +127,8 @@ namespace AndroidHost
 		/// <summary>Taps a view (a list row through its item click), or a button of the top dialog; false if there is none by that name.</summary>
 		public static bool Tap (string id)
 		{
+			if (!OnMainThread)
+				return OnMain (() => Tap (id));
 			var dialog = Dialog.Showing.LastOrDefault ();
 			if (dialog != null && Enum.TryParse (id, true, out DialogButtonType kind) && dialog.Buttons.ContainsKey (kind)) {
 				dialog.PerformButtonClick (kind);
@@ -134,6 +156,8 @@ namespace AndroidHost
 		/// <summary>Types into a text field, as a finger on it and the keyboard do; false if there is none by that name.</summary>
 		public static bool Type (string id, string text)
 		{
+			if (!OnMainThread)
+				return OnMain (() => Type (id, text));
 			var view = Find (id);
 			// A date or time picker is turned to the typed date (year-month-day) or time (hours:minutes); an interval picker's
 			// minute wheel turns in its steps (Increment), so 10:30 on a 15-minute wheel is its third step.
@@ -160,6 +184,10 @@ namespace AndroidHost
 		/// <summary>The back key: closes a cancelable dialog, else goes to the current activity.</summary>
 		public static void Back ()
 		{
+			if (!OnMainThread) {
+				OnMain (() => { Back (); return true; });
+				return;
+			}
 			var dialog = Dialog.Showing.LastOrDefault ();
 			if (dialog != null) {
 				if (dialog.Cancelable)
