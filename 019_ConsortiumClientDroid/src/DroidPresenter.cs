@@ -181,11 +181,15 @@ namespace Consortium.Client.Droid
 			foreach (var entry in Enumerable.Reverse(closing).SelectMany(WithHeld).Distinct().ToList())
 				Drop(entry, true);
 			var below = stack ? m_stack[index] : index > 0 && index <= m_stack.Count ? m_stack[index - 1] : null;
+			// The screen below takes its return on the main thread, as an activity resumes there, also after a close from another thread (a timer's).
 			foreach (var entry in closing)
 			{
-				if (entry == closing.Last())
-					below?.ViewModel.DeliverReturn(entry.ViewModel);
-				entry.ViewModel.Dispose();
+				var returned = entry == closing.Last() ? below : null;
+				ConsortiumBindings.OnMainThread(() =>
+				{
+					returned?.ViewModel.DeliverReturn(entry.ViewModel);
+					entry.ViewModel.Dispose();
+				});
 			}
 		}
 

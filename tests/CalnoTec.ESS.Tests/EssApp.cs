@@ -29,6 +29,7 @@ namespace CalnoTec.ESS.Tests
 			new System.Threading.Thread(() =>
 			{
 				Android.OS.Looper.PrepareMainLooper();
+				System.Threading.SynchronizationContext.SetSynchronizationContext(new MainThreadContext(System.Threading.SynchronizationContext.Current));
 				started.Set();
 				while (true)
 					if (Android.OS.Looper.MainLooper.RunPending() == 0)
@@ -62,6 +63,18 @@ namespace CalnoTec.ESS.Tests
 			Resolve<CalnoTec.Core.Services.Abstract.ISettingsService>().AutoLoginMode = CalnoTec.Core.Models.AutoLoginMode.Disabled;
 		}
 
+		/// <summary>The main thread's context: the looper's, counting the app's async void methods under way on it (a screen taking its return).</summary>
+		sealed class MainThreadContext : System.Threading.SynchronizationContext
+		{
+			internal static int Running;
+			readonly System.Threading.SynchronizationContext m_looper;
+			public MainThreadContext(System.Threading.SynchronizationContext looper) { m_looper = looper; }
+			public override void Post(System.Threading.SendOrPostCallback d, object state) => m_looper.Post(d, state);
+			public override void OperationStarted() => System.Threading.Interlocked.Increment(ref Running);
+			public override void OperationCompleted() => System.Threading.Interlocked.Decrement(ref Running);
+			public override System.Threading.SynchronizationContext CreateCopy() => this;
+		}
+
 		public SessionService Session => TinyIoCContainer.Current.Resolve<SessionService>();
 
 		public T Resolve<T>() where T : class => TinyIoCContainer.Current.Resolve<T>();
@@ -72,8 +85,12 @@ namespace CalnoTec.ESS.Tests
 		public async Task<bool> SignIn(string user = "alice", string password = "Password1")
 		{
 			var session = Assert.IsAssignableFrom<SessionViewModel>(Screen);
+			// A screen signed in from stays busy until it takes its return (a sign-out's), which clears the form: typed after it.
+			await Until(() => !session.IsLoggingIn);
 			// The sign-in screen signs in at the environment chosen, once it has taken it.
 			await Until(() => (session as CalnoTec.Core.ViewModels.PELDAVIKSessionViewModel)?.WFMAddress == Resolve<IConfigurationService>().UserSettings.Environment.Address);
+			// and has ended its return (from the settings), which clears the form.
+			await Until(() => MainThreadContext.Running == 0);
 			// A late refill of the stored user name (the screen taking its environment) replaces what was typed: typed again.
 			for (var i = 0; i < 10 && (i == 0 || ((CalnoTec.Core.ViewModels.PELDAVIKSessionViewModel)session).UserName != user); i++)
 			{

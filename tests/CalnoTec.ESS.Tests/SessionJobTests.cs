@@ -39,7 +39,7 @@ namespace CalnoTec.ESS.Tests
 			await EssApp.Until(() => app.Screen is PELDAVIKDrawerViewModel && Device.Find("scheduleweekfittedcollection") != null);
 			await SignOut(app);
 
-			Assert.True(string.IsNullOrEmpty(((SessionViewModel)app.Screen).Password));
+			await EssApp.Until(() => string.IsNullOrEmpty(((SessionViewModel)app.Screen).Password));
 			Assert.True(await app.SignIn("bob"));
 			// bob has his own terms to accept.
 			await EssApp.Until(() => app.Screen is TermsOfUseViewModel);
