@@ -89,7 +89,7 @@ namespace CalnoTec.ESS.Tests
 			await Until(() => !session.IsLoggingIn);
 			// The sign-in screen signs in at the environment chosen, once it has taken it.
 			await Until(() => (session as CalnoTec.Core.ViewModels.PELDAVIKSessionViewModel)?.WFMAddress == Resolve<IConfigurationService>().UserSettings.Environment.Address);
-			// and has ended its return (from the settings), which clears the form.
+			// Typed once it has ended its return (from the settings too), which clears the form.
 			await Until(() => MainThreadContext.Running == 0);
 			// A late refill of the stored user name (the screen taking its environment) replaces what was typed: typed again.
 			for (var i = 0; i < 10 && (i == 0 || ((CalnoTec.Core.ViewModels.PELDAVIKSessionViewModel)session).UserName != user); i++)

@@ -38,7 +38,7 @@ namespace AndroidHost
 			return app;
 		}
 
-		static bool OnMainThread => Android.OS.Looper.MainLooper.Thread == null || Android.OS.Looper.MainLooper.Thread == System.Threading.Thread.CurrentThread;
+		static bool OnMainThread => Android.OS.Looper.MyLooper () == Android.OS.Looper.MainLooper;
 
 		/// <summary>Input from another thread (a test's) is taken on the main thread, between the app's steps, as a device takes a finger's.</summary>
 		static T OnMain<T> (Func<T> step)
