@@ -188,6 +188,11 @@ namespace Consortium.App.Core
 
 			foreach (var module in m_modules)
 			{
+				if (module.Drawers == null)
+				{
+					continue;
+				}
+
 				foreach (var drawer in module.Drawers)
 				{
 					if (drawer.Visibility == id)
