@@ -325,9 +325,10 @@ namespace Consortium.App.Core
 						break;
 					case SignInResult.Reason.IncompatibleVersion:
 						// An incompatible version replaces the sign-in view with the update view.
-						// It doesn't report a failure, so the spinner is left for the return path
-						// to dismiss.
+						// It doesn't report a failure, so the spinner is dismissed here because no
+						// return path runs.
 						ShowViewModel<AppUpdateViewModel>(new { allowSkip = true, loginPrompt = true }, ViewShowType.Replace);
+						DismissSigningInSpinner();
 						break;
 					case SignInResult.Reason.ConnectionError:
 						OnSignInFailed(Localiser.Get("session_no_connection"), result);
