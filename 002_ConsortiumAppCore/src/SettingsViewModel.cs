@@ -314,14 +314,14 @@ namespace Consortium.App.Core
 						Configuration.SetEnvironment(null);
 					}
 
-					EnvIndex = Configuration.GetEnvironmentIndex();
+					EnvIndex = Environments.Count > 1 ? 0 : -1;
 				}
 
                 RaisePropertyChanged(() => Environments);
 
-				// Deleting a row at or before the selection moves the selection index down by one
+				// Deleting a row before the selection moves the selection index down by one
 				// to keep it pointing at the same row.
-				if(index <= EnvIndex)
+				if(index < EnvIndex)
 				{
 					EnvIndex--;
 				}
