@@ -111,7 +111,11 @@ namespace PELDAVIK.WFM.API.Employee
             reqSchedule.siteId = site.nativeId;
             RestReply<Private.Employee.MySchedule2012Response> scheduleReply = await client.Post<Private.Employee.MySchedule2012Response>(reqSchedule);
 
-            // The schedule reply is used without a success check.
+            if (scheduleReply == null || scheduleReply.Object == null || !scheduleReply.Success)
+            {
+                return DateTime.MinValue;
+            }
+
             var scheduleWeekStartDate = scheduleReply.Object.data.FirstOrDefault()?.WeekStarting;
             return scheduleWeekStartDate != null ? (DateTime)scheduleWeekStartDate : DateTime.MinValue;
         }
