@@ -364,7 +364,7 @@ namespace PELDAVIK.WFM.API.Employee.Services
             var result = raiseTimeOffResult.ConstructResultObject<bool, RaiseTimeOffResponse>(_peldavikVersionService.Version);
 
             // Only Errors[0] is passed on, so any further errors are not reported to the caller.
-            if (result.Success && raiseTimeOffResult.Result.Object.data.Errors != null && raiseTimeOffResult.Result.Object.data.Errors.Length > 0)
+            if (result.Success && raiseTimeOffResult.Result.Object.data?.Errors != null && raiseTimeOffResult.Result.Object.data.Errors.Length > 0)
             {
                 result.Message = raiseTimeOffResult.Result.Object.data.Errors[0].Type;
                 result.Code = raiseTimeOffResult.Result.Object.data.Errors[0].Value;
@@ -450,7 +450,7 @@ namespace PELDAVIK.WFM.API.Employee.Services
         {
             var result = cancelTimeOffResult.ConstructResultObject<bool, CancelTimeOffResponse>(_peldavikVersionService.Version);
 
-            if (result.Success && cancelTimeOffResult.Result.Object.data.Errors != null && cancelTimeOffResult.Result.Object.data.Errors.Length > 0)
+            if (result.Success && cancelTimeOffResult.Result.Object.data?.Errors != null && cancelTimeOffResult.Result.Object.data.Errors.Length > 0)
             {
                 result.Message = cancelTimeOffResult.Result.Object.data.Errors[0].Type;
                 result.Code = cancelTimeOffResult.Result.Object.data.Errors[0].Value;
