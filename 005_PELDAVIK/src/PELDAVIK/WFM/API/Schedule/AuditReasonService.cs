@@ -46,9 +46,9 @@ namespace PELDAVIK.WFM.API.Schedule
                 siteId = nativeSiteId
             }, ct).ConfigureAwait(false);
 
-            // Falls back to an empty array on a null or failed response; Object itself is not
-            // checked for null before reading data.
-            return response != null && response.Success && response.Object.data != null ? (IEnumerable<PELDAVIKNameAndID>)response.Object.data : new PELDAVIKNameAndID[] { };
+            // Falls back to an empty array on a null or failed response, or when Object or its
+            // data is null.
+            return response != null && response.Success && response.Object != null && response.Object.data != null ? (IEnumerable<PELDAVIKNameAndID>)response.Object.data : new PELDAVIKNameAndID[] { };
         }
 
         private async Task<IEnumerable<PELDAVIKNameAndID>> GetAuditReasons_Public(ISiestaClient client, int nativeSiteId, CancellationToken ct)
