@@ -67,7 +67,7 @@ namespace PELDAVIK.WFM.API.Services
             };
 
             // 2017R2 doesn't support the flattening endpoint we're using, but can be overridden with a custom endpoint
-            if (_peldavikVersionService.Version >= PELDAVIKVersion.V2017R3)
+            if (_peldavikVersionService.Version >= PELDAVIKVersion.V2017R3 || useCustomEndpoint)
             {
                 if (useCustomEndpoint)
                 {
