@@ -567,7 +567,7 @@ namespace PELDAVIK.WFM.API.Services
 
             // The 2012 reply is a list. Only the first entry whose BadgeNumber equals the trimmed
             // username is used, and any later duplicates are ignored.
-            var data = response.Object.data.FirstOrDefault(x => x.BadgeNumber == username);
+            var data = response.Object.data?.FirstOrDefault(x => x.BadgeNumber == username);
 
             // If no badge matches, the result is returned with no Object and Success never set
             // here.
@@ -627,6 +627,12 @@ namespace PELDAVIK.WFM.API.Services
         /// <returns>The result object.</returns>
         private Result<PELDAVIKEmployeeInfoByHomeSite> BuildEmployeeInfoResultFromPrivateAPI(Task<RestReply<EmployeeInformationResponse>> restReply)
         {
+            // An empty body leaves Object null, which ConstructResultObject cannot read.
+            if (restReply.Result.Success && restReply.Result.Object == null)
+            {
+                return new Result<PELDAVIKEmployeeInfoByHomeSite> { Success = true, Object = new PELDAVIKEmployeeInfoByHomeSite() };
+            }
+
             var result = new Result<PELDAVIKEmployeeInfoByHomeSite>(restReply.ConstructResultObject<PELDAVIKEmployeeInfoByHomeSite, EmployeeInformationResponse>(_peldavikVersionService.Version));
 
             if (result.Success)
