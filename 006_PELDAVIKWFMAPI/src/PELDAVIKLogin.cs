@@ -190,7 +190,7 @@ namespace PELDAVIK.WFM.API
                 // entry would throw in ToLowerInvariant.
                 if (modules.Any(moduleName => moduleName.ToLowerInvariant().Contains("ess")))
                     drawerItems.Add("ess");
-                if (modules.Any(moduleName => moduleName.ToLowerInvariant().Contains("sitemgrmome") || moduleName.ToLowerInvariant().Contains("sitemgremployee4")))
+                if (modules.Any(moduleName => moduleName.ToLowerInvariant().Contains("sitemgrhome") || moduleName.ToLowerInvariant().Contains("sitemgremployee4")))
                     drawerItems.Add("sitemgr");
                 if (modules.Any(moduleName => moduleName.ToLowerInvariant().Contains("bossitemgrhome")))
                     drawerItems.Add("eso");
