@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -69,8 +70,8 @@ namespace PELDAVIK.WFM.API
             const string startMarker = "_globals =";
             const string endMarker = ";";
 
-            // The first ";" after the marker ends the JSON, so a semicolon inside a string value
-            // in the globals would cut the text short and make deserialization fail.
+            // The object is read as one whole JSON value, so a semicolon inside a string value
+            // in the globals stays part of that value.
             int startPos = html.IndexOf(startMarker);
             if (startPos < 0)
                 return null;
@@ -82,7 +83,9 @@ namespace PELDAVIK.WFM.API
 
             // Malformed JSON throws here rather than returning null; a JSON null literal leaves
             // data null and the next line would throw.
-            Globals data = JsonConvert.DeserializeObject<Globals>(html.Substring(startPos, endPos - startPos));
+            Globals data;
+            using (var reader = new JsonTextReader(new StringReader(html.Substring(startPos))))
+                data = JsonSerializer.CreateDefault().Deserialize<Globals>(reader);
             List<PELDAVIKModule> modules = new List<PELDAVIKModule>();
             // Module order in the result is ess, sitemgr, dm, eso; the older parser adds eso
             // before dm.

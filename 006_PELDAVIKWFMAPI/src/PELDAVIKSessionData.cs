@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using PELDAVIK.WFM.API;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -52,9 +53,11 @@ namespace PELDAVIK.WFM.API
 			if (endPos < 0)
 				return null;
 
-			// Same first-semicolon cut as module discovery; a semicolon inside a value such as
-			// USER_FULL_NAME breaks parsing.
-			PELDAVIKSessionData data = JsonConvert.DeserializeObject<PELDAVIKSessionData>(html.Substring(startPos, endPos - startPos));
+			// The object is read as one whole JSON value, so a semicolon inside a value such as
+			// USER_FULL_NAME stays part of that value.
+			PELDAVIKSessionData data;
+			using (var reader = new JsonTextReader(new StringReader(html.Substring(startPos))))
+				data = JsonSerializer.CreateDefault().Deserialize<PELDAVIKSessionData>(reader);
 
 			if (data != null)
 				return data;

@@ -181,6 +181,15 @@ namespace PELDAVIK.WFM.API.Tests
 		}
 
 		[Fact]
+		public void SignInPageIsReadWhenTheUsersNameHasASemicolon()
+		{
+			const string html = "<script>var _globals = {\"SITEID\":\"5\",\"USER_FULL_NAME\":\"Ann; Bee\",\"APPLICATION_META_DATA\":{\"ess\":[{\"siteId\":\"5\"}]}};\nvar x = 1;</script>";
+			var newer = false;
+			Assert.Equal("Ann; Bee", PELDAVIKSessionData.FromHTML(html).USER_FULL_NAME);
+			Assert.Single(PELDAVIKModule.FromHTML(html, ref newer));
+		}
+
+		[Fact]
 		public async Task RequestedByMePostsSite()
 		{
 			using var s = new Loopback("{\"status\":0,\"data\":[{\"SwapID\":8}]}");
