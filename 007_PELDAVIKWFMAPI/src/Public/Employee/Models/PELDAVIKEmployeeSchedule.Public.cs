@@ -27,10 +27,21 @@ namespace PELDAVIK.WFM.API.Public.Employee.Models
     {
         private PELDAVIKEmployeeScheduledTimeOffPublic[] _timeOffRequestDays;
         /// <summary>
-        /// This has a getter only and nothing in this class assigns the field, so reading it
-        /// returns null unless it is set by reflection.
+        /// The setter also writes to base.TimeOffRequestDays, so code that reads through the base
+        /// type sees the same array.
         /// </summary>
-        public new PELDAVIKEmployeeScheduledTimeOffPublic[] TimeOffRequestDays { get { return _timeOffRequestDays; } }
+        public new PELDAVIKEmployeeScheduledTimeOffPublic[] TimeOffRequestDays
+        {
+            get
+            {
+                return _timeOffRequestDays;
+            }
+            set
+            {
+                _timeOffRequestDays = value;
+                base.TimeOffRequestDays = _timeOffRequestDays;
+            }
+        }
 
 
     }
