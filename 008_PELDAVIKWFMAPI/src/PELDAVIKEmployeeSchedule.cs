@@ -22,26 +22,25 @@ namespace PELDAVIK.WFM.API
     }
 
     /// <summary>
-    /// Members have no modifier and so are private; the serializer does not fill them by default
-    /// and callers cannot read them.
+    /// Members are public so the serializer fills them and callers can read them.
     /// </summary>
     public class PELDAVIKUserDetails
     {
-        string NickName { get; set; }
-        string Uri { get; set; }
-        int ID { get; set; }
-        string FirstName { get; set; }
-        string LastName { get; set; }
+        public string NickName { get; set; }
+        public string Uri { get; set; }
+        public int ID { get; set; }
+        public string FirstName { get; set; }
+        public string LastName { get; set; }
     }
 
     /// <summary>
-    /// Same as PELDAVIKUserDetails: the private members stay unset after deserialization.
+    /// Same as PELDAVIKUserDetails: the public members are set by deserialization.
     /// </summary>
     public class PELDAVIKSiteDetails
     {
-        string Name { get; set; }
-        string Uri { get; set; }
-        int ID { get; set; }
+        public string Name { get; set; }
+        public string Uri { get; set; }
+        public int ID { get; set; }
     }
 
     public class PELDAVIKEmployeeScheduleDay
