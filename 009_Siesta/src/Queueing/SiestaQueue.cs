@@ -508,7 +508,7 @@ namespace Siesta.Queueing
 			SessionSendAttempts = 0;
 			if (m_pause != null)
 			{
-				m_pause.SetResult(null);
+				m_pause.TrySetResult(null);
 			}
 			await ValidateQueue().ConfigureAwait(false);
 			CheckRunning();
@@ -520,7 +520,7 @@ namespace Siesta.Queueing
 
 		/// <summary>
 		/// Does not return until the worker reaches its pause check. Each pass through the loop
-		/// checks once, so an idle worker with no items never completes this.
+		/// checks once; with no live worker it returns at once and the next worker pauses.
 		/// </summary>
 		public async Task Pause()
 		{
@@ -531,7 +531,16 @@ namespace Siesta.Queueing
 			m_pauseToken = m_pause.Task;
 
 			m_pauseWaiter = new TaskCompletionSource<object>();
-			await m_pauseWaiter.Task.ConfigureAwait(false);
+			Task waiter = m_pauseWaiter.Task;
+			Task worker;
+			lock (m_workerTaskLock)
+			{
+				worker = m_workerTask;
+			}
+			if (worker != null)
+			{
+				await Task.WhenAny(waiter, worker).ConfigureAwait(false);
+			}
 			m_runningStateMutex.Release();
 		}
 
@@ -737,7 +746,12 @@ namespace Siesta.Queueing
 				// retried at once, after its delay, while it keeps its place at the head.
 				if (UseRoundRobin)
 				{
-					return await EnqueueRetry<T>(m_queue.Dequeue()).ConfigureAwait(false);
+					Queuer failed;
+					lock (m_queueLock)
+					{
+						failed = m_queue.Dequeue();
+					}
+					return await EnqueueRetry<T>(failed).ConfigureAwait(false);
 				}
 				else
 				{
