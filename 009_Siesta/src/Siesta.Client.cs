@@ -30,7 +30,7 @@ namespace Siesta {
             // Basic credentials are "user:password" in UTF-8, then base64; "a" and "b" give
             // "YTpi".
             var encode_as = Convert.ToBase64String (Encoding.UTF8.GetBytes (String.Format ("{0}:{1}", username, password)));
-            SetAuthenticationHeader ("Basic", encode_as);
+            SetAuthenticationHeader ("Basic", encode_as, host);
         }
 
         public override void SetAuthenticationHeader(string type, string token) {
