@@ -46,6 +46,15 @@ namespace Siesta.Tests
 		}
 
 		[Fact]
+		public async Task QueryValueWithAnAmpersandStaysOneValue()
+		{
+			using var server = new Loopback { Reply = h => (200, "application/json", "{}") };
+			await Client(server.Uri).Get<Item>(new ItemRequest { Id = 7, Filter = "R&D" });
+
+			Assert.Equal("/items/7?Filter=R%26D", server.Hits.Single().Path);
+		}
+
+		[Fact]
 		public async Task ConsortiumRouteIsUsedForAppManagerRequests()
 		{
 			using var server = new Loopback { Reply = h => (200, "application/json", "{\"App\":{\"Version\":\"2.1\"},\"DownloadUrl\":\"d\"}") };

@@ -104,7 +104,7 @@ namespace Siesta.Utility
 					return ((DateTime)value).ToClampedUniversalTime ().ToUtcString ();
 				}
 				try {
-					valueString = Uri.EscapeUriString (value.ToString ());
+					valueString = Uri.EscapeUriString (value.ToString ()).Replace ("/", "%2F").Replace ("?", "%3F").Replace ("&", "%26").Replace ("=", "%3D");
 				} catch (Exception) {
 					// URL had unicode characters that caused it to break
 					valueString = value.ToString ();
