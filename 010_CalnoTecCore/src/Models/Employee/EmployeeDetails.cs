@@ -115,9 +115,8 @@ namespace CalnoTec.Core.Models.Employee
 			{
                 // Dynamic tags come before stored attribute codes, e.g. " [M],[B],[X]".
                 List<string> allAttributes = new List<string>(DynamicAttributes);
-                // The check is on the raw attributes list, but the codes come from
-                // CurrentAttributes, so codes are added only when that list was non-empty.
-                if(m_attributes != null && m_attributes.Count > 0)
+                // Codes come from CurrentAttributes and are added only when that list is non-empty.
+                if(CurrentAttributes != null && CurrentAttributes.Length > 0)
                 {
 					allAttributes.AddRange(CurrentAttributes.Select(x => x.Code));
 				}
@@ -162,12 +161,12 @@ namespace CalnoTec.Core.Models.Employee
         public List<PELDAVIKScheduleRule> ScheduleRules { get; set; }
 
         /// <summary>
-        /// This constructor leaves the name converter unset, so reading Columns on such an instance
-        /// throws.
+        /// This constructor uses the given string service and a default name converter.
         /// </summary>
         public EmployeeDetails(IStringService stringService)
 		{
 			m_stringService = stringService;
+			m_nameConverter = new EmployeeNameConverter();
 		}
 
 		public EmployeeDetails()
