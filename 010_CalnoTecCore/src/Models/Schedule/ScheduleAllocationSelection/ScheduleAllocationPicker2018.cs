@@ -67,7 +67,7 @@ namespace CalnoTec.Core.Models.Schedule.ScheduleAllocationSelection
             // matches nothing.
             TimeSpan time = shiftStart.TimeOfDay;
             TimeSpan start = allocation.StartTime.GetValueOrDefault().TimeOfDay;
-            TimeSpan end = allocation.EndTime.GetValueOrDefault().TimeOfDay;
+            TimeSpan end = allocation.EndTime.HasValue ? allocation.EndTime.Value.TimeOfDay : TimeSpan.FromDays(1);
 
             return time >= start && time <= end;
         }
