@@ -364,13 +364,13 @@ namespace CalnoTec.Core.Models.ScheduleData.Util
                         {
                             if (employeeDay.DayStart.Date == constraintDay.Date)
                             {
-                                // For non-minors, MaxHours.Value and MinHours.Value throw if
-                                // either is missing for a day.
-                                if (employeeDay.Hours > (double)constraintDay.MaxHours.Value)
+                                // For non-minors, a missing maximum or minimum for a day skips
+                                // that check.
+                                if (constraintDay.MaxHours.HasValue && employeeDay.Hours > (double)constraintDay.MaxHours.Value)
                                 {
                                     employee.DailyWarnings.Add(CreateWarning(PELDAVIKWarningType.TempMaxHoursDay, employee.WeekStart, constraintDay.Date, null));
                                 }
-                                if (employeeDay.Hours < (double)constraintDay.MinHours.Value)
+                                if (constraintDay.MinHours.HasValue && employeeDay.Hours < (double)constraintDay.MinHours.Value)
                                 {
                                     employee.DailyWarnings.Add(CreateWarning(PELDAVIKWarningType.TempMinHoursDay, employee.WeekStart, constraintDay.Date, null));
                                 }
@@ -541,10 +541,9 @@ namespace CalnoTec.Core.Models.ScheduleData.Util
             {
                 foreach(var shift in day.Shifts)
                 {
-                    // Unlike CheckShiftMinHoursBetweenDays, this does not guard against a null
-                    // result.
+                    // As in CheckShiftMinHoursBetweenDays, a null result counts as no breach.
                     MinHoursBetweenShiftsResult result = employee.CanWorkShiftMinHoursBetweenDays(shift);
-                    if(result.CreateWarning)
+                    if(result?.CreateWarning ?? false)
                     {
                         return result.HoursDifference;
                     }
