@@ -45,14 +45,18 @@ namespace CalnoTec.Core.Services
         public async Task EnableAppleReviewMode(Action postAction)
         {
             var isAppleReviewModeEnabled = await IsEnabled();
-            // Once enabled, the switch is applied again even if the version or environment
-            // conditions no longer hold.
+            // Once enabled, the switch is applied again even if the version condition no longer
+            // holds, as long as the environment still exists.
             if (!isAppleReviewModeEnabled && !CanEnableAppleReviewMode())
             {
                 return;
             }
 
             var serverEnvironments = _appConfigurationService.Environments;
+            if (serverEnvironments == null || serverEnvironments.Count <= AppleReviewModeEnvironmentIndex)
+            {
+                return;
+            }
             // Index 1 is the second environment; CanEnableAppleReviewMode requires at least two
             // environments.
             _appConfigurationService.SetEnvironment(serverEnvironments[AppleReviewModeEnvironmentIndex]);
