@@ -57,9 +57,8 @@ namespace CalnoTec.Core.Services
             IFormatProvider numberFormat = GetCultureInfo();
             if (numberFormat != null)
             {
-                // The cast to int drops the fractional part before formatting, so 12.99 shows as
-                // 12 and not 13; values beyond the int range overflow.
-                return string.Format(numberFormat, "{0:C0}", (int)value);
+                // The amount is rounded to whole units before formatting, so 12.99 shows as 13.
+                return string.Format(numberFormat, "{0:C0}", Math.Round(value.Value, 0, MidpointRounding.AwayFromZero));
             }
             return string.Format("?? {0}", value);
         }
