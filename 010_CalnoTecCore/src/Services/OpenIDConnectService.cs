@@ -218,7 +218,7 @@ namespace CalnoTec.Core.Services
                 await SecureStorageAccountStore.SaveAsync(e.Account, this._accountPINStoreServiceId);
             }
 
-            if (!string.IsNullOrWhiteSpace(decoded.rpopentoken))
+            if (!string.IsNullOrWhiteSpace(decoded?.rpopentoken))
             {
                 m_onLogin?.Invoke(decoded.rpopentoken);
             }
@@ -263,7 +263,7 @@ namespace CalnoTec.Core.Services
             var acct = await TryFindingAccount(this._accountPINStoreServiceId);
             if (acct != null)
             {
-                await SecureStorageAccountStore.DeleteAsync(acct, this._accountStoreServiceId).ConfigureAwait(false);
+                await SecureStorageAccountStore.DeleteAsync(acct, this._accountPINStoreServiceId).ConfigureAwait(false);
             }
         }
 
