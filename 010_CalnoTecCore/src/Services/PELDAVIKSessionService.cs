@@ -562,10 +562,14 @@ namespace CalnoTec.Core.Services
             var appModules = new List<Consortium.App.Core.IAppModule>();
             PELDAVIKModules = new List<SiteManagerFunctionModule>();
 
-            // No modules enabled - use the default URL for SM
+            // No modules found - the sign in cannot continue
             if (Modules is null)
             {
-                return null;
+                return new Consortium.App.Core.SignInResult()
+                {
+                    Message = m_localiser.Get("session_login_error_no_modules"),
+                    FailReason = Consortium.App.Core.SignInResult.Reason.Other
+                };
             }
 
             if (m_essConfig.HideSiteManagerForESSUsers)
@@ -1114,7 +1118,11 @@ namespace CalnoTec.Core.Services
                 return;
             }
 
-            var version = new Version(m_peldavikVersionService.VersionString);
+            Version version;
+            if (!Version.TryParse(m_peldavikVersionService.VersionString, out version))
+            {
+                return;
+            }
             string[] siestaBlockedApiEndpoints = _blockedApiEndpoints.GetBlockedApiEndpoints(version);
 
             Client.BlockedApiEndpoints = siestaBlockedApiEndpoints;
