@@ -197,18 +197,19 @@ namespace CalnoTec.Core.Services
             if (GetShowFinanceBudget())
             {
                 var budgetMetric = GetMetricDataForBudget();
+                var scheduledCostTotal = (scheduledCostMetric ?? GetMetricData(m_laborCostData?.OrderBy(l => l.BusinessDate.Date).Select(l => l.ScheduledCost).ToList())).LastOrDefault();
                 var budgetMetricData = m_laborCostData?.OrderBy(l => l.BusinessDate.Date).Select(l => l.ForecastSales).ToList();
                 metricList.Add(new ProductivityReportMetric(string.Format(m_localiser.Get("dm_productivityreport_metric_budget"), currencySymbol), budgetMetric, "0.#"));
                 if (m_essConfigurationService.ShowScheduleVarianceInCurrentCurrency)
                 {
                     // Passes the total column only: the last element of each series.
-                    var budgetVarianceMetricData = GetVarianceMetricDataForBudget(budgetMetric.LastOrDefault(), scheduledCostMetric.LastOrDefault());
+                    var budgetVarianceMetricData = GetVarianceMetricDataForBudget(budgetMetric.LastOrDefault(), scheduledCostTotal);
                     metricList.Add(new ProductivityReportMetric(string.Format(m_localiser.Get("dm_productivityreport_metric_scheduledvariance_currencyformat"), currencySymbol), budgetVarianceMetricData, "0.#"));
                 }
 
                 if (m_essConfigurationService.ShowScheduleVarianceInPercentage)
                 {
-                    var percentVarianceMetricData = GetVarianceInPercentageMetricDataForBudget(budgetMetric.LastOrDefault(), scheduledCostMetric.LastOrDefault());
+                    var percentVarianceMetricData = GetVarianceInPercentageMetricDataForBudget(budgetMetric.LastOrDefault(), scheduledCostTotal);
                     metricList.Add(new ProductivityReportMetric(m_localiser.Get("dm_productivityreport_metric_scheduledvarianceper"), percentVarianceMetricData, "0.0#"));
                 }
             }
