@@ -31,21 +31,20 @@ namespace CalnoTec.Core.Services
         /// <param name="period">A TimeSpan object which specifies how long to wait before invoking the LogoutAutomaticallyAction.</param>
         public void Run(TimeSpan period)
         {
+            // The previous timer is cancelled as the new source replaces it, so only the
+            // latest Run can trigger the logout.
+            CancellationTokenSource source = new CancellationTokenSource();
+            Interlocked.Exchange(ref m_cancelationTokenSource, source)?.Cancel();
+            CancellationToken token = source.Token;
+
             Task.Run(async () => 
             {
-                // The previous timer is cancelled before a new source is created, so only the
-                // latest Run can trigger the logout.
-                m_cancelationTokenSource?.Cancel();
-                m_cancelationTokenSource = new CancellationTokenSource();
-
                 // A zero period cancels any running timer and starts none, which disables the
                 // automatic logout.
                 if (period == TimeSpan.FromMinutes(0))
                 {
                     return;
                 }
-
-                CancellationToken token = m_cancelationTokenSource.Token;
 
                 // When cancelled, Task.Delay throws inside the background task and the action is
                 // not invoked.
