@@ -32,6 +32,20 @@ namespace CalnoTec.Core.Tests
         }
 
         [Fact]
+        public void TimeOffSortsAfterAWorkingShiftInEitherOrder()
+        {
+            var working = Shift("Adams", false, 1);
+            working.Shift.Start = new DateTime(2024, 5, 1, 9, 0, 0);
+            var timeOff = Shift("Brown", false, 2);
+            timeOff.Shift.IsTimeOff = true;
+            timeOff.Shift.IsAllDay = true;
+            var comparer = new ScheduleStartTimeDataComparer { Ascending = true };
+
+            Assert.Equal(-1, comparer.Compare(working, timeOff));
+            Assert.Equal(1, comparer.Compare(timeOff, working));
+        }
+
+        [Fact]
         public void HolidaysSortByEndDateWhenAsked()
         {
             HolidayData Holiday(int startDay, int endDay)

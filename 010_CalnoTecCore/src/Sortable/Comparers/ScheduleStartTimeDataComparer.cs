@@ -23,11 +23,11 @@ namespace CalnoTec.Core.Sortable.Comparers
         private int Sort(EmployeeShift x, EmployeeShift y)
         {
             // Time-off rows go after working rows and all-day rows go before timed rows.
-            if((x.Shift.IsTimeOff && !y.Shift.IsTimeOff) || (!x.Shift.IsAllDay && y.Shift.IsAllDay))
+            if((x.Shift.IsTimeOff && !y.Shift.IsTimeOff) || (x.Shift.IsTimeOff == y.Shift.IsTimeOff && !x.Shift.IsAllDay && y.Shift.IsAllDay))
             {
                 return 1;
             }
-            else if((!x.Shift.IsTimeOff && y.Shift.IsTimeOff) || (x.Shift.IsAllDay && !y.Shift.IsAllDay))
+            else if((!x.Shift.IsTimeOff && y.Shift.IsTimeOff) || (x.Shift.IsTimeOff == y.Shift.IsTimeOff && x.Shift.IsAllDay && !y.Shift.IsAllDay))
             {
                 return -1;
             }
