@@ -65,7 +65,10 @@ namespace CalnoTec.Core.Sortable.ViewModels
             m_sortableDataHandler.OnDataLoaded(sections);
 
             // If an exception was toggled and there is a parameter for sorting
-            if (m_wasExceptionToggled && m_sortableCommandParameter != null)
+            if (m_wasExceptionToggled && m_sortableCommandParameter != null
+                && m_sortableCommandParameter.Section < Data.Count
+                && m_sortableCommandParameter.Index < Data[m_sortableCommandParameter.Section].Sorts.Length
+                && Data[m_sortableCommandParameter.Section].Sorts[m_sortableCommandParameter.Index].Sortable)
             {
                 // You need to invert the sorting for handling exceptions
                 Data[m_sortableCommandParameter.Section].Sorts[m_sortableCommandParameter.Index].Ascending = !m_isAscendingSortOrder;
