@@ -232,11 +232,12 @@ namespace CalnoTec.Core.ViewModels
             m_cancellationTokenSource = new CancellationTokenSource();
             CancellationToken ct = m_cancellationTokenSource.Token;
 
-            // The service result is assigned even when this request has been superseded, so the
-            // field can briefly hold stale data until the newer fetch completes.
-            m_productivityData = await m_dailyProductivityReportService.GetProductivityReportData(DateSpinner.CurrentDate, ct);
+            // The service result is assigned only when this request has not been superseded, so the
+            // field never holds an older week's data.
+            var data = await m_dailyProductivityReportService.GetProductivityReportData(DateSpinner.CurrentDate, ct);
             if (!ct.IsCancellationRequested)
             {
+                 m_productivityData = data;
                  BuildProductivityReportData();
             }
             
