@@ -54,9 +54,17 @@ namespace Consortium.App.Core
 			var spinnerToken = m_spinner.Show("Sending");
 			// The request starts before the delay, so the spinner shows for at least 500 ms
 			// without slowing the request.
-			var task = m_session.ResetPassword(Username);
-			await Task.Delay(500);
-			var result = await task;
+			ResetPasswordResult result;
+			try
+			{
+				var task = m_session.ResetPassword(Username);
+				await Task.Delay(500);
+				result = await task;
+			}
+			catch (Exception)
+			{
+				result = new ResetPasswordResult { Message = m_localiser.Get("reset_password_errormessage") };
+			}
 			m_spinner.Dismiss(spinnerToken);
 
 			// Only success closes the screen. A failure keeps it open and shows result.Message.

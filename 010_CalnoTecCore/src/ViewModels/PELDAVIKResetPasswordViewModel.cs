@@ -1,4 +1,6 @@
+using System;
 using System.Threading.Tasks;
+using PELDAVIK.WFM.API.Common;
 using Consortium.App.Core;
 using Consortium.App.Core.Services;
 using Consortium.Client.Core;
@@ -88,9 +90,17 @@ namespace CalnoTec.Core.ViewModels
                     {
                         var token = m_spinnerService.Show(Localiser.Get("submitting"));
 
-                        // The spinner is dismissed only after the call returns; a throwing call
-                        // leaves it shown.
-                        var response = await m_passwordResetService.ResetPassword(Username);
+                        // A throwing call is reported and counts as a failed reset, so the spinner
+                        // is still dismissed and the error alert shown.
+                        Result<bool> response = null;
+                        try
+                        {
+                            response = await m_passwordResetService.ResetPassword(Username);
+                        }
+                        catch (Exception e)
+                        {
+                            AppCenterService.ExceptionHandled(e);
+                        }
                        
                         m_spinnerService.Dismiss(token);
                         // Success needs a non-null response, a successful call and a true result;
