@@ -932,6 +932,17 @@ namespace CalnoTec.Core.ViewModels
             base.UpdateTheme(theme);
             LogoVisibile = theme.ShowLoginBar;
             await UpdateEnvironmentSettingsAsync();
+
+            if (m_isDeviceRooted)
+            {
+                await ToggleVisbility(PELDAVIKSessionViewState.HIDE_ALL);
+                Message = Localiser.Get("rooted_device_warning");
+            }
+            else if (m_isAppVersionDisallowed)
+            {
+                await ToggleVisbility(PELDAVIKSessionViewState.HIDE_ALL);
+                Message = Localiser.Get("app_version_blocked");
+            }
         }
 
         protected override void SetReady(string message = "")
@@ -1395,8 +1406,17 @@ namespace CalnoTec.Core.ViewModels
         {
             m_device.InvokeOnMainThread(async () =>
             {
-                SetBusy(Localiser.Get("session_signing_in"));
-                await m_openIDConnectService.JDAOIDCSignIn(TokenLogin, OnOIDCCancelled, RetryLogin);
+                try
+                {
+                    SetBusy(Localiser.Get("session_signing_in"));
+                    await m_openIDConnectService.JDAOIDCSignIn(TokenLogin, OnOIDCCancelled, RetryLogin);
+                }
+                catch (Exception e)
+                {
+                    AutoLoginHelpMessage = Localiser.Get("session_login_error_connectivity");
+                    AppCenterService.ExceptionHandled(e);
+                    OnOIDCCancelled("");
+                }
             });
         }
 
