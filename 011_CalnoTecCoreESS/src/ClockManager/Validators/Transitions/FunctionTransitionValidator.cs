@@ -121,7 +121,7 @@ namespace CalnoTec.Core.ESS.ClockManager.Validators.Transitions
                                 user.History.Add(new UserHistoryStatus { StatusUpdateTime = calculateThreshold, Status = ClockFunctionHelper.getFunctionCode(ClockFunction.CLOCK_OUT) });
                             }
                         }
-                        else
+                        else if (punch.Time != null)
                             user.History.Add(new UserHistoryStatus { StatusUpdateTime = punch.Time.Value.AddMinutes(-1), Status = ClockFunctionHelper.getFunctionCode(ClockFunction.CLOCK_OUT) });
                     }
                 }
