@@ -31,8 +31,8 @@ namespace CalnoTec.Core.ESS.Models
             : base()
         {
             m_scheduleDay = day;
-            // day is read here before the null check below, so a null day fails at this line.
-            Date = day.BusinessDate;
+            // Date keeps its default when no day is given.
+            if (day != null) Date = day.BusinessDate;
             TimeCardData = timecardDay;
             m_localiser = stringService;
             m_timeFormatService = timeFormatService;
@@ -129,8 +129,8 @@ namespace CalnoTec.Core.ESS.Models
                             // Each transfer closes the current segment at the transfer time and
                             // opens the next in the new job. E.g. 9:00-17:00 with a transfer at
                             // 13:00 gives 9:00-13:00 in the first job and 13:00-17:00 in the
-                            // second. jobID is not updated, so every segment keeps the first job's
-                            // ID.
+                            // second. jobID follows the transfer, so each segment carries its own
+                            // job's ID.
                             foreach (var transfer in shift.JobTransfers)
                             {
                                 end = transfer.Time;
@@ -147,6 +147,7 @@ namespace CalnoTec.Core.ESS.Models
                                 };
 
                                 jobrole = transfer.Job.Name;
+                                jobID = transfer.Job.ID;
                                 start = end;
                                 end = shift.End;
                             }
@@ -267,6 +268,7 @@ namespace CalnoTec.Core.ESS.Models
                         newEvent.IsAllDay = oldevent.IsAllDay;
                         newEvent.TimeOffRequestId = oldevent.TimeOffRequestId;
                         newEvent.TimeOffStatus = oldevent.TimeOffStatus;
+                        newEvent.TimeOffStatusLabel = oldevent.TimeOffStatusLabel;
                         newEvent.TimeOffType = $"{oldevent.TimeOffType} ({m_timeFormatService.FormatTime(oldevent.Start.Value)} - {m_timeFormatService.FormatTime(oldevent.End.Value)})";
                         newevents.Add(newEvent);
 
@@ -388,7 +390,8 @@ namespace CalnoTec.Core.ESS.Models
                             ShiftSwapRequestedByMe = oldevent.ShiftSwapRequestedByMe,
                             ShiftSwapRequestedByOther = oldevent.ShiftSwapRequestedByOther,
                             ShiftSwapID = oldevent.ShiftSwapID,
-                            ShiftRole = oldevent.ShiftRole
+                            ShiftRole = oldevent.ShiftRole,
+                            ShiftJobID = oldevent.ShiftJobID
                         };
 
                         newevents.Add(endevent);

@@ -47,7 +47,7 @@ namespace CalnoTec.Core.Models.Schedule
 
             _siteScheduleDayHelper = siteScheduleDayHelper;
 
-            Date = day.DayStart;
+            if (day != null) Date = day.DayStart;
 
             var events = new List<ScheduleEvent>();
 
