@@ -44,9 +44,10 @@ namespace CalnoTec.Core.ESS.Helpers
             => localiser.Get("my_profile_notification_title_" + id?.ToLowerInvariant());
 
         /// <summary>
-        /// Notification ids are the names of their MyProfileField members; any other id gives None.
+        /// Notification ids are the names of their MyProfileField members, but for the server's
+        /// "ShiftChanged", which is ShiftChange; any other id gives None.
         /// </summary>
         public static MyProfileField GetNotificationType(string id)
-            => Enum.TryParse(id, out MyProfileField field) ? field : MyProfileField.None;
+            => id == "ShiftChanged" ? MyProfileField.ShiftChange : Enum.TryParse(id, out MyProfileField field) ? field : MyProfileField.None;
     }
 }

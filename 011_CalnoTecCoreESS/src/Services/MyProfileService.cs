@@ -66,8 +66,6 @@ namespace CalnoTec.Core.ESS.Services
         /// <param name="ct">CancellationToken</param>
         public async Task<List<MyProfileSection>> GetReadOnlyData(string siteId, CancellationToken ct)
         {
-            // Stored so that OnSave later writes the profile back to the same site that was read.
-            m_siteId = siteId;
             var employmentData = await GetEmploymentData(siteId, ct).ConfigureAwait(false);
 
             // Runs only after the employment request has finished, so the two calls are
@@ -81,7 +79,15 @@ namespace CalnoTec.Core.ESS.Services
                 return null;
             }
 
-            return GenerateMyProfileReadOnlyData(employeeData, employmentData);
+            var sections = GenerateMyProfileReadOnlyData(employeeData, employmentData);
+
+            // Stored so that OnSave later writes the profile back to the same site that was read.
+            if (sections != null)
+            {
+                m_siteId = siteId;
+            }
+
+            return sections;
         }
 
         /// <summary>
@@ -722,9 +728,9 @@ namespace CalnoTec.Core.ESS.Services
                 return string.Empty;
             }
 
-            // Notification IDs are matched against the enum member's name, so the name must equal
-            // the server's ID text exactly.
-            var index = m_employeeData.Notifications.FindIndex(o => o.ID == profileField.ToString());
+            // Notification IDs are matched against the server's ID text for the chosen field.
+            var notificationId = profileField == MyProfileField.ShiftChange ? ShiftChangedId : ShiftPickupId;
+            var index = m_employeeData.Notifications.FindIndex(o => o.ID == notificationId);
 
             if (index < 0)
             {
@@ -886,8 +892,8 @@ namespace CalnoTec.Core.ESS.Services
         private List<string> GetNotificationsList(string id) => 
                 m_employeeData.Notifications
                 .FirstOrDefault(p => p.ID.Equals(id))
-                .Methods.Select(method => MyProfileHelper.GetNotificationString(method.ID, _localiser))
-                .ToList();
+                ?.Methods.Select(method => MyProfileHelper.GetNotificationString(method.ID, _localiser))
+                .ToList() ?? new List<string>();
 
         public List<string> GetShiftChangedList() => GetNotificationsList(ShiftChangedId);
 
