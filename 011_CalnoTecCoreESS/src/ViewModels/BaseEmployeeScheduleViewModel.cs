@@ -121,6 +121,9 @@ namespace CalnoTec.Core.ESS.ViewModels
 			Loading = true;
 			try {
 				await m_scheduleService.GetShiftsBetween(DateSpinner.CurrentDate, DateSpinner.NextDate, OnLoad, ExtraWeek, Token);
+			} catch (OperationCanceledException) {
+			} catch (Exception ex) {
+				AppCenterService.ExceptionHandled(ex);
 			} finally {
 				Loading = false;
 			}
