@@ -163,6 +163,7 @@ namespace CalnoTec.Core.ESS.ViewModels
             InRange = false;
             AutoPunchData = null;
             RangeString = string.Empty;
+            m_location = null;
 
             if (values.HasValue("clock"))
             {
