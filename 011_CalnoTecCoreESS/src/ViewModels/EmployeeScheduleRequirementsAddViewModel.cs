@@ -594,6 +594,13 @@ namespace CalnoTec.Core.ESS.ViewModels
 
             // Reads m_originalModel, which is set only after current availability loads
             // successfully for the chosen start date.
+            if (m_originalModel == null)
+            {
+                m_alertService.ShowOK(Localiser.Get("employee_myavailability_requestcurrent_failed_title"),
+                                      Localiser.Get("employee_myavailability_requestcurrent_failed_body"));
+                return null;
+            }
+
             details.Add(new PELDAVIKEmployeeBrivoNorCustomCreateAvailability
             {
                 StartBusinessDate = StartDate.Value,
