@@ -149,7 +149,7 @@ namespace CalnoTec.Core.ESS.ViewModels
                 Clocks = values.GetObject<List<ClockSettings>>(c_clocks).Select(x => new ClockSettingsWrapper
                     {
                         Settings = x,
-						Distance = m_locationManager.DistanceBetween(m_location.Coordinates, new Tuple<double, double>(x.Details.Latitude.GetValueOrDefault(), x.Details.Longitude.GetValueOrDefault())),
+						Distance = x.Details == null ? double.MaxValue : m_locationManager.DistanceBetween(m_location.Coordinates, new Tuple<double, double>(x.Details.Latitude.GetValueOrDefault(), x.Details.Longitude.GetValueOrDefault())),
 						ForceInRange = AutoPunchData != null,
                     }).ToList();
             }

@@ -83,7 +83,7 @@ namespace CalnoTec.Core.ESS.Models.Clocks
 
         public List<ClockSettings> AvailableClocks(string buid, bool returnFirst = false, bool returnAllIfNoBUIDClocks=false)
         {
-            var available = Clocks != null ? Clocks.Where(x=>x.Details.IsEnabled).ToList() : new List<ClockSettings>();
+            var available = Clocks != null ? Clocks.Where(x=>x.Details?.IsEnabled == true).ToList() : new List<ClockSettings>();
             var list = available.Where(x => string.IsNullOrEmpty(buid) || x.BusinessUnitId == buid).ToList();
             if(returnAllIfNoBUIDClocks && list.Count == 0)
             {
