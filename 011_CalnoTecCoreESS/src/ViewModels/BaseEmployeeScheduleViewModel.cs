@@ -119,8 +119,10 @@ namespace CalnoTec.Core.ESS.ViewModels
 		{
 			// The finally clears Loading even when the fetch throws or is cancelled through Token.
 			Loading = true;
+			DateTime start = DateSpinner.CurrentDate;
 			try {
-				await m_scheduleService.GetShiftsBetween(DateSpinner.CurrentDate, DateSpinner.NextDate, OnLoad, ExtraWeek, Token);
+				// A load for a date the spinner has since left is not shown.
+				await m_scheduleService.GetShiftsBetween(start, DateSpinner.NextDate, (result, cache) => { if (start == DateSpinner.CurrentDate) OnLoad(result, cache); }, ExtraWeek, Token);
 			} catch (OperationCanceledException) {
 			} catch (Exception ex) {
 				AppCenterService.ExceptionHandled(ex);

@@ -134,7 +134,12 @@ namespace CalnoTec.Core.ESS.ViewModels
 
             DateTime start = DateSpinner.CurrentDate;
 
-            Result<IEnumerable<AvailableShift>> response = await m_service.GetAvailableUnfilledShifts(DateSpinner.CurrentDate);
+            Result<IEnumerable<AvailableShift>> response = await m_service.GetAvailableUnfilledShifts(start);
+
+            if (start != DateSpinner.CurrentDate)
+            {
+                return;
+            }
 
             // A failed call and an empty result show the same placeholder row.
             if (response.Success && response.Object.Any())
