@@ -148,6 +148,8 @@ namespace CalnoTec.Droid.MGR.Cells
             layout.LayoutParameters = new Android.Widget.RelativeLayout.LayoutParams(-1, -1);
 
             m_jobName = BuildJobNameCell();
+            BuildJobNameText();
+            SetBorrowedStyle();
 
             layout.AddView(m_jobName);
             container.AddView(layout);
@@ -166,6 +168,7 @@ namespace CalnoTec.Droid.MGR.Cells
 
             m_scheduledTime = BuildScheduledTimeCell();
             m_punchedTime = BuildPunchedTimeCell();
+            SetBorrowedStyle();
             // The timecard may already have been bound before this view existed, so the punch text
             // is built again here.
             BuildPunchText();
@@ -216,7 +219,7 @@ namespace CalnoTec.Droid.MGR.Cells
         {
             // With no timecard the previous job name is left as it was; an empty job list shows an
             // empty string.
-            if (Timecard != null)
+            if (Timecard != null && m_jobName != null)
             {
                 string jobName = string.Empty;
 
@@ -238,12 +241,17 @@ namespace CalnoTec.Droid.MGR.Cells
             // or the layout change.
             if (IsEmployeeBorrowed)
             {
-                // Assumes the job-name column has been built; m_jobName is null before column 1
-                // exists.
-                m_jobName.SetTypeface(m_jobName.Typeface, Android.Graphics.TypefaceStyle.Italic);
+                // m_jobName is null before column 1 exists; the column build applies the style again.
+                if (m_jobName != null)
+                {
+                    m_jobName.SetTypeface(m_jobName.Typeface, Android.Graphics.TypefaceStyle.Italic);
+                }
                 // Replaces the weighted params, so the scheduled text takes the full column
                 // height.
-                m_scheduledTime.LayoutParameters = new Android.Widget.LinearLayout.LayoutParams(-1, -1);
+                if (m_scheduledTime != null)
+                {
+                    m_scheduledTime.LayoutParameters = new Android.Widget.LinearLayout.LayoutParams(-1, -1);
+                }
             }
         }
 
