@@ -101,10 +101,9 @@ namespace CalnoTec.Droid.MGR.Cells
             // A non-empty EmptyString turns the row into a placeholder: time and job rows hide and
             // the empty row shows. The job row also needs HasJobSelection.
             m_jobLayout.Visibility = Entry != null && Entry.HasJobSelection && string.IsNullOrEmpty(Entry.EmptyString) ? ViewStates.Visible : ViewStates.Gone;
-            // Unlike the line above, this assumes Entry is not null. A non-entry BindContext
-            // throws here.
-            m_timeLayout.Visibility = string.IsNullOrEmpty(Entry.EmptyString) ? ViewStates.Visible : ViewStates.Gone;
-            m_emptyLayout.Visibility = string.IsNullOrEmpty(Entry.EmptyString) ? ViewStates.Gone : ViewStates.Visible;
+            // Like the line above, a non-entry BindContext hides these rows.
+            m_timeLayout.Visibility = Entry != null && string.IsNullOrEmpty(Entry.EmptyString) ? ViewStates.Visible : ViewStates.Gone;
+            m_emptyLayout.Visibility = Entry == null || string.IsNullOrEmpty(Entry.EmptyString) ? ViewStates.Gone : ViewStates.Visible;
         }
     }
 }
