@@ -91,7 +91,7 @@ namespace CalnoTec.Droid.MGR.Cells
 				if (IsPreviousDay && !ShiftIsCurrent)
 					PunchedTimeText.SetTypeface(PunchedTimeText.Typeface, TypefaceStyle.Italic);
 				else
-					PunchedTimeText.SetTypeface(PunchedTimeText.Typeface, TypefaceStyle.Normal);
+					PunchedTimeText.SetTypeface(Typeface.Create(PunchedTimeText.Typeface, TypefaceStyle.Normal), TypefaceStyle.Normal);
 			}
 			else
 				PunchedTimeText.Visibility = ViewStates.Gone;

@@ -496,8 +496,6 @@ namespace CalnoTec.Droid.MGR.Cells
                             view.SetupView(LayoutInflater.From(Context).Inflate(Resource.Layout.ShiftCellColumn, null));
                             view.SeparatorColour = m_separatorColour;
                             view.IsPreviousDay = IsPreviousDay;
-                            // These flags are captured only when a view is created. Reused views
-                            // keep the values they were created with.
                             view.ShiftIsCurrent = ShiftIsCurrent;
                             view.ShiftSummaryDurationConverter = m_shiftSummaryDurationConverter;
                             view.JobDetailConverter = m_jobDetailConverter;
@@ -510,6 +508,9 @@ namespace CalnoTec.Droid.MGR.Cells
 
                 for (var idx = 0; idx < needed; ++idx)
                 {
+                    // A reused view takes this row's flags before its punch text is styled.
+                    m_shiftViews[idx].IsPreviousDay = IsPreviousDay;
+                    m_shiftViews[idx].ShiftIsCurrent = ShiftIsCurrent;
                     m_shiftViews[idx].SetupSummary(summary, idx);
 
                     // Only the first detail line carries the exception indicator. Its views are
