@@ -532,12 +532,12 @@ namespace CalnoTec.Droid.MGR.Cells
                             {
                                 m_exceptionImage.SetImageResource(Resource.Drawable.WarningIconEmpty);
                                 m_exceptionCount.Text = summary.ExceptionCount.ToString();
+                                m_exceptionCount.Visibility = ViewStates.Visible;
                             }
                             else
                             {
                                 // The count label is hidden for acknowledged exceptions. The
-                                // unacknowledged branch never sets its visibility back, so it
-                                // relies on the view's own default.
+                                // unacknowledged branch makes it visible again.
                                 m_exceptionCount.Visibility = ViewStates.Gone;
                                 m_exceptionImage.SetImageResource(Resource.Drawable.Acknowledge_On);
                             }
