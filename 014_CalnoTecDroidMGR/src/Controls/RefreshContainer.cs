@@ -16,13 +16,14 @@ namespace CalnoTec.Droid.MGR.Controls
 		public RefreshContainer(Context context)
 			: base(context)
 		{
+			Refresh += (o, e) => { OnRefresh(); };
 		}
 
 		public RefreshContainer(Context context, IAttributeSet attrs)
 			: base(context, attrs)
 		{
-			// Only this constructor hooks the Refresh event, so a container built from code alone
-			// never runs RefreshCommand.
+			// Both constructors hook the Refresh event, so RefreshCommand runs however the
+			// container is built.
 			Refresh += (o, e) => { OnRefresh(); };
 		}
 
