@@ -281,6 +281,8 @@ namespace CalnoTec.Droid.MGR.Views
             // The minor exceptions button is found again on each OnViewCreated, so its handler is
             // detached here to match.
             m_minorExceptionsButton.Click -= MinorExceptionsClicked;
+            m_shiftDurationLabel = null;
+            m_shiftDurationContent = null;
         }
 
 

@@ -80,6 +80,11 @@ namespace CalnoTec.Droid.Shared.Fragments
             // Handlers are removed here because the views are gone once the view is destroyed.
             CancelButton.Click -= CancelButton_Click;
             DoneButton.Click -= DoneButton_Click;
+            _datePicker = null;
+            _title = null;
+            _intervalTimePicker = null;
+            _cancelButton = null;
+            _doneButton = null;
         }
 
         /// <summary>
