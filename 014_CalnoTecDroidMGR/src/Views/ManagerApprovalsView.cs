@@ -82,6 +82,13 @@ namespace CalnoTec.Droid.MGR.Views
             }
         }
 
+        public override void OnDestroyView()
+        {
+            base.OnDestroyView();
+
+            _searchViewCell = null;
+        }
+
         public override void OnViewCreated(View view, Bundle savedInstanceState)
         {
             base.OnViewCreated(view, savedInstanceState);

@@ -161,6 +161,8 @@ namespace CalnoTec.Droid.MGR.Views
         {
             base.OnDestroyView();
 
+            _searchViewCell = null;
+
             // NavBar can already be gone during teardown; the button is removed only when the bar
             // still exists.
             if (NavBar != null)
