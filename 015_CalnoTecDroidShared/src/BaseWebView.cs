@@ -96,6 +96,7 @@ namespace CalnoTec.Droid.Shared {
         protected override void OnRestart() {
             base.OnRestart();
             SetupWebView();
+            WebChromeClient_PageLoadingFinished();
             SetupHomeButton();
         }
 
