@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Android.Content;
 using Consortium.Client.Core;
 using Consortium.Client.Droid;
@@ -69,9 +70,9 @@ namespace CalnoTec.Droid.Shared.Cells
                 // row shown for an earlier fixed shift from staying visible.
                 m_jobRow.Visibility = Android.Views.ViewStates.Gone;
 
-                // Only the first time span is displayed. With no span list or a null first entry,
-                // the time text is left as it was.
-                if(EmployeeAvailabilityRequestDetails.TimeSpans != null && EmployeeAvailabilityRequestDetails.TimeSpans[0] != null)
+                // Only the first time span is displayed. With no span list, an empty one or a null
+                // first entry, the time text is left as it was.
+                if(EmployeeAvailabilityRequestDetails.TimeSpans != null && EmployeeAvailabilityRequestDetails.TimeSpans.Any() && EmployeeAvailabilityRequestDetails.TimeSpans[0] != null)
 				{
                     if (EmployeeAvailabilityRequestDetails.TimeSpans[0].IsFixedShift)
                     {
