@@ -23,9 +23,11 @@ namespace CalnoTec.Droid.Shared.Controls
 				case RequestStatus.Denied:
 				case RequestStatus.MgrDeniedCancel:
 				case RequestStatus.NoBalance:
+				case RequestStatus.Rejected:
 					return localiser.Get("denied_type");
 
-				// PendingApproval and Rejected have no case here, so they show the unknown text.
+				// As in the colour converters: Rejected reads as denied, PendingApproval as pending.
+				case RequestStatus.PendingApproval:
 				case RequestStatus.MgrApproveCancelPending:
 					return localiser.Get("pending_type");
 			}
