@@ -110,7 +110,7 @@ namespace CalnoTec.Droid.Shared.Controls
 					}
 					// Weight is TotalLayers, so an event with 2 layers gets twice the space of an
 					// event with 1.
-					cell.LayoutParameters = new LayoutParams(LayoutParams.MatchParent, LayoutParams.MatchParent)
+					cell.LayoutParameters = new LayoutParams(LayoutParams.MatchParent, 0)
 					{
 						Weight = Events[i].TotalLayers
 					};
