@@ -37,6 +37,10 @@ namespace CalnoTec.Droid.Shared.Fragments
             _caller = caller;
         }
 
+        public DatePickerFragment() : this(null, DateTime.Today)
+        {
+        }
+
         public override Android.Views.View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
             var view = inflater.Inflate(Resource.Layout.WFMDatePickerView, null);

@@ -32,6 +32,10 @@ namespace CalnoTec.Droid.Shared.Fragments
             m_onFailedCallback = onFailedCallback;
         }
 
+        public FingerprintAuthenticationDialogFragment() : this(null, null, TinyIoC.TinyIoCContainer.Current.Resolve<IStringService>())
+        {
+        }
+
         public override void OnCreate(Bundle savedInstanceState)
         {
             base.OnCreate(savedInstanceState);
