@@ -269,6 +269,7 @@ namespace CalnoTec.Droid.Shared.Services
             m_onAuthenticateSuccess = null;
             m_onAuthenticateFail = onFail;
             m_onAuthenticateHelp = onHelp;
+            m_isWaitingForStorageVerification = false;
 
             StartAuthentication();
         }
