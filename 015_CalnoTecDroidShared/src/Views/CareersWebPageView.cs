@@ -12,7 +12,7 @@ using Android.Graphics;
 
 namespace CalnoTec.Droid.Shared.Views
 {
-    [Activity]
+    [Activity(ConfigurationChanges = Android.Content.PM.ConfigChanges.Orientation | Android.Content.PM.ConfigChanges.ScreenSize)]
     public class CareersWebPageView : ConsortiumNavigationView
     {
         /// <summary>
