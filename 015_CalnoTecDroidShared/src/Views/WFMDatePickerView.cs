@@ -127,7 +127,7 @@ namespace CalnoTec.Droid.Shared.Views
         }
 
         /// <summary>
-        /// Only the date part is replaced; any time already on the view model is reset to midnight.
+        /// Only the date part is replaced; any time already on the view model is kept.
         /// </summary>
         public void OnDateChanged(Android.Widget.DatePicker view, int year, int monthOfYear, int dayOfMonth)
         {
@@ -140,7 +140,7 @@ namespace CalnoTec.Droid.Shared.Views
                 {
                     //We have to deal with non UTC dates here or the man year month may ne different
                     DateTime newDate = new DateTime(year, monthOfYear + 1, dayOfMonth);
-                    vm.Date = newDate;
+                    vm.Date = newDate.Add(vm.Date.TimeOfDay);
                 }
             });
         }
