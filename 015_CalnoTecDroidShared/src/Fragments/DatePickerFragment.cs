@@ -37,6 +37,10 @@ namespace CalnoTec.Droid.Shared.Fragments
             _caller = caller;
         }
 
+        public DatePickerFragment() : this(null, DateTime.Today)
+        {
+        }
+
         public override Android.Views.View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
             var view = inflater.Inflate(Resource.Layout.WFMDatePickerView, null);
@@ -80,6 +84,11 @@ namespace CalnoTec.Droid.Shared.Fragments
             // Handlers are removed here because the views are gone once the view is destroyed.
             CancelButton.Click -= CancelButton_Click;
             DoneButton.Click -= DoneButton_Click;
+            _datePicker = null;
+            _title = null;
+            _intervalTimePicker = null;
+            _cancelButton = null;
+            _doneButton = null;
         }
 
         /// <summary>
