@@ -32,11 +32,8 @@ namespace PELDAVIK.WFM.API
 		/// </summary>
 		public static PELDAVIKSessionData FromHTML(string html)
 		{
-			PELDAVIKSessionData data = null;
 			// try post 15.2 way of reading site information
-			data = FromHTML1(html);
-
-			return data;
+			return FromHTML1(html);
 		}
 
 		private static PELDAVIKSessionData FromHTML1(string html)
@@ -59,10 +56,7 @@ namespace PELDAVIK.WFM.API
 			using (var reader = new JsonTextReader(new StringReader(html.Substring(startPos))))
 				data = JsonSerializer.CreateDefault().Deserialize<PELDAVIKSessionData>(reader);
 
-			if (data != null)
-				return data;
-			else
-				return null;
+			return data;
 		}
 
 		private static PELDAVIKSessionData FromHTML2(string html)
@@ -81,10 +75,7 @@ namespace PELDAVIK.WFM.API
 
 			PELDAVIKSessionData data = JsonConvert.DeserializeObject<PELDAVIKSessionData>(html.Substring(startPos, endPos - startPos));
 
-			if (data != null)
-				return data;
-			else
-				return null;
+			return data;
 		}
 
 		/// <summary>
