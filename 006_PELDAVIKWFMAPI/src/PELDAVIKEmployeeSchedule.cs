@@ -289,11 +289,7 @@ namespace PELDAVIK.WFM.API
         /// </summary>
         public bool IsFullDay()
         {
-            var aux = false;
-            if (Start.HasValue && End.HasValue && Start == TimeSpan.Zero && End == TimeSpan.FromDays(1))
-                aux = true;
-
-            return aux;
+            return Start.HasValue && End.HasValue && Start == TimeSpan.Zero && End == TimeSpan.FromDays(1);
         }
 
     }
