@@ -43,9 +43,8 @@ namespace PELDAVIK.WFM.API
         {
             // The newer format wins whenever it yields at least one module; the flag tells the
             // caller which format the page used.
-            PELDAVIKModule[] modules = null;
             // try new 15.2 site discover approach
-            modules = FromHTML1(html);
+            PELDAVIKModule[] modules = FromHTML1(html);
             // A null result means the markers were missing, while an empty array means the globals
             // held none of the known modules; both fall back.
             if (modules == null || modules.Length == 0)
