@@ -11,7 +11,7 @@ namespace PELDAVIK.WFM.API.Services.Abstract
         /// Swap candidates for the given shift, from the custom service when asked.
         /// </summary>
         Task<Result<List<PELDAVIKAvailableSwapShiftDetail>>> GetAvailableShifts(ISiestaClient client,
-            string siteId, string shiftId, bool useCustomServic = false);
+            string siteId, string shiftId, bool useCustomService = false);
 
         Task<Result<List<PELDAVIKRequestedShiftSwap>>> GetRequestedByMe(ISiestaClient client, string siteId);
         Task<Result<List<PELDAVIKPendingApprovalShiftSwap>>> GetPendingMyApproval(ISiestaClient client, string siteId);
