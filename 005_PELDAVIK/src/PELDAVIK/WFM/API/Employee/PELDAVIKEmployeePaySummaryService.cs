@@ -49,17 +49,17 @@ namespace PELDAVIK.WFM.API.Employee
                 };
             }
 
-            var x = new MyTimecardPaySummaryRequest()
+            var request = new MyTimecardPaySummaryRequest()
             {
                 siteId = siteId
             };
             // The time of day is dropped and the kind cleared so the value is sent as local
             // midnight with no offset, e.g. 2024-03-07T00:00:00.
-            x.searchDate = DateTime.SpecifyKind(startDate.Date, DateTimeKind.Unspecified).ToString("yyyy-MM-ddTHH:mm:ss");
+            request.searchDate = DateTime.SpecifyKind(startDate.Date, DateTimeKind.Unspecified).ToString("yyyy-MM-ddTHH:mm:ss");
 
             if (_peldavikVersionService.Version >= PELDAVIKEmployeeVersion.V5)
             {
-                var reply = await client.Get<List<PELDAVIKEmployeeTimecardPaySummaryGroupEntry>>(x, cancellationToken);
+                var reply = await client.Get<List<PELDAVIKEmployeeTimecardPaySummaryGroupEntry>>(request, cancellationToken);
 
                 // A successful call with no body is still reported as a failure: code -100 and the
                 // caller's noDataError text, so callers never receive Success with a null list on
@@ -86,7 +86,7 @@ namespace PELDAVIK.WFM.API.Employee
             {
                 // Servers below V5 wrap the list in a data field, which must be checked for null
                 // as well as the body.
-                var reply = await client.Get<MyTimecardPaySummaryResponse>(x, cancellationToken);
+                var reply = await client.Get<MyTimecardPaySummaryResponse>(request, cancellationToken);
 
                 if (!reply.Success || reply.Object == null || reply.Object.data == null)
                     return new Result<List<PELDAVIKEmployeeTimecardPaySummaryGroupEntry>>()
