@@ -30,7 +30,7 @@ namespace PELDAVIK.WFM.API.Schedule
 
             if (ct.IsCancellationRequested)
                   return auditReasons;
-            if((int)_peldavikVersionService.Version >= (int)Enums.PELDAVIKVersion.peldavik2020)
+            if(_peldavikVersionService.Version >= Enums.PELDAVIKVersion.peldavik2020)
             {
                 return await GetAuditReasons_Public(client, nativeSiteId, ct).ConfigureAwait(false);
             }

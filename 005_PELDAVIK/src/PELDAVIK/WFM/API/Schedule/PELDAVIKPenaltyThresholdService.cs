@@ -53,7 +53,7 @@ namespace PELDAVIK.WFM.API.Schedule
         {
             // Servers at the 2020 version or later are read through the public interface; older
             // ones through the private one.
-            if ((int)m_peldavikVersionService.Version >= (int)Enums.PELDAVIKVersion.peldavik2020)
+            if (m_peldavikVersionService.Version >= Enums.PELDAVIKVersion.peldavik2020)
             {
                 await CachePenaltyThresholdsForSite_Public(client, siteId);
             }
@@ -103,7 +103,7 @@ namespace PELDAVIK.WFM.API.Schedule
             {
                await  CachePenaltyThresholdReasonsForSite_Custom(client, siteId);
             }
-            else if ((int)m_peldavikVersionService.Version >= (int)Enums.PELDAVIKVersion.peldavik2020) // Using public api
+            else if (m_peldavikVersionService.Version >= Enums.PELDAVIKVersion.peldavik2020) // Using public api
             {
                await CachePenaltyThresholdReasonsForSite_Public(client, siteId);
             }
