@@ -143,11 +143,9 @@ namespace PELDAVIK.WFM.API.Services
             await request;
             var result = ResultExtensions.ConstructResultObject<AvailableShift, AcceptUnfilledShiftResponse>(request, _peldavikVersionService.Version);
 
-            // The response object is cast to PELDAVIKMessage to reach data; this throws if the
-            // response type does not derive from that message type.
-            if (result.Success && request.Result.Object != null && ((PELDAVIKMessage<PELDAVIKAvailableUnfilledShift>)request.Result.Object).data != null)
+            if (result.Success && request.Result.Object != null && request.Result.Object.data != null)
             {
-                result.Object = new AvailableShift(((PELDAVIKMessage<PELDAVIKAvailableUnfilledShift>)request.Result.Object).data);
+                result.Object = new AvailableShift(request.Result.Object.data);
             }
 
             return result;
@@ -160,9 +158,9 @@ namespace PELDAVIK.WFM.API.Services
             await request;
             var result = ResultExtensions.ConstructResultObject<AvailableShift, global::PELDAVIK.WFM.API.Public.MyAvailableShifts.PickupAvailableShiftResponse>(request, _peldavikVersionService.Version);
 
-            if (result.Success && request.Result.Object != null && ((PELDAVIKMessage<global::PELDAVIK.WFM.API.Public.MyAvailableShifts.Models.PELDAVIKMyAvailableShift>)request.Result.Object).data != null)
+            if (result.Success && request.Result.Object != null && request.Result.Object.data != null)
             {
-                result.Object = new AvailableShift(((PELDAVIKMessage<global::PELDAVIK.WFM.API.Public.MyAvailableShifts.Models.PELDAVIKMyAvailableShift>)request.Result.Object).data);
+                result.Object = new AvailableShift(request.Result.Object.data);
             }
 
             return result;
