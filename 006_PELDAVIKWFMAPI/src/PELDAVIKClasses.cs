@@ -463,8 +463,7 @@ namespace PELDAVIK.WFM.API
 
 			if ( employee != null )
 			{
-				var shift = employee.Shifts.Where( x => x.ShiftID == shiftID ).FirstOrDefault();
-				return shift;
+				return employee.Shifts.Where( x => x.ShiftID == shiftID ).FirstOrDefault();
 			}
 
 			return null;
