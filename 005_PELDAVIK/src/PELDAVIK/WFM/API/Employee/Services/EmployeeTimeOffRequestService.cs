@@ -271,17 +271,17 @@ namespace PELDAVIK.WFM.API.Employee.Services
         {
             if (_peldavikVersionService.Version >= PELDAVIKVersion.PELDAVIK2017_1)
             {
-                var response = GetAccrualsRequest_PublicAPI(client);
+                var response = GetAccrualTypes_PublicAPI(client);
                 // As above, this awaits a single task.
                 await Task.WhenAll(response);
                 return BuildAdjustmentTypesResult_PublicAPI(response);
             }
-            var task = GetAccrualsRequest_PrivateAPI(client, nativeSiteId);
+            var task = GetAccrualTypes_PrivateAPI(client, nativeSiteId);
             await task;
             return BuildAdjustmentTypesResult_PrivateAPI(task);
         }
 
-        private Task<RestReply<AdjustmentTypesResponse>> GetAccrualsRequest_PrivateAPI(ISiestaClient client, string nativeSiteId)
+        private Task<RestReply<AdjustmentTypesResponse>> GetAccrualTypes_PrivateAPI(ISiestaClient client, string nativeSiteId)
         {
             return client.Post<AdjustmentTypesResponse>(new AdjustmentTypesRequest { siteId = nativeSiteId });
         }
@@ -308,7 +308,7 @@ namespace PELDAVIK.WFM.API.Employee.Services
             return result;
         }
 
-        private Task<RestReply<Public.ESS.MyTimeOffTypesResponse>> GetAccrualsRequest_PublicAPI(ISiestaClient client)
+        private Task<RestReply<Public.ESS.MyTimeOffTypesResponse>> GetAccrualTypes_PublicAPI(ISiestaClient client)
         {
             return client.Get<Public.ESS.MyTimeOffTypesResponse>(new Public.ESS.MyTimeOffTypesRequest());
         }
