@@ -42,7 +42,7 @@ namespace Siesta
         /// <summary>
         /// true if the result was cancelled, false if not
         /// </summary>
-        public bool IsCancelled { get { return Code == -1; } }
+        public bool IsCancelled { get { return Code == (int)RestError.Cancelled; } }
 
         /// <summary>
         /// true if the status code for the response as a successful one, false if not.
@@ -91,12 +91,10 @@ namespace Siesta
         /// <returns>The modified RestReply object.</returns>
         public RestReply<T> SetCanceled(Exception ex)
         {
-            // Uses -1 so IsCancelled becomes true; the instance method prefixes "Operation
-            // Cancelled" while the static factories use lower case "Operation cancelled".
+            // Uses RestError.Cancelled so IsCancelled becomes true; the instance method prefixes
+            // "Operation Cancelled" while the static factories use lower case "Operation cancelled".
             this.Message = "Operation Cancelled: " + ex.Message;
-            // IsCancelled compares against -1 directly, so this must stay equal to the value the
-            // static factories get from RestError.Cancelled for both paths to agree.
-            this.Code = -1;
+            this.Code = (int)RestError.Cancelled;
             return this;
         }
 
@@ -109,7 +107,7 @@ namespace Siesta
         {
             this.Message = "Operation Timedout: " + ex.Message;
             // Any negative code makes Success false, since Success only accepts 200 to 299.
-            this.Code = -4;
+            this.Code = (int)RestError.Timeout;
             return this;
         }
 
@@ -121,9 +119,8 @@ namespace Siesta
         public RestReply<T> SetUnknownError(Exception ex)
         {
             this.Message = "Unknown Error: " + ex.Message;
-            // Unlike the other states there is no static factory for this one; the code is only
-            // set here.
-            this.Code = -2;
+            // Unlike the other states there is no static factory for this one.
+            this.Code = (int)RestError.UnknownError;
             return this;
         }
 
@@ -153,8 +150,6 @@ namespace Siesta
         /// <returns>A RestReply object in a cancelled state.</returns>
         public static RestReply<T> CreateCanceled(string message)
         {
-            // The code comes from the enum value, so IsCancelled only holds for these replies if
-            // RestError.Cancelled is -1.
             return CreateErrorReply(RestError.Cancelled, message);
         }
 
@@ -236,11 +231,11 @@ namespace Siesta
         /// <returns>A RestReply instance in the certificate pinning error state.</returns>
         public static RestReply<T> CreateSSLCertificatePinningError(string message)
         {
-            // Same code as SetCertificatePinningError; keep the two in step if either changes.
+            // Same code as SetCertificatePinningError.
             return new RestReply<T>
                 {
                     Message = message,
-                    Code = -8
+                    Code = (int)RestError.SSLError
                 };
         }
 
@@ -274,7 +269,7 @@ namespace Siesta
         {
             // The message is stored as given, with no prefix, unlike the other Set methods.
             this.Message = message;
-            this.Code = -8;
+            this.Code = (int)RestError.SSLError;
             return this;
         }
     }

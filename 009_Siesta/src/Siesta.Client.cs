@@ -107,7 +107,7 @@ namespace Siesta {
             if (!HasConnection) {          
                 await Task.Delay(500).ConfigureAwait(false);
                 Log.Error("RESTCLIENT: {0}, [{1}] {2}", "No network found on device", request.Method.ToString(), request.Route);
-                return new RestReply<T> {Code = -5, Message = "Network disconnected"};
+                return new RestReply<T> {Code = (int)RestError.ConnectionError, Message = "Network disconnected"};
             }
 
             // Must precede GetSerializer and the header defaults, which all read Headers.
@@ -163,7 +163,7 @@ namespace Siesta {
             catch (Exception e) {
                 Log.Error (e);
                 return new RestReply<T> () {
-                    Code = -2,
+                    Code = (int)RestError.UnknownError,
                     Message = String.Format ("{0}, {1}", e.Message, e.InnerException != null? e.InnerException.Message : "N/A")
                 };
             }
@@ -203,12 +203,12 @@ namespace Siesta {
                             reply.Object = handler.Deserialize<T> (serialised);
                         } catch (Exception e) {
                             reply.Message = String.Format ("{0}, {1}", e.Message, e.InnerException != null? e.InnerException.Message : "N/A");
-                            reply.Code = -6;
+                            reply.Code = (int)RestError.UnhandledContent;
                             Log.Error ("RESTCLIENT: {0}, [{1}] {2}", reply.Message, request.Method.ToString(), request.Route);
                         }
                     } 
                     else if (reply.Code != 204) {
-                        reply.Code = -6;
+                        reply.Code = (int)RestError.UnhandledContent;
                         reply.Message = String.Format ("Unknown content type {0}", reply.MediaType);   
                     }   
                 }
