@@ -68,7 +68,7 @@ namespace Siesta {
         
         public override void SetTrustUnsignedSSL(bool trust)
         {
-            ao.SetTrustUnsignedSSL(trust);
+            m_send.SetTrustUnsignedSSL(trust);
         }
 
         private ISiestaSerializer GetSerializer (RestRequest request) {
@@ -147,7 +147,7 @@ namespace Siesta {
                 request.Headers ["Content-Type"] = serializer.ContentType;
             }
 
-            if (ao == null) {
+            if (m_send == null) {
                 return new RestReply<T> () {
                     Code = -1,
                     Message = "ISiestaSend has been disposed"
@@ -158,7 +158,7 @@ namespace Siesta {
             RestReply<T> reply;
 
             try {
-                reply = await ao.Send<T> (request).ConfigureAwait(false);
+                reply = await m_send.Send<T> (request).ConfigureAwait(false);
             }
             catch (Exception e) {
                 Log.Error (e);

@@ -16,7 +16,7 @@ namespace Siesta
     public abstract class SiestaClientBase : IDisposable, ISiestaClient
     {
         // REST interface class
-        protected ISiestaSend ao;
+        protected ISiestaSend m_send;
 
         protected Dictionary<string, string> m_authMap = new Dictionary<string, string>();
 
@@ -40,7 +40,7 @@ namespace Siesta
         public SiestaClientBase(ISiestaSend send)
         {
             Disposed = false;
-            ao = send;
+            m_send = send;
             // The serializer map and router list must exist before Setup runs at the end of the
             // constructor, because Setup registers into them.
             m_serializers = new Dictionary<string, ISiestaSerializer>();
@@ -136,11 +136,11 @@ namespace Siesta
             {
                 // There is no null check here, so reading or writing after Dispose throws
                 // NullReferenceException.
-                return ao.TimeoutMs;
+                return m_send.TimeoutMs;
             }
             set
             { 
-                ao.TimeoutMs = value;
+                m_send.TimeoutMs = value;
             }
         }
 
@@ -150,8 +150,8 @@ namespace Siesta
         public virtual int DownloadChunkSize
         {
             // After Dispose, the getter returns 0 and the setter is silently ignored.
-            get { return ao != null ? ao.DownloadChunkSize : 0;     }
-            set { if(ao != null) ao.DownloadChunkSize = value; }
+            get { return m_send != null ? m_send.DownloadChunkSize : 0;     }
+            set { if(m_send != null) m_send.DownloadChunkSize = value; }
         }
 
         /// <summary>
@@ -240,13 +240,13 @@ namespace Siesta
 
             // When disposing is false, the send object is left alone. Managed objects may already
             // have been finalized on that path.
-            if (disposing && ao != null)
+            if (disposing && m_send != null)
             {
                 // free managed resources
-                ao.Dispose();
-                // Clearing the field makes Disposed-state access visible. Members that use ao
+                m_send.Dispose();
+                // Clearing the field makes Disposed-state access visible. Members that use m_send
                 // without a check then throw NullReferenceException.
-                ao = null;
+                m_send = null;
             }
 
             // The flag is set on both paths, so a later Dispose(true) after a finalizer pass does
@@ -364,7 +364,7 @@ namespace Siesta
 
             // This bypasses Send<T>, so nothing an override does in Send applies to downloads. It
             // throws NullReferenceException after Dispose.
-            return ao.DownloadFile(request, path, progressCallback);
+            return m_send.DownloadFile(request, path, progressCallback);
         }
 
         /// <summary>
@@ -398,7 +398,7 @@ namespace Siesta
                 Route = uri
             };
 
-            return ao.DownloadFile(request, path, progressCallback);
+            return m_send.DownloadFile(request, path, progressCallback);
         }
 
         /// <summary>
@@ -1262,7 +1262,7 @@ namespace Siesta
             // BaseUri is assigned before the pins. After Dispose, the base changes and the next
             // line then throws NullReferenceException.
             BaseUri = uri;
-            ao.SetCertificatePins(certificatePins);
+            m_send.SetCertificatePins(certificatePins);
         }
     }
 }
