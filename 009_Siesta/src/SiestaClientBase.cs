@@ -1228,15 +1228,15 @@ namespace Siesta
             }
         }
 
-        protected Dictionary<string,string> GetHeaders(object requerst)
+        protected Dictionary<string,string> GetHeaders(object request)
         {
             // Method called from internal library, already performs null checks (but just incase)
-            if (requerst == null)
+            if (request == null)
                 return null;
 
             // Attributes come from the runtime type, and inherit is true, so header fields
             // declared on base classes are included.
-            var attributes = requerst.GetType().GetTypeInfo()
+            var attributes = request.GetType().GetTypeInfo()
                                      .GetCustomAttributes(typeof(RestHeaderFieldAttribute), true);
 
             var headers = new Dictionary<string, string>();
