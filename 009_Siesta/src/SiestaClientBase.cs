@@ -1193,8 +1193,7 @@ namespace Siesta
             {
                 // Only an empty Route is filled from the body's routers, so an explicit route
                 // always wins. GetRoute throws KeyNotFoundException when no router answers.
-                var route = GetRoute(request.BodyObject, request.Method);
-                request.Route = route;
+                request.Route = GetRoute(request.BodyObject, request.Method);
             }
 
             // Every route becomes absolute here. Call this once per request: a second pass leaves
