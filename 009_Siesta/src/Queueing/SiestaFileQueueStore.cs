@@ -85,13 +85,10 @@ namespace Siesta.Queueing
 			string text = null;
 			try
 			{
-				SiestaQueue.Queuer[] q = null;
-				q = queue.ToArray();
-
 				QueueFile data = new QueueFile()
 				{
 					Version = c_version,
-					Queue = q,
+					Queue = queue.ToArray(),
 				};
 
 				text = JsonConvert.SerializeObject(data);
