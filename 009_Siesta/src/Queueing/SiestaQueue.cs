@@ -146,8 +146,8 @@ namespace Siesta.Queueing
 					// The task's real type is Task<RestReply<BodyType>>, so its Result is read by
 					// reflection and then cast to RestReply<object>. If that fails, the caller
 					// still completes with null.
-					object generictHolder = Type.GetType(string.Format("System.Threading.Tasks.Task`1[[Siesta.RestReply`1[[{0}]], Siesta]]", BodyType.AssemblyQualifiedName)).GetTypeInfo().GetDeclaredProperty("Result").GetMethod.Invoke(task, null);
-					output = generictHolder.GetType().GetTypeInfo().GetDeclaredMethod("Cast").MakeGenericMethod(typeof(object)).Invoke(null, new[] { generictHolder });
+					object reply = Type.GetType(string.Format("System.Threading.Tasks.Task`1[[Siesta.RestReply`1[[{0}]], Siesta]]", BodyType.AssemblyQualifiedName)).GetTypeInfo().GetDeclaredProperty("Result").GetMethod.Invoke(task, null);
+					output = reply.GetType().GetTypeInfo().GetDeclaredMethod("Cast").MakeGenericMethod(typeof(object)).Invoke(null, new[] { reply });
 				}
 				catch (Exception error)
 				{
@@ -189,8 +189,8 @@ namespace Siesta.Queueing
 
 			public override async Task OnCompleted(Task task)
 			{
-				Task<RestReply<T>> generictHolder = task as Task<RestReply<T>>;
-				CompletionSource.TrySetResult(await generictHolder);
+				Task<RestReply<T>> typedTask = task as Task<RestReply<T>>;
+				CompletionSource.TrySetResult(await typedTask);
 			}
 		}
 		#endregion
@@ -650,16 +650,16 @@ namespace Siesta.Queueing
 
 		private Task<RestReply<T>> Enqueue<T>(RestRequest request) where T : class
 		{
-			Queuer<T> request2 = null;
+			Queuer<T> queuer = null;
 
 			lock (m_queueLock)
 			{
-				request2 = new Queuer<T>(request, MaxRetries, CreateExpires());
-				m_queue.Enqueue(request2);
+				queuer = new Queuer<T>(request, MaxRetries, CreateExpires());
+				m_queue.Enqueue(queuer);
 			}
 
 			CheckRunning();
-			return request2.WaitAsync() as Task<RestReply<T>>;
+			return queuer.WaitAsync() as Task<RestReply<T>>;
 		}
 
 		/// <summary>
