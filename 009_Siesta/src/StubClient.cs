@@ -127,7 +127,7 @@ namespace Siesta
                 }
 
                 // read in the stub response
-                var result = JsonConvert.DeserializeObject<StubResponse<T>>(m_files.ReadText(path)) as StubResponse<T>;
+                var result = JsonConvert.DeserializeObject<StubResponse<T>>(m_files.ReadText(path));
 
                 // convert it to a string
                 var s = JsonConvert.SerializeObject(result.Body);
