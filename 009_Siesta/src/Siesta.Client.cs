@@ -79,16 +79,14 @@ namespace Siesta {
                 request.Headers.TryGetValue("content-type", out ctype);
 
             if (ctype != null) {
-                ISiestaSerializer ret = null;
                 try {
                     // An unregistered content type makes the indexer throw, and that is reported
                     // as NotSupportedException.
-                    ret = m_serializers[ctype];
+                    return m_serializers[ctype];
                 }
                 catch (Exception) {
                     throw new NotSupportedException (String.Format ("No handler found for Content Type: {0}", ctype));
                 }
-                return ret;
             }
             else {
                 return m_defaultSerializer;
