@@ -29,8 +29,8 @@ namespace Siesta {
         public override void SetAuthentication (string username, string password, Uri host) {
             // Basic credentials are "user:password" in UTF-8, then base64; "a" and "b" give
             // "YTpi".
-            var encode_as = Convert.ToBase64String (Encoding.UTF8.GetBytes (String.Format ("{0}:{1}", username, password)));
-            SetAuthenticationHeader ("Basic", encode_as, host);
+            var credentials = Convert.ToBase64String (Encoding.UTF8.GetBytes (String.Format ("{0}:{1}", username, password)));
+            SetAuthenticationHeader ("Basic", credentials, host);
         }
 
         public override void SetAuthenticationHeader(string type, string token) {
