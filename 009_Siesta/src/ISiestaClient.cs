@@ -67,8 +67,8 @@ namespace Siesta {
 		Task<RestReply<T>> Delete<T>(string route, string request, string contentType, CancellationToken ct) where T : class;
 		Task<RestReply<T>> Delete<T>(object request, CancellationToken ct) where T : class;
 		/// <summary>
-		/// The progress callback's two longs are presumably bytes so far and total; check the
-		/// implementation before relying on their order.
+		/// The progress callback gets the bytes written so far, then the total length (-1 when the
+		/// server gives none), as SiestaHttpClient reports them.
 		/// </summary>
 		Task<RestReply<string>> DownloadFile(string route, string path, CancellationToken ct, Action<long, long> progressCallback);
 		Task<RestReply<string>> DownloadFile(string route, string path, CancellationToken ct);
