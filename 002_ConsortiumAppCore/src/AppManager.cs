@@ -142,15 +142,7 @@ namespace Consortium.App.Core
                 m_allVersions = new List<AppModel>();
             }
 
-            var availableUpdate = await availableUpdateOperation;
-            if (availableUpdate != null)
-            {
-                AvailableUpdate = availableUpdate;
-            }
-            else
-            {
-                AvailableUpdate = null;
-            }
+            AvailableUpdate = await availableUpdateOperation;
         }
 
 
