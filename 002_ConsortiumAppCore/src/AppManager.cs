@@ -217,10 +217,10 @@ namespace Consortium.App.Core
             var response = await m_client.Get<GetListResponse>(request);
             if (response.Success)
             {
-                var object_raw = response.Object;
-                if (object_raw != null)
+                var list = response.Object;
+                if (list != null)
                 {
-                    return object_raw.Apps;
+                    return list.Apps;
                 }
             }
             else
