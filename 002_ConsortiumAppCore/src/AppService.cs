@@ -105,7 +105,7 @@ namespace Consortium.App.Core
 			m_configuration = TinyIoC.TinyIoCContainer.Current.Resolve<IConfigurationService>();
 
 			var sessions = TinyIoC.TinyIoCContainer.Current.Resolve<SessionService>();
-			var CanEdit = m_configuration.AppConfig.GetBoolean(AppConfigNames.CanEditEnvironments, false);
+			var canEdit = m_configuration.AppConfig.GetBoolean(AppConfigNames.CanEditEnvironments, false);
 
 			m_modules = new List<IAppModule>();
 			foreach (var module in framework.Modules)
@@ -144,7 +144,7 @@ namespace Consortium.App.Core
 			}
 
 			// Ensure that we have environments configured
-			if (!CanEdit)
+			if (!canEdit)
 			{
 				if (m_configuration.Environments == null || m_configuration.Environments.Count == 0)
 				{
@@ -169,14 +169,14 @@ namespace Consortium.App.Core
 		protected void ShowViewModel<T>(object parameters)
 			where T : ConsortiumViewModel
 		{
-			var cons = TinyIoC.TinyIoCContainer.Current.Resolve<IConsortiumPresenter>();
-			cons.Show(typeof(T), MethodUtility.ToJsonParameters(this, parameters), ViewShowType.Resetting, null, null);
+			var presenter = TinyIoC.TinyIoCContainer.Current.Resolve<IConsortiumPresenter>();
+			presenter.Show(typeof(T), MethodUtility.ToJsonParameters(this, parameters), ViewShowType.Resetting, null, null);
 		}
 
 		protected void ShowViewModel(Type type, object parameters)
 		{
-			var cons = TinyIoC.TinyIoCContainer.Current.Resolve<IConsortiumPresenter>();
-			cons.Show(type, MethodUtility.ToJsonParameters(this, parameters), ViewShowType.Resetting, null, null);
+			var presenter = TinyIoC.TinyIoCContainer.Current.Resolve<IConsortiumPresenter>();
+			presenter.Show(type, MethodUtility.ToJsonParameters(this, parameters), ViewShowType.Resetting, null, null);
 		}
 
 		/// <summary>
