@@ -25,7 +25,7 @@ namespace Consortium.App.Core
 		private bool m_showSettings;
 		private string m_message;
 		private string m_version;
-		private bool m_IsLoggingIn;
+		private bool m_isLoggingIn;
 		private SpinnerToken m_signingInToken = null;
 
 		public string Logo1 { get; set; }
@@ -102,10 +102,10 @@ namespace Consortium.App.Core
 
 		public bool IsLoggingIn
 		{
-			get { return m_IsLoggingIn; }
+			get { return m_isLoggingIn; }
 			set
 			{
-				m_IsLoggingIn = value;
+				m_isLoggingIn = value;
 				RaisePropertyChanged(() => IsLoggingIn);
 			}
 		}
