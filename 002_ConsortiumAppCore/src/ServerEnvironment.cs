@@ -112,8 +112,8 @@ namespace Consortium.App.Core
 				{
 					foreach (var pair in Settings)
 					{
-						string origValue;
-						if (!otherEnvironment.Settings.TryGetValue(pair.Key, out origValue) || !string.Equals(pair.Value, origValue, StringComparison.Ordinal))
+						string otherValue;
+						if (!otherEnvironment.Settings.TryGetValue(pair.Key, out otherValue) || !string.Equals(pair.Value, otherValue, StringComparison.Ordinal))
 						{
 							isIdentical = false;
 							break;
