@@ -153,14 +153,14 @@ namespace Consortium.App.Droid
 		/// The source is read fully before the target is deleted, so a failed read leaves the
 		/// target file untouched.
 		/// </summary>
-		public void Copy(string a, string b)
+		public void Copy(string sourcePath, string targetPath)
 		{
-			var bytes = m_fileSystem.ReadBytes(a);
-			if (m_fileSystem.Exists(b))
+			var bytes = m_fileSystem.ReadBytes(sourcePath);
+			if (m_fileSystem.Exists(targetPath))
 			{
-				m_fileSystem.Delete(b);
+				m_fileSystem.Delete(targetPath);
 			}
-			m_fileSystem.WriteBytes(b, bytes);
+			m_fileSystem.WriteBytes(targetPath, bytes);
 		}
 	}
 }
