@@ -54,8 +54,6 @@ namespace Consortium.App.Droid
 
 			m_cancelSource = new System.Threading.CancellationTokenSource();
 
-			Task<Siesta.RestReply<string>> downloadTask = null;
-
 			m_dialog = new Android.App.ProgressDialog(ConsortiumApp.CurrentContext);
 			m_dialog.Indeterminate = false;
 			m_dialog.SetTitle("Downloading...");
@@ -79,7 +77,7 @@ namespace Consortium.App.Droid
 			try
 			{
 				m_logger.Info(@"--- DOWNLOADING APK: {0} ---", url);
-				downloadTask = m_client.DownloadFile(url, m_apkPath, m_cancelSource.Token, (done, total) => m_dialog.Progress = total > 0 ? (int)(done * 100 / total) : 0);
+				var downloadTask = m_client.DownloadFile(url, m_apkPath, m_cancelSource.Token, (done, total) => m_dialog.Progress = total > 0 ? (int)(done * 100 / total) : 0);
 
 				var downloadReply = await downloadTask.ConfigureAwait(false);
 
