@@ -152,8 +152,8 @@ namespace Consortium.App.Core
 				{
 					foreach (var edit in edits)
 					{
-						var tPath = string.Format(c_userEnvironmentConfigPath, edit.Key);
-						m_file.WriteJSON(tPath, edit.Value.Properties);
+						var path = string.Format(c_userEnvironmentConfigPath, edit.Key);
+						m_file.WriteJSON(path, edit.Value.Properties);
 					}
 				}
 			}
