@@ -29,8 +29,8 @@ namespace Siesta {
         public override void SetAuthentication (string username, string password, Uri host) {
             // Basic credentials are "user:password" in UTF-8, then base64; "a" and "b" give
             // "YTpi".
-            var encode_as = Convert.ToBase64String (Encoding.UTF8.GetBytes (String.Format ("{0}:{1}", username, password)));
-            SetAuthenticationHeader ("Basic", encode_as, host);
+            var credentials = Convert.ToBase64String (Encoding.UTF8.GetBytes (String.Format ("{0}:{1}", username, password)));
+            SetAuthenticationHeader ("Basic", credentials, host);
         }
 
         public override void SetAuthenticationHeader(string type, string token) {
@@ -68,7 +68,7 @@ namespace Siesta {
         
         public override void SetTrustUnsignedSSL(bool trust)
         {
-            ao.SetTrustUnsignedSSL(trust);
+            m_send.SetTrustUnsignedSSL(trust);
         }
 
         private ISiestaSerializer GetSerializer (RestRequest request) {
@@ -79,16 +79,14 @@ namespace Siesta {
                 request.Headers.TryGetValue("content-type", out ctype);
 
             if (ctype != null) {
-                ISiestaSerializer ret = null;
                 try {
                     // An unregistered content type makes the indexer throw, and that is reported
                     // as NotSupportedException.
-                    ret = m_serializers[ctype];
+                    return m_serializers[ctype];
                 }
                 catch (Exception) {
                     throw new NotSupportedException (String.Format ("No handler found for Content Type: {0}", ctype));
                 }
-                return ret;
             }
             else {
                 return m_defaultSerializer;
@@ -107,7 +105,7 @@ namespace Siesta {
             if (!HasConnection) {          
                 await Task.Delay(500).ConfigureAwait(false);
                 Log.Error("RESTCLIENT: {0}, [{1}] {2}", "No network found on device", request.Method.ToString(), request.Route);
-                return new RestReply<T> {Code = -5, Message = "Network disconnected"};
+                return new RestReply<T> {Code = (int)RestError.ConnectionError, Message = "Network disconnected"};
             }
 
             // Must precede GetSerializer and the header defaults, which all read Headers.
@@ -147,7 +145,7 @@ namespace Siesta {
                 request.Headers ["Content-Type"] = serializer.ContentType;
             }
 
-            if (ao == null) {
+            if (m_send == null) {
                 return new RestReply<T> () {
                     Code = -1,
                     Message = "ISiestaSend has been disposed"
@@ -158,12 +156,12 @@ namespace Siesta {
             RestReply<T> reply;
 
             try {
-                reply = await ao.Send<T> (request).ConfigureAwait(false);
+                reply = await m_send.Send<T> (request).ConfigureAwait(false);
             }
             catch (Exception e) {
                 Log.Error (e);
                 return new RestReply<T> () {
-                    Code = -2,
+                    Code = (int)RestError.UnknownError,
                     Message = String.Format ("{0}, {1}", e.Message, e.InnerException != null? e.InnerException.Message : "N/A")
                 };
             }
@@ -203,12 +201,12 @@ namespace Siesta {
                             reply.Object = handler.Deserialize<T> (serialised);
                         } catch (Exception e) {
                             reply.Message = String.Format ("{0}, {1}", e.Message, e.InnerException != null? e.InnerException.Message : "N/A");
-                            reply.Code = -6;
+                            reply.Code = (int)RestError.UnhandledContent;
                             Log.Error ("RESTCLIENT: {0}, [{1}] {2}", reply.Message, request.Method.ToString(), request.Route);
                         }
                     } 
                     else if (reply.Code != 204) {
-                        reply.Code = -6;
+                        reply.Code = (int)RestError.UnhandledContent;
                         reply.Message = String.Format ("Unknown content type {0}", reply.MediaType);   
                     }   
                 }
