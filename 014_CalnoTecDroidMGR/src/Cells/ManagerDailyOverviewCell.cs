@@ -265,7 +265,7 @@ namespace CalnoTec.Droid.MGR.Cells
 
             if (useDefaultHighlightColour)
             {
-                textControl.SetHighlightColor(Resources.GetColor(17170433));
+                textControl.SetHighlightColor(Resources.GetColor(Android.Resource.Color.PrimaryTextDark));
             }
 
             textControl.Gravity = GravityFlags.Center;

@@ -338,7 +338,7 @@ namespace CalnoTec.Droid.MGR.Cells
             {
                 TextView jailItem = new TextView(exceptionsTable.Context);
 
-                jailItem.SetTextAppearance(exceptionsTable.Context, 16973892);
+                jailItem.SetTextAppearance(exceptionsTable.Context, Android.Resource.Style.TextAppearanceMedium);
                 jailItem.SetTextColor(Color.Black);
                 jailItem.SetTextSize(ComplexUnitType.Dip, c_ExceptionTextSize);
                 // Padding is given in dp and converted to pixels so the spacing stays the same

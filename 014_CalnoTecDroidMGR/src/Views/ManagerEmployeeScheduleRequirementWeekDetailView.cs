@@ -122,7 +122,7 @@ namespace CalnoTec.Droid.MGR.Views
                             LayoutParameters = new LinearLayout.LayoutParams(0, ViewGroup.LayoutParams.MatchParent) { Weight = 1 },
                         };
 
-                        tabButton.SetTextAppearance(View.Context, 16973892);
+                        tabButton.SetTextAppearance(View.Context, Android.Resource.Style.TextAppearanceMedium);
                         tabButton.SetTextSize(Android.Util.ComplexUnitType.Dip, (float) 18.0f);
                         tabButton.SetTextColor(m_primaryTextColour);
                         tabButton.SetBackgroundColor(m_primaryColour);
