@@ -334,21 +334,21 @@ namespace CalnoTec.Droid.MGR.Cells
                 return textViews;
             }
 
-            foreach (var jail in exceptions)
+            foreach (var exception in exceptions)
             {
-                TextView jailItem = new TextView(exceptionsTable.Context);
+                TextView exceptionRow = new TextView(exceptionsTable.Context);
 
-                jailItem.SetTextAppearance(exceptionsTable.Context, Android.Resource.Style.TextAppearanceMedium);
-                jailItem.SetTextColor(Color.Black);
-                jailItem.SetTextSize(ComplexUnitType.Dip, c_ExceptionTextSize);
+                exceptionRow.SetTextAppearance(exceptionsTable.Context, Android.Resource.Style.TextAppearanceMedium);
+                exceptionRow.SetTextColor(Color.Black);
+                exceptionRow.SetTextSize(ComplexUnitType.Dip, c_ExceptionTextSize);
                 // Padding is given in dp and converted to pixels so the spacing stays the same
                 // across screen densities.
-                int padding = UIUtility.ConvertDpToPixels(jailItem, c_ExceptionPadding);
-                jailItem.SetPadding(0, padding, 0, padding);
-                jailItem.Text = jail.ExceptionName;
+                int padding = UIUtility.ConvertDpToPixels(exceptionRow, c_ExceptionPadding);
+                exceptionRow.SetPadding(0, padding, 0, padding);
+                exceptionRow.Text = exception.ExceptionName;
 
-                exceptionsTable.AddView(jailItem);
-                textViews.Add(jailItem);
+                exceptionsTable.AddView(exceptionRow);
+                textViews.Add(exceptionRow);
             }
             return textViews;
         }
