@@ -44,7 +44,7 @@ namespace CalnoTec.Droid.MGR.Converters
 
             if (chosen != (int)ScheduleMode.All)
             {
-                jobIndex = (int)chosen;
+                jobIndex = chosen;
             }
             else
             {

@@ -98,7 +98,7 @@ namespace CalnoTec.Droid.MGR.Utilities
 		}
 		public static RectF RectToRectF(Android.Graphics.Rect rect)
 		{
-			return new RectF() { Left = (int)rect.Left, Top = (int)rect.Top, Right = (int)rect.Right, Bottom = (int)rect.Bottom };
+			return new RectF() { Left = rect.Left, Top = rect.Top, Right = rect.Right, Bottom = rect.Bottom };
 		}
 
 

@@ -123,7 +123,7 @@ namespace CalnoTec.Droid.MGR.Views
                         };
 
                         tabButton.SetTextAppearance(View.Context, Android.Resource.Style.TextAppearanceMedium);
-                        tabButton.SetTextSize(Android.Util.ComplexUnitType.Dip, (float) 18.0f);
+                        tabButton.SetTextSize(Android.Util.ComplexUnitType.Dip, 18.0f);
                         tabButton.SetTextColor(m_primaryTextColour);
                         tabButton.SetBackgroundColor(m_primaryColour);
                         tabButton.Gravity = GravityFlags.Center;

@@ -47,7 +47,7 @@ namespace CalnoTec.Droid.MGR.Views
 
 				// The start and end alpha are equal, and FillAfter keeps that alpha once the 1ms
 				// animation ends, so the change is in effect instant and stays applied.
-				AlphaAnimation animation = new AlphaAnimation((float)alpha, (float)alpha);
+				AlphaAnimation animation = new AlphaAnimation(alpha, alpha);
 				animation.Duration = 1;
 				animation.FillAfter = true;
 
