@@ -11,7 +11,7 @@ namespace CalnoTec.Droid.Shared.Extensions
         {
             int sdkApiLevel = (int)Build.VERSION.SdkInt;
             // Appending with a span needs API 21; below that the text is appended without colour.
-            if (sdkApiLevel >= 21)
+            if (sdkApiLevel >= (int)BuildVersionCodes.Lollipop)
             {
                 stringBuilder.Append(text, colorSpan, spanType);
             }

@@ -52,9 +52,8 @@ namespace CalnoTec.Droid.Shared.Fragments
             // A plain dialog in the popup theme is used; the layout itself comes from
             // OnCreateView.
             var alert = new Android.App.Dialog(this.Context, Resource.Style.Theme_PopupWindow);
-            // Feature 1 is the no-title window feature, so no system title bar sits above the
-            // custom title.
-            alert.RequestWindowFeature(1);
+            // The no-title window feature, so no system title bar sits above the custom title.
+            alert.RequestWindowFeature((int)WindowFeatures.NoTitle);
             return alert;
         }
 

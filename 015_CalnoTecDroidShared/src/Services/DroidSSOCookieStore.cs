@@ -94,7 +94,7 @@ namespace CalnoTec.Droid.Shared.Services
             }
 
             CookieSyncManager cookieSyncManager = null;
-            if ((int)Build.VERSION.SdkInt < 21)
+            if (Build.VERSION.SdkInt < BuildVersionCodes.Lollipop)
             {
                 cookieSyncManager = CookieSyncManager.Instance != null ? CookieSyncManager.Instance : CookieSyncManager.CreateInstance(m_context);
                 cookieSyncManager?.StartSync();
@@ -154,7 +154,7 @@ namespace CalnoTec.Droid.Shared.Services
         /// </summary>
         public void ClearCookies()
         {
-            if ((int)Build.VERSION.SdkInt >= 21)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.Lollipop)
             {
                 CookieManager.Instance.RemoveAllCookies(null);
                 CookieManager.Instance.Flush();
