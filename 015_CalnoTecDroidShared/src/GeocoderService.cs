@@ -140,8 +140,7 @@ namespace CalnoTec.Droid.Shared
                 {
                     // Waits up to 10000 ms (10 seconds) for a fix; a timeout lands in the catch
                     // block and returns ErrorBackend.
-                    var position = await LocationManager.GetPositionAsync(10000);
-                    m_currentPosition = position;
+                    m_currentPosition = await LocationManager.GetPositionAsync(10000);
 
                     if (m_currentPosition != null)
                         return await LookupLocationByCoordinates(new Tuple<double, double>(m_currentPosition.Latitude, m_currentPosition.Longitude));

@@ -54,7 +54,7 @@ namespace CalnoTec.Droid.Shared.Controls
 			set { ItemAdapter.SelectedIndex = value; }
 		}
 
-		protected ScheduleDayItemAdapter ItemAdapter { get { return Adapter != null ? Adapter as ScheduleDayItemAdapter : null; } set { Adapter = value; } }
+		protected ScheduleDayItemAdapter ItemAdapter { get { return Adapter as ScheduleDayItemAdapter; } set { Adapter = value; } }
 
 		/// <summary>
 		/// Lists the adapter's used cells so they can be disposed with this view.
@@ -186,11 +186,9 @@ namespace CalnoTec.Droid.Shared.Controls
 
 		private void SetCellHeight()
 		{
-			var measureHeight = MeasuredHeight;
-
 			// Every measure pass sends the measured height to the adapter, so cell sizes follow
 			// the grid size, and an adapter must be set by then.
-			ItemAdapter.FullHeight = measureHeight;
+			ItemAdapter.FullHeight = MeasuredHeight;
 		}
 	}
 }

@@ -43,8 +43,7 @@ namespace CalnoTec.Droid.Shared.Fragments
 
         public override Android.Views.View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
-            var view = inflater.Inflate(Resource.Layout.WFMDatePickerView, null);
-            return view;
+            return inflater.Inflate(Resource.Layout.WFMDatePickerView, null);
         }
 
         public override Android.App.Dialog OnCreateDialog(Bundle savedInstanceState)

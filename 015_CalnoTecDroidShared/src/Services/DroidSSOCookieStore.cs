@@ -122,8 +122,7 @@ namespace CalnoTec.Droid.Shared.Services
 
         async Task<Dictionary<string, string>> ReadCookiesFromKeyChainAsync()
         {
-            var value = await m_cacheStore.Get<Dictionary<string, string>>(DroidSSOCookieStore.s_keyChainServiceName);
-            return value;
+            return await m_cacheStore.Get<Dictionary<string, string>>(DroidSSOCookieStore.s_keyChainServiceName);
         }
 
         public void RegisterURL(string url)
