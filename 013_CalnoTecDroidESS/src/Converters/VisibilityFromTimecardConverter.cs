@@ -13,14 +13,14 @@ namespace CalnoTec.Droid.ESS.Converters
 		/// </summary>
 		protected override ViewStates Convert(EmployeeTimecardDay source, object parameter)
 		{
-			var invvalue = ViewStates.Gone;
+			var hiddenState = ViewStates.Gone;
 			if(parameter != null && parameter.ToString() == "invisible")
 			{
-				invvalue = ViewStates.Invisible;
+				hiddenState = ViewStates.Invisible;
 			}
             if(source?.Punches == null || source.Punches.Length == 0)
             {
-                return invvalue;
+                return hiddenState;
             }
 			return ViewStates.Visible;
 		}

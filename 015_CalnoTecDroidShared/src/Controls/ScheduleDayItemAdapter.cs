@@ -90,11 +90,11 @@ namespace CalnoTec.Droid.Shared.Controls
 		public override View GetView(int position, View convertView, ViewGroup parent)
 		{
 			var item = GetRawItem(position);
-			var view = (item as ScheduleEvent) != null && m_views.TryGetValue(((ScheduleEvent)item).EventType, out var registered) ? registered : null;
-			if (view == null)
+			var registration = (item as ScheduleEvent) != null && m_views.TryGetValue(((ScheduleEvent)item).EventType, out var registered) ? registered : null;
+			if (registration == null)
 				return new TextView(m_context) { Text = item?.ToString() };
-			var cell = (CollectionItemView)Activator.CreateInstance(view.Item1, m_context, item);
-			cell.Inflate(view.Item2);
+			var cell = (CollectionItemView)Activator.CreateInstance(registration.Item1, m_context, item);
+			cell.Inflate(registration.Item2);
 			cell.CustomCommand1 = CustomCommand1;
 			cell.CustomCommand2 = CustomCommand2;
 			cell.CustomCommand3 = CustomCommand3;

@@ -23,9 +23,9 @@ namespace CalnoTec.Droid.Shared.Controls
 			var original = true;
 			// Only the exact string "false" selects the new-shift side; a null, empty or
 			// non-string parameter keeps the original side.
-			var isOriginal = (parameter as string);
-			if (!string.IsNullOrEmpty(isOriginal))
-				original = (isOriginal != "false");
+			var parameterText = (parameter as string);
+			if (!string.IsNullOrEmpty(parameterText))
+				original = (parameterText != "false");
 
 			if (original)
 			{
