@@ -16,11 +16,11 @@ namespace CalnoTec.Droid.DM
 		public DMModule () : base()
 		{
 
-            FileService fileDB = TinyIoCContainer.Current.Resolve<FileService>();
+            FileService fileService = TinyIoCContainer.Current.Resolve<FileService>();
 
             // Files under the "dm" scheme are read from resources embedded in the assembly that
             // holds DMModuleCore, so that assembly must ship them.
-            fileDB.RegisterScheme("dm", new FileSchemeEmbedded(typeof(CalnoTec.Core.DM.DMModuleCore)));
+            fileService.RegisterScheme("dm", new FileSchemeEmbedded(typeof(CalnoTec.Core.DM.DMModuleCore)));
 
 		}
 

@@ -49,13 +49,13 @@ namespace CalnoTec.Droid.Shared
         /// </summary>
         public void InitialiseLast()
         {
-            var shared = TinyIoCContainer.Current.Resolve<FileService>();
+            var fileService = TinyIoCContainer.Current.Resolve<FileService>();
             var personalFolder = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
             // Paths under the "filter" scheme resolve to a Filters folder inside the app's
             // personal folder.
-            shared.RegisterScheme("filter", new FileSchemeLocal(Path.Combine(personalFolder, "Filters")));
+            fileService.RegisterScheme("filter", new FileSchemeLocal(Path.Combine(personalFolder, "Filters")));
             // The shared drawer's icons (peldavik://Icons/...) are read from resources embedded in this assembly.
-            shared.RegisterScheme("peldavik", new FileSchemeEmbedded(typeof(SharedSetup)));
+            fileService.RegisterScheme("peldavik", new FileSchemeEmbedded(typeof(SharedSetup)));
             TinyIoCContainer.Current.Register<IMobileDevice, CalnoTec.Droid.Shared.Services.DroidTabletMobileDevice>().AsSingleton();
 
             TinyIoCContainer.Current.Register<IResetPasswordService, CalnoTec.Core.Services.ResetPasswordService>().AsSingleton();
@@ -78,7 +78,7 @@ namespace CalnoTec.Droid.Shared
 
             // Makes the concrete type resolve to the same singleton as IConfigurationService
             // instead of creating a second instance with separate state.
-            TinyIoCContainer.Current.Register<WFMConfigurationService>((arg1, arg2) => (WFMConfigurationService)arg1.Resolve<IConfigurationService>());
+            TinyIoCContainer.Current.Register<WFMConfigurationService>((container, options) => (WFMConfigurationService)container.Resolve<IConfigurationService>());
 
             // Converter names are the keys bindings refer to; renaming one breaks every binding
             // that uses the old name.

@@ -15,10 +15,10 @@ namespace CalnoTec.Droid.DEMO
 	{
 		public DEMOModule()
 		{
-			var FileService = TinyIoCContainer.Current.Resolve<FileService>();
+			var fileService = TinyIoCContainer.Current.Resolve<FileService>();
 			// Files embedded alongside DEMOModuleCore's type become reachable under the "demo"
 			// scheme once this module is constructed.
-			FileService.RegisterScheme("demo", new FileSchemeEmbedded(typeof(DEMOModuleCore), null));
+			fileService.RegisterScheme("demo", new FileSchemeEmbedded(typeof(DEMOModuleCore), null));
 		}
 
 	}
