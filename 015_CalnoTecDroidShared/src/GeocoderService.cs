@@ -261,9 +261,9 @@ namespace CalnoTec.Droid.Shared
             if (showRetryDialog)
             {
                 // Choosing yes restarts listening through the same enabled and permission checks.
-                m_alertService.ShowYesNo(errorHeader, errorBody, async obj =>
+                m_alertService.ShowYesNo(errorHeader, errorBody, async result =>
                 {
-                    if (obj == AlertResultPositive)
+                    if (result == AlertResultPositive)
                     {
                         await StartListeningAsync();
                     }

@@ -133,14 +133,14 @@ namespace CalnoTec.Droid.Shared.Views
         /// Tab index changes are passed to the view model; a selection made before a binding
         /// context exists is ignored.
         /// </summary>
-        private void SegmentedControl_OnSelectionChanged(int obj)
+        private void SegmentedControl_OnSelectionChanged(int tabIndex)
         {
             if(VM == null)
             {
                 return;
             }
 
-            VM.OnTabSelected(obj);
+            VM.OnTabSelected(tabIndex);
         }
 
         /// <summary>
@@ -216,44 +216,44 @@ namespace CalnoTec.Droid.Shared.Views
                 return;
             }
 
-            foreach(ProductivityGraphData graphDataPoint in GraphData)
+            foreach(ProductivityGraphData seriesData in GraphData)
             {
                 SimpleDataAdapter dataAdaptor = new SimpleDataAdapter();
 
-                foreach(ProductivityGraphDataEntry entry in graphDataPoint.Data)
+                foreach(ProductivityGraphDataEntry entry in seriesData.Data)
                 {
                     dataAdaptor.Add(new DataPoint(entry.Day, entry.Value));
                 }
 
                 // The series count before this one is added is its index, so each series gets a
                 // different hue shifted from the base colour.
-                int colour = GetColourForIndex(graphDataPoint.Colour, m_pelroriaChart.Series.Count);
+                int colour = GetColourForIndex(seriesData.Colour, m_pelroriaChart.Series.Count);
 
-                ColumnSeries series1 = new ColumnSeries();
-                series1.DataAdapter = dataAdaptor;
-                series1.Title = graphDataPoint.Title;
+                ColumnSeries columnSeries = new ColumnSeries();
+                columnSeries.DataAdapter = dataAdaptor;
+                columnSeries.Title = seriesData.Title;
                 NumberAxis yAxis = m_pelroriaChart.YAxis as NumberAxis;
 
                 if(yAxis != null)
                 {
                     // The shared y axis takes the label format of whichever series is added last.
-                    yAxis.LabelFormat = graphDataPoint.UsesCurrency ? new Java.Text.DecimalFormat(String.Format("{0}0", CurrencySymbol)) : new Java.Text.DecimalFormat("0");
+                    yAxis.LabelFormat = seriesData.UsesCurrency ? new Java.Text.DecimalFormat(String.Format("{0}0", CurrencySymbol)) : new Java.Text.DecimalFormat("0");
                 }
 
-                series1.Style.AreaColor = colour;
-                series1.Style.AreaColorGradient = colour;
-                series1.Style.LineShown = false;
+                columnSeries.Style.AreaColor = colour;
+                columnSeries.Style.AreaColorGradient = colour;
+                columnSeries.Style.LineShown = false;
 
-                series1.AnimationEnabled = true;
-                series1.EntryAnimation.YScaleCurve = new Com.CalmeLia.Charts.BounceAnimationCurve();
-                series1.EntryAnimation.Duration = 1;
-                series1.EntryAnimation.YOrigin = 0.0f;
+                columnSeries.AnimationEnabled = true;
+                columnSeries.EntryAnimation.YScaleCurve = new Com.CalmeLia.Charts.BounceAnimationCurve();
+                columnSeries.EntryAnimation.Duration = 1;
+                columnSeries.EntryAnimation.YOrigin = 0.0f;
 
-                series1.ExitAnimation.YScaleCurve = new Com.CalmeLia.Charts.FlatAnimationCurve();
-                series1.ExitAnimation.Duration = 0;
-                series1.ExitAnimation.YOrigin = 0.0f;
+                columnSeries.ExitAnimation.YScaleCurve = new Com.CalmeLia.Charts.FlatAnimationCurve();
+                columnSeries.ExitAnimation.Duration = 0;
+                columnSeries.ExitAnimation.YOrigin = 0.0f;
 
-                m_pelroriaChart.AddSeries(series1);
+                m_pelroriaChart.AddSeries(columnSeries);
             }
 
             m_pelroriaChart.RedrawChart();
