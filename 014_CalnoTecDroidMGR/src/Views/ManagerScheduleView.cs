@@ -222,14 +222,14 @@ namespace CalnoTec.Droid.MGR.Views
                 return;
             }
 
-            var percentSignBuffer = new SpannableStringBuilder();
+            var colouredText = new SpannableStringBuilder();
             // Keeps only the text before the first "%", so "87.5% of target" becomes "87.5";
             // anything after the percent sign is dropped, not shown.
-            var textBuffer = text.Remove(text.IndexOf(PercentSymbol, StringComparison.CurrentCultureIgnoreCase));
-            percentSignBuffer.AppendApiSafe(textBuffer, new ForegroundColorSpan(Color.Black), SpanTypes.ExclusiveExclusive);
-            percentSignBuffer.AppendApiSafe(PercentSymbol, new ForegroundColorSpan(Color.Rgb(106, 106, 106)), SpanTypes.ExclusiveExclusive);
+            var numberText = text.Remove(text.IndexOf(PercentSymbol, StringComparison.CurrentCultureIgnoreCase));
+            colouredText.AppendApiSafe(numberText, new ForegroundColorSpan(Color.Black), SpanTypes.ExclusiveExclusive);
+            colouredText.AppendApiSafe(PercentSymbol, new ForegroundColorSpan(Color.Rgb(106, 106, 106)), SpanTypes.ExclusiveExclusive);
 
-            textView.SetText(percentSignBuffer, TextView.BufferType.Spannable);
+            textView.SetText(colouredText, TextView.BufferType.Spannable);
         }
 
         public override Type AttachTarget
