@@ -11,6 +11,6 @@ namespace Consortium.App.Core
 		string Decrypt(string key, string textToDecrypt);
 		byte[] Decrypt(byte[] blockToDecrypt, string key);
 
-		byte[] Encrypt(byte[] blockToDecrypt, string key);
+		byte[] Encrypt(byte[] blockToEncrypt, string key);
 	}
 }

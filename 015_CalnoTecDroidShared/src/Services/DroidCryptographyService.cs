@@ -26,14 +26,14 @@ namespace CalnoTec.Droid.Shared.Services
             }
         }
 
-        public byte[] Encrypt(byte[] blockToDecrypt, string key)
+        public byte[] Encrypt(byte[] blockToEncrypt, string key)
         {
             using (var aes = Create(key))
             using (var output = new MemoryStream())
             {
                 aes.GenerateIV();
                 output.Write(aes.IV, 0, aes.IV.Length);
-                var encrypted = aes.EncryptCbc(blockToDecrypt, aes.IV);
+                var encrypted = aes.EncryptCbc(blockToEncrypt, aes.IV);
                 output.Write(encrypted, 0, encrypted.Length);
                 return output.ToArray();
             }
