@@ -82,7 +82,7 @@ namespace CalnoTec.Droid.ESS.Cells
 		protected override void OnFinishInflate()
 		{
 			base.OnFinishInflate();
-			this.m_textView = ((View)(this.FindViewById(Resource.Id.text_readonly)));
+			this.m_textView = this.FindViewById(Resource.Id.text_readonly);
 			this.m_textEdit = ((EditTextControl)(this.FindViewById(Resource.Id.text_edit)));
 			this.m_pickerButton = ((RelativeLayout)(this.FindViewById(Resource.Id.itemValueContainer)));
 			this.m_indicatorImage = base.FindViewById<ImageView>(Resource.Id.indicator_image);
