@@ -122,8 +122,8 @@ namespace CalnoTec.Droid.MGR.Views
                             LayoutParameters = new LinearLayout.LayoutParams(0, ViewGroup.LayoutParams.MatchParent) { Weight = 1 },
                         };
 
-                        tabButton.SetTextAppearance(View.Context, 16973892);
-                        tabButton.SetTextSize(Android.Util.ComplexUnitType.Dip, (float) 18.0f);
+                        tabButton.SetTextAppearance(View.Context, Android.Resource.Style.TextAppearanceMedium);
+                        tabButton.SetTextSize(Android.Util.ComplexUnitType.Dip, 18.0f);
                         tabButton.SetTextColor(m_primaryTextColour);
                         tabButton.SetBackgroundColor(m_primaryColour);
                         tabButton.Gravity = GravityFlags.Center;

@@ -43,8 +43,7 @@ namespace CalnoTec.Droid.Shared.Fragments
 
         public override Android.Views.View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
-            var view = inflater.Inflate(Resource.Layout.WFMDatePickerView, null);
-            return view;
+            return inflater.Inflate(Resource.Layout.WFMDatePickerView, null);
         }
 
         public override Android.App.Dialog OnCreateDialog(Bundle savedInstanceState)
@@ -52,9 +51,8 @@ namespace CalnoTec.Droid.Shared.Fragments
             // A plain dialog in the popup theme is used; the layout itself comes from
             // OnCreateView.
             var alert = new Android.App.Dialog(this.Context, Resource.Style.Theme_PopupWindow);
-            // Feature 1 is the no-title window feature, so no system title bar sits above the
-            // custom title.
-            alert.RequestWindowFeature(1);
+            // The no-title window feature, so no system title bar sits above the custom title.
+            alert.RequestWindowFeature((int)WindowFeatures.NoTitle);
             return alert;
         }
 

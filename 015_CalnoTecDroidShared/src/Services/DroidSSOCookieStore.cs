@@ -94,7 +94,7 @@ namespace CalnoTec.Droid.Shared.Services
             }
 
             CookieSyncManager cookieSyncManager = null;
-            if ((int)Build.VERSION.SdkInt < 21)
+            if (Build.VERSION.SdkInt < BuildVersionCodes.Lollipop)
             {
                 cookieSyncManager = CookieSyncManager.Instance != null ? CookieSyncManager.Instance : CookieSyncManager.CreateInstance(m_context);
                 cookieSyncManager?.StartSync();
@@ -122,8 +122,7 @@ namespace CalnoTec.Droid.Shared.Services
 
         async Task<Dictionary<string, string>> ReadCookiesFromKeyChainAsync()
         {
-            var value = await m_cacheStore.Get<Dictionary<string, string>>(DroidSSOCookieStore.s_keyChainServiceName);
-            return value;
+            return await m_cacheStore.Get<Dictionary<string, string>>(DroidSSOCookieStore.s_keyChainServiceName);
         }
 
         public void RegisterURL(string url)
@@ -154,7 +153,7 @@ namespace CalnoTec.Droid.Shared.Services
         /// </summary>
         public void ClearCookies()
         {
-            if ((int)Build.VERSION.SdkInt >= 21)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.Lollipop)
             {
                 CookieManager.Instance.RemoveAllCookies(null);
                 CookieManager.Instance.Flush();
