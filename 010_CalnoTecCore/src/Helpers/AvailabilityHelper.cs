@@ -207,8 +207,7 @@ namespace CalnoTec.Core.Helpers
     {
       // Order matters here: the weekly cap from configuration is checked first, then
       // max-below-min, and only the first failure is reported.
-      var error = string.Empty;
-      error = ValidateMaxWeeklyHours(constraints, essConfig, localiser);
+      var error = ValidateMaxWeeklyHours(constraints, essConfig, localiser);
       if (!string.IsNullOrEmpty(error))
       {
         return error;

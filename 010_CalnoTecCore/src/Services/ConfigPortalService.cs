@@ -218,8 +218,7 @@ namespace CalnoTec.Core.Services
             }
 
             //Get the manifest for the customer to work out there current zip to download & apply
-            Result<List<ConfigPortalThemeManifestEntry>> manifestRequest = null;
-            manifestRequest = await GetManifestForCustomer();
+            Result<List<ConfigPortalThemeManifestEntry>> manifestRequest = await GetManifestForCustomer();
 
             if (manifestRequest == null || !manifestRequest.Success)
             {

@@ -143,10 +143,9 @@ namespace CalnoTec.Core.ESS.Services
             foreach (var punch in punches)
             {
                 // try to find shift that matches (using effective dates first, falling back to calendar dates if that doesn't find a match)
-                ShiftWithPunches foundShift = null;
                 // Tries the punch start against shift starts first; a punch with no start falls
                 // back to its end against shift ends.
-                foundShift = IdentifyMostRelevantShift(shiftsWithPunches, punch.Start, punch.End, true);
+                ShiftWithPunches foundShift = IdentifyMostRelevantShift(shiftsWithPunches, punch.Start, punch.End, true);
                 if (foundShift == null)
                 {
                     foundShift = IdentifyMostRelevantShift(shiftsWithPunches, punch.Start, punch.End, false);
