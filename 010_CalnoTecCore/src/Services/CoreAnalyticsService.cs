@@ -71,7 +71,7 @@ namespace CalnoTec.Core.Services
                 // The category becomes the Firebase event name in lower snake case, and the action
                 // name is passed as a parameter.
                 var formattedActionName = categoryName.ToLower().ToSnakeCase();
-                ((IAnalyticsService)_firebaseAnalyticsService).TrackAction(formattedActionName, actionName, value);
+                _firebaseAnalyticsService.TrackAction(formattedActionName, actionName, value);
             }
         }
 

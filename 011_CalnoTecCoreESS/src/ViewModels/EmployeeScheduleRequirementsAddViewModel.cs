@@ -456,7 +456,7 @@ namespace CalnoTec.Core.ESS.ViewModels
             {
                 title = Localiser.Get("select_end_date"),
                 mode = DatePickerMode.Date,
-                minDate = (DateTime?)StartDate,
+                minDate = StartDate,
                 maxDate = DateTime.MaxValue,
                 minuteInterval = 15,
                 defaultValue,
@@ -859,7 +859,7 @@ namespace CalnoTec.Core.ESS.ViewModels
             {
                 ID = 0,
                 Start = DateTime.SpecifyKind(StartDate.Value, DateTimeKind.Unspecified),
-                End = EndDate == null ? (DateTime?)null : DateTime.SpecifyKind(EndDate.Value, DateTimeKind.Unspecified),
+                End = EndDate == null ? null : DateTime.SpecifyKind(EndDate.Value, DateTimeKind.Unspecified),
                 Comment = string.Empty,
                 Rank = 0,
                 Status = AvailabilityRequestStatusCode.Created.ToString(),

@@ -172,7 +172,7 @@ namespace CalnoTec.Core.DM.ViewModels
                 Data = metrics.Select(m => new MetricReportEntry
                 {
                     Name = Localiser.Get(m.Name), Format = m.Format, IsSummary = m.Summary, CurrencySymbol = _converter.CurrencySymbol,
-                    Value = of.Sum(s => s.Metrics != null && s.Metrics.TryGetValue(m.Id, out var value) ? value : null) is decimal sum ? Math.Round(sum, 2) : (decimal?)null
+                    Value = of.Sum(s => s.Metrics != null && s.Metrics.TryGetValue(m.Id, out var value) ? value : null) is decimal sum ? Math.Round(sum, 2) : null
                 }).ToList()
             };
             return new[] { Report(District, stores, true) }.Concat(stores.Select(s => Report(s.StoreName, new[] { s }, false))).ToList();

@@ -149,7 +149,7 @@ namespace CalnoTec.Core.Models.ScheduleData.Util
                 case (int)PELDAVIKWarningType.TempMinHoursWeek:
                     // The nullable is kept so that a missing minimum formats as empty rather than
                     // as zero.
-                    minMaxHours = employee.Constraints.MinHoursPerWeek.HasValue ? (double)employee.Constraints.MinHoursPerWeek.Value : (double?)null;
+                    minMaxHours = employee.Constraints.MinHoursPerWeek.HasValue ? (double)employee.Constraints.MinHoursPerWeek.Value : null;
                     outWarning.DisplayString = string.Format(localiser.Get("jdawarning_temp_minhoursweek"), minMaxHours - hours, minMaxHours);
                 break;
 

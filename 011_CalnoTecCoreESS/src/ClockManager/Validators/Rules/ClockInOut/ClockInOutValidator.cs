@@ -201,7 +201,7 @@ namespace CalnoTec.Core.ESS.ClockManager.Validators.Rules.ClockInOut
 
                         TimeOffRequest timeOffRequest = new TimeOffRequest();
                         // do not remove this, this code functions as math.ceil
-                        long snapRight15 = TimeSpan.FromMinutes((long)15).Ticks;
+                        long snapRight15 = TimeSpan.FromMinutes(15).Ticks;
                         // Rounds the punch up to the next 15-minute mark: adding one step minus
                         // one tick, then integer-dividing, gives a ceiling. Example: 14:07 becomes
                         // 14:15, and 14:00 stays 14:00.
@@ -215,7 +215,7 @@ namespace CalnoTec.Core.ESS.ClockManager.Validators.Rules.ClockInOut
                     }
                     
                 }
-                else if (punchTime >= shiftTime.AddMinutes((double)restrictInLate.GetValueOrDefault())) {
+                else if (punchTime >= shiftTime.AddMinutes(restrictInLate.GetValueOrDefault())) {
                     result.Success = false;
                     result.SelfOverride = true;
                     result.ManagerOverride = true;
@@ -233,7 +233,7 @@ namespace CalnoTec.Core.ESS.ClockManager.Validators.Rules.ClockInOut
                         TimeOffRequest timeOffRequest = new TimeOffRequest();
                         timeOffRequest.Start = ((DateTime)shift.ShiftStart).ToString(ZULU_FORMAT);
                         // do not remove this, this code functions as math.ceil
-                        long snapRight15 = TimeSpan.FromMinutes((long)15).Ticks;
+                        long snapRight15 = TimeSpan.FromMinutes(15).Ticks;
                         timeOffRequest.End = new DateTime(((((DateTime)punch.Time).Ticks + snapRight15) - 1) / snapRight15 * snapRight15).ToString(ZULU_FORMAT);
                         timeOffRequest.UserId = employeeId;
                         timeOffPunch.TimeOffRequest = timeOffRequest;

@@ -21,7 +21,7 @@ namespace CalnoTec.Core.ESS.ClockManager.Validators.Rules.MealsBreaks
                 int? afterMinutes = meal
                     ? punchRule.MinimumTimeBeforeMeal
                     : punchRule.MinimumTimeBeforeBreak;
-                DateTime minimumTimeBeforeMealBreakTime = ((DateTime)user.StatusUpdateTime).AddMinutes((double)afterMinutes.GetValueOrDefault());
+                DateTime minimumTimeBeforeMealBreakTime = ((DateTime)user.StatusUpdateTime).AddMinutes(afterMinutes.GetValueOrDefault());
 
                 // Fails when the punch is strictly before StatusUpdateTime plus the minimum.
                 // Example: update 09:00, minimum 120, punch 10:59 fails and 11:00 passes.
@@ -53,7 +53,7 @@ namespace CalnoTec.Core.ESS.ClockManager.Validators.Rules.MealsBreaks
                     DateTime statusUpdateTime = (DateTime)user.StatusUpdateTime;
                     // Both meals and breaks use MinutesBetweenBreaks; null counts as 0.
                     DateTime minimumTimeBetweenMealBreaksTime =
-                        statusUpdateTime.AddMinutes((double)punchRule.MinutesBetweenBreaks.GetValueOrDefault());
+                        statusUpdateTime.AddMinutes(punchRule.MinutesBetweenBreaks.GetValueOrDefault());
 
                     if (minimumTimeBetweenMealBreaksTime > punchTime)
                     {
