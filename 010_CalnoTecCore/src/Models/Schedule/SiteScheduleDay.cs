@@ -420,7 +420,7 @@ namespace CalnoTec.Core.Models.Schedule
             evt.IsPreviousWeek = isPreviousWeek;
             evt.FixedShiftState = GetFixedShiftState(mainShift, fixedShifts);
 
-            //JD-1520 Show correct color in schedule view and set site useday cut default to false
+            //Show correct color in schedule view and set site useday cut default to false
             if (jobData != null)
             {
                 evt.EventColour = jobData.JobColor;
