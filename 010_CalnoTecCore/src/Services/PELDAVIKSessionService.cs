@@ -915,9 +915,9 @@ namespace CalnoTec.Core.Services
 
         public SiteManagerFunctionModule GetModuleById(string id)
         {
-            IEnumerable<SiteManagerFunctionModule> simframe = (PELDAVIKModules.Where(module => module.Id == id));
-            SiteManagerFunctionModule thisone = simframe.FirstOrDefault();
-            return thisone;
+            IEnumerable<SiteManagerFunctionModule> matchingModules = (PELDAVIKModules.Where(module => module.Id == id));
+            SiteManagerFunctionModule matchingModule = matchingModules.FirstOrDefault();
+            return matchingModule;
         }
 
         public SiteManagerFunctionModule GetSingleEssModule()

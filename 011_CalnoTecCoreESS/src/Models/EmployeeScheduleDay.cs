@@ -38,7 +38,7 @@ namespace CalnoTec.Core.ESS.Models
             m_timeFormatService = timeFormatService;
 
 
-            var malist = new List<ScheduleEvent>();
+            var events = new List<ScheduleEvent>();
 
             if (day != null)
             {
@@ -89,7 +89,7 @@ namespace CalnoTec.Core.ESS.Models
                                 break;
                         }
 
-                        malist.Add(scev);
+                        events.Add(scev);
                     }
                 }
 
@@ -143,7 +143,7 @@ namespace CalnoTec.Core.ESS.Models
                                     scev.ShiftSwapRequestedByOther = hasSwapRequestedByOther;
                                     scev.ShiftSwapID = relevantSwap != null ? relevantSwap.SwapID : 0;
 
-                                    malist.Add(scev);
+                                    events.Add(scev);
                                 };
 
                                 jobrole = transfer.Job.Name;
@@ -163,15 +163,15 @@ namespace CalnoTec.Core.ESS.Models
                             sce.ShiftSwapRequestedByOther = hasSwapRequestedByOther;
                             sce.ShiftSwapID = relevantSwap != null ? relevantSwap.SwapID : 0;
 
-                            malist.Add(sce);
+                            events.Add(sce);
                         };
                     }
                 }
 
                 // A day with no events at all still shows one all-day NoShifts entry.
-                if (malist.Count == 0)
+                if (events.Count == 0)
                 {
-                    malist.Add(new ScheduleEvent
+                    events.Add(new ScheduleEvent
                     {
                         EventType = ScheduleEventType.NoShifts,
                         IsAllDay = true
@@ -179,17 +179,17 @@ namespace CalnoTec.Core.ESS.Models
                 }
             }
 
-            if (malist.Count > 1)
+            if (events.Count > 1)
             {
                 // Sorting uses Start.Value, so every event needs a Start; the NoShifts entry has
                 // none but is only ever alone, so it is never compared.
-                malist.Sort(delegate (ScheduleEvent x, ScheduleEvent y)
+                events.Sort(delegate (ScheduleEvent x, ScheduleEvent y)
                 {
                     return DateTime.Compare(x.Start.Value, y.Start.Value);
                 });
             }
 
-            Events = malist.ToArray();
+            Events = events.ToArray();
             BuildDetailedEvents();
         }
 
