@@ -309,7 +309,7 @@ namespace CalnoTec.Core.ESS.ViewModels
         /// the selection as it was. The pending picker is always reset, so a late return cannot be
         /// applied to another field.
         /// </summary>
-        public void OnReturn(int pickerResult, bool annoyingHack)
+        public void OnReturn(int pickerResult, bool done)
         {
             switch (m_pickerReturn)
             {
@@ -597,14 +597,14 @@ namespace CalnoTec.Core.ESS.ViewModels
             {
                 var msg = result.Arguments.ToString();
                 var maxDays = int.Parse(ParseHelper.GetArgValueClass<string>(msg, "MaxDaysSetting", ref argsSuccess));
-                var maxaltMsg = Localiser.Get("raiserequest_maxdays_message");
+                var maxDaysMessage = Localiser.Get("raiserequest_maxdays_message");
 
                 if (argsSuccess)
                 {
-                    maxaltMsg = string.Format(Localiser.Get("raiserequest_maxdays_message_args"), maxDays);
+                    maxDaysMessage = string.Format(Localiser.Get("raiserequest_maxdays_message_args"), maxDays);
                 }
 
-                m_alertService.ShowOK(Localiser.Get("raiserequest_maxdays_title"), maxaltMsg);
+                m_alertService.ShowOK(Localiser.Get("raiserequest_maxdays_title"), maxDaysMessage);
             }
             else if (result.Code == 24)
             {
@@ -616,28 +616,28 @@ namespace CalnoTec.Core.ESS.ViewModels
             }
             else if (result.Code == 11)
             {
-                var msgOne = postTask.Result.Arguments.ToString();
-                var name = ParseHelper.GetArgValueClass<string>(msgOne, "Name", ref argsSuccess);
-                var bStart = ParseHelper.GetArgValueStruct<DateTime>(msgOne, "Start", ref argsSuccess);
-                var bEnd = ParseHelper.GetArgValueStruct<DateTime>(msgOne, "End", ref argsSuccess);
-                var blackMessage = Localiser.Get("raiserequest_blackout_message");
+                var arguments = postTask.Result.Arguments.ToString();
+                var name = ParseHelper.GetArgValueClass<string>(arguments, "Name", ref argsSuccess);
+                var bStart = ParseHelper.GetArgValueStruct<DateTime>(arguments, "Start", ref argsSuccess);
+                var bEnd = ParseHelper.GetArgValueStruct<DateTime>(arguments, "End", ref argsSuccess);
+                var blackoutMessage = Localiser.Get("raiserequest_blackout_message");
                 if (argsSuccess)
                 {
                     // The date format is looked up through the localiser, so each language can
                     // supply its own pattern. CheckErrorCode uses the fixed pattern for the same
                     // message.
                     var dateFormat = Localiser.Get("dd/MM/yyyy");
-                    blackMessage = string.Format(Localiser.Get("raiserequest_blackout_message_args"), name, bStart.ToString(dateFormat), bEnd.ToString(dateFormat));
+                    blackoutMessage = string.Format(Localiser.Get("raiserequest_blackout_message_args"), name, bStart.ToString(dateFormat), bEnd.ToString(dateFormat));
                 }
-                m_alertService.ShowOK(Localiser.Get("raiserequest_blackout_title"), blackMessage);
+                m_alertService.ShowOK(Localiser.Get("raiserequest_blackout_title"), blackoutMessage);
             }
             else if (result.Code == 17)
             {
-                var msgOne = result.Arguments.ToString();
-                var required = int.Parse(ParseHelper.GetArgValueClass<string>(msgOne, "RequiredDays", ref argsSuccess));
-                var actual = int.Parse(ParseHelper.GetArgValueClass<string>(msgOne, "ActualDays", ref argsSuccess));
-                var altmsg = string.Format(Localiser.Get("raiserequest_tooclose_message"), actual, required);
-                m_alertService.ShowOK(Localiser.Get("raiserequest_tooclose_title"), altmsg);
+                var arguments = result.Arguments.ToString();
+                var required = int.Parse(ParseHelper.GetArgValueClass<string>(arguments, "RequiredDays", ref argsSuccess));
+                var actual = int.Parse(ParseHelper.GetArgValueClass<string>(arguments, "ActualDays", ref argsSuccess));
+                var minTimeMessage = string.Format(Localiser.Get("raiserequest_tooclose_message"), actual, required);
+                m_alertService.ShowOK(Localiser.Get("raiserequest_tooclose_title"), minTimeMessage);
             }
             else
             {
@@ -671,12 +671,12 @@ namespace CalnoTec.Core.ESS.ViewModels
                 var name = ParseHelper.GetArgValueClass<string>(arguments, "Name", ref argsSuccess);
                 var bStart = ParseHelper.GetArgValueStruct<DateTime>(arguments, "Start", ref argsSuccess);
                 var bEnd = ParseHelper.GetArgValueStruct<DateTime>(arguments, "End", ref argsSuccess);
-                var blackMessage = Localiser.Get("raiserequest_blackout_message");
+                var blackoutMessage = Localiser.Get("raiserequest_blackout_message");
                 if (argsSuccess)
                 {
-                    blackMessage = string.Format(Localiser.Get("raiserequest_blackout_message_args"), name, bStart.ToString("dd/MM/yyyy"), bEnd.ToString("dd/MM/yyyy"));
+                    blackoutMessage = string.Format(Localiser.Get("raiserequest_blackout_message_args"), name, bStart.ToString("dd/MM/yyyy"), bEnd.ToString("dd/MM/yyyy"));
                 }
-                m_alertService.ShowOK(Localiser.Get("raiserequest_blackout_title"), blackMessage);
+                m_alertService.ShowOK(Localiser.Get("raiserequest_blackout_title"), blackoutMessage);
                 return true;
             }
 
