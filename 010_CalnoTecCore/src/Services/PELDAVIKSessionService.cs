@@ -404,8 +404,8 @@ namespace CalnoTec.Core.Services
 
         private async Task<string> Get2017GlobalsJS(string site)
         {
-            var site2 = WebUtility.UrlEncode(site);
-            var globalsPath = $"portal/globals.js?siteId={site2}";
+            var encodedSite = WebUtility.UrlEncode(site);
+            var globalsPath = $"portal/globals.js?siteId={encodedSite}";
             var js = await LoadPELDAVIKHomepage(globalsPath);
             return js;
         }

@@ -212,8 +212,8 @@ namespace CalnoTec.Core.ESS.ViewModels
 
             // Defaults to today when the picker returns no usable date.
             DateTime? now = DateTime.Now.Date;
-            if (values.HasValue("date") && DateTime.TryParse(values.GetString("date"), out var value2))
-                now = value2;
+            if (values.HasValue("date") && DateTime.TryParse(values.GetString("date"), out var pickedDate))
+                now = pickedDate;
 
             if (values.HasValue("clearResult") && values.GetBoolean("clearResult"))
             {
@@ -625,16 +625,16 @@ namespace CalnoTec.Core.ESS.ViewModels
 
             for (var i = 0; i < PossibleWeeks.Count; i++)
             {
-                var week_ = PossibleWeeks[i];
+                var week = PossibleWeeks[i];
 
-                foreach (var entry in week_.AssociatedWeekData)
+                foreach (var entry in week.AssociatedWeekData)
                 {
                     if (entry.IsAllDay)
                     {
                         details.Add(new PELDAVIKEmployeeBrivoNorCustomAvailabilityAvailableAllDay
                         {
                             DayOfWeek = entry.Day,
-                            WeekNumber = week_.WeekId
+                            WeekNumber = week.WeekId
                         });
 
                     }
@@ -643,7 +643,7 @@ namespace CalnoTec.Core.ESS.ViewModels
                         details.Add(new PELDAVIKEmployeeBrivoNorCustomAvailabilityUnavailable
                         {
                             DayOfWeek = entry.Day,
-                            WeekNumber = week_.WeekId
+                            WeekNumber = week.WeekId
                         });
                     }
                     else
@@ -656,7 +656,7 @@ namespace CalnoTec.Core.ESS.ViewModels
                             details.Add(new PELDAVIKEmployeeBrivoNorCustomAvailabilityUnavailable
                             {
                                 DayOfWeek = entry.Day,
-                                WeekNumber = week_.WeekId
+                                WeekNumber = week.WeekId
                             });
                         }
                         else
@@ -677,7 +677,7 @@ namespace CalnoTec.Core.ESS.ViewModels
 
                             // A day with no fixed-shift data skips this check and is added as a
                             // partial day as it stands.
-                            var fixedWeekData = week_.FixedShiftWeekData.FirstOrDefault(p => p.Day == entry.Day);
+                            var fixedWeekData = week.FixedShiftWeekData.FirstOrDefault(p => p.Day == entry.Day);
                             if (fixedWeekData != null)
                             {
                                 var isFixedShiftWeek = true;
@@ -704,7 +704,7 @@ namespace CalnoTec.Core.ESS.ViewModels
                                 if (!isFixedShiftWeek)
                                 {
                                     ValidationError = string.Format(Localiser.Get("availability_fixed_shift_validation_warning_message"),
-                                                                                  entry.Day.ToString(), week_.WeekId);
+                                                                                  entry.Day.ToString(), week.WeekId);
 
                                     m_alertService.ShowOK(Localiser.Get("validation_error"),
                                                           ValidationError);
@@ -717,7 +717,7 @@ namespace CalnoTec.Core.ESS.ViewModels
                             details.Add(new PELDAVIKEmployeeBrivoNorCustomAvailabilityAvailablePartialDay
                             {
                                 DayOfWeek = entry.Day,
-                                WeekNumber = week_.WeekId,
+                                WeekNumber = week.WeekId,
                                 StartTimestamp = startTime,
                                 StartTimestamp2 = unavailableStart,
                                 EndTimestamp = endTime,

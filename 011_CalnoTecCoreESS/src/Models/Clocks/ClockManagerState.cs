@@ -91,13 +91,13 @@ namespace CalnoTec.Core.ESS.Models.Clocks
             }
             if (returnFirst)
             {
-                var list2 = new List<ClockSettings>();
+                var firstOnly = new List<ClockSettings>();
                 var item = list.FirstOrDefault();
                 if (item != null)
                 {
-                    list2.Add(item);
+                    firstOnly.Add(item);
                 }
-                return list2;
+                return firstOnly;
             }
             return list;
         }        
