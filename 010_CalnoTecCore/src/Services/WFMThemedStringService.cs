@@ -150,7 +150,7 @@ namespace CalnoTec.Core.Services
             return Get(key, $"_{key}");
         }
 
-        public string Get(string key, string value)
+        public string Get(string key, string defaultValue)
         {
             LoadLocaleStrings();
             string retVal;
@@ -165,7 +165,7 @@ namespace CalnoTec.Core.Services
                     {
                         if (!m_defaultStrings.TryGetValue(key, out retVal))
                         {
-                            retVal = value;
+                            retVal = defaultValue;
                         }
                     }
                 }
