@@ -332,8 +332,7 @@ namespace CalnoTec.Core.Services
         private bool CanAccessStorage()
         {
             var task                        = PermissionService.CheckAndRequestPermissionAsync(Permission.Storage);
-            var result                      = task.Result;
-            return result;
+            return task.Result;
         }
 
     }

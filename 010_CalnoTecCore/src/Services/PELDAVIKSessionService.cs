@@ -406,8 +406,7 @@ namespace CalnoTec.Core.Services
         {
             var encodedSite = WebUtility.UrlEncode(site);
             var globalsPath = $"portal/globals.js?siteId={encodedSite}";
-            var js = await LoadPELDAVIKHomepage(globalsPath);
-            return js;
+            return await LoadPELDAVIKHomepage(globalsPath);
         }
 
         private void ProcessModuleFromJS(string js, string module)
@@ -916,8 +915,7 @@ namespace CalnoTec.Core.Services
         public SiteManagerFunctionModule GetModuleById(string id)
         {
             IEnumerable<SiteManagerFunctionModule> matchingModules = (PELDAVIKModules.Where(module => module.Id == id));
-            SiteManagerFunctionModule matchingModule = matchingModules.FirstOrDefault();
-            return matchingModule;
+            return matchingModules.FirstOrDefault();
         }
 
         public SiteManagerFunctionModule GetSingleEssModule()

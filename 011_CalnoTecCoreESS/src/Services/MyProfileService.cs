@@ -125,9 +125,7 @@ namespace CalnoTec.Core.ESS.Services
         /// <param name="ct">CancellationToken</param>
         private async Task<Result<PELDAVIKEmployeeDetailsByHomeSite>> GetEmploymentData(string siteId, CancellationToken ct)
         {
-            var employementData = await _peldaVikEmployeeInfoService.GetEmploymentDataAsync(_client, siteId, ct);
-
-            return employementData;
+            return await _peldaVikEmployeeInfoService.GetEmploymentDataAsync(_client, siteId, ct);
         }
 
         private List<MyProfileSection> GenerateMyProfileReadOnlyData(Result<PELDAVIKEmployeeInfoByHomeSite> employeeData, Result<PELDAVIKEmployeeDetailsByHomeSite> employmentData)
