@@ -74,7 +74,7 @@ namespace CalnoTec.Core.Services
                 // A -6 reply has its error body rewritten into the reply itself as code 200 with a
                 // typed Object. The reply is read only after this step, so such a reply goes
                 // through the PELDAVIK status branch instead of the REST failure branch.
-                if(peldavikResponseOperation.Result.Code == -6)
+                if(peldavikResponseOperation.Result.Code == (int)RestError.UnhandledContent)
                 {
                     ParseResponseAsPELDAVIKError<ResponseType>(peldavikResponseOperation);
                 }
@@ -135,7 +135,7 @@ namespace CalnoTec.Core.Services
             {
                 // Code -2 marks a task that was not complete when it was parsed.
                 result.Message = "Operation failed";
-                result.Code = -2;
+                result.Code = (int)RestError.UnknownError;
                 result.ErrorSource = "REST";
 				result.Success = false;
             }

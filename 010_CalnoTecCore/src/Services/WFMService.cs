@@ -44,7 +44,7 @@ namespace CalnoTec.Core.Services
             {
                 // A -6 reply is turned into a successful empty response with code 200, so on this
                 // API a -6 is treated as success with no data.
-                if (wfmResponseOperation.Result.Code == -6)
+                if (wfmResponseOperation.Result.Code == (int)RestError.UnhandledContent)
                 {
                     ParseResponseAsWFMError<ResponseType>(wfmResponseOperation);
                 }
@@ -79,7 +79,7 @@ namespace CalnoTec.Core.Services
                 // A task that has not completed is reported as a failure with code -2; it is never
                 // awaited.
                 result.Message = "Operation failed";
-                result.Code = -2;
+                result.Code = (int)RestError.UnknownError;
                 result.ErrorSource = "REST";
 				result.Success = false;
             }
