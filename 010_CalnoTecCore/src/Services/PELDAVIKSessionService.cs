@@ -404,10 +404,9 @@ namespace CalnoTec.Core.Services
 
         private async Task<string> Get2017GlobalsJS(string site)
         {
-            var site2 = WebUtility.UrlEncode(site);
-            var globalsPath = $"portal/globals.js?siteId={site2}";
-            var js = await LoadPELDAVIKHomepage(globalsPath);
-            return js;
+            var encodedSite = WebUtility.UrlEncode(site);
+            var globalsPath = $"portal/globals.js?siteId={encodedSite}";
+            return await LoadPELDAVIKHomepage(globalsPath);
         }
 
         private void ProcessModuleFromJS(string js, string module)
@@ -915,9 +914,8 @@ namespace CalnoTec.Core.Services
 
         public SiteManagerFunctionModule GetModuleById(string id)
         {
-            IEnumerable<SiteManagerFunctionModule> simframe = (PELDAVIKModules.Where(module => module.Id == id));
-            SiteManagerFunctionModule thisone = simframe.FirstOrDefault();
-            return thisone;
+            IEnumerable<SiteManagerFunctionModule> matchingModules = (PELDAVIKModules.Where(module => module.Id == id));
+            return matchingModules.FirstOrDefault();
         }
 
         public SiteManagerFunctionModule GetSingleEssModule()
