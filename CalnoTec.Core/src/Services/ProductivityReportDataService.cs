@@ -173,12 +173,12 @@ namespace CalnoTec.Core.Services
         /// </summary>
         private void SetupCostsTabData(List<ProductivityReportMetric> metricList, String currencySymbol)
         {
-            IEnumerable<decimal?> scheduledCostMetric = null;
+            // Read even when its row is hidden: the budget variances take its total.
+            var scheduledCostMetricData = m_laborCostData?.OrderBy(l => l.BusinessDate.Date).Select(l => l.ScheduledCost).ToList();
+            IEnumerable<decimal?> scheduledCostMetric = GetMetricData(scheduledCostMetricData);
 
             if (m_essConfigurationService.ShowScheduleCost)
             {
-                var scheduledCostMetricData = m_laborCostData?.OrderBy(l => l.BusinessDate.Date).Select(l => l.ScheduledCost).ToList();
-                scheduledCostMetric = GetMetricData(scheduledCostMetricData);
                 metricList.Add(new ProductivityReportMetric(string.Format(m_localiser.Get("dm_productivityreport_metric_scheduledcost"), currencySymbol), scheduledCostMetric, "0.#"));
             }
 
@@ -197,19 +197,18 @@ namespace CalnoTec.Core.Services
             if (GetShowFinanceBudget())
             {
                 var budgetMetric = GetMetricDataForBudget();
-                var scheduledCostTotal = (scheduledCostMetric ?? GetMetricData(m_laborCostData?.OrderBy(l => l.BusinessDate.Date).Select(l => l.ScheduledCost).ToList())).LastOrDefault();
                 var budgetMetricData = m_laborCostData?.OrderBy(l => l.BusinessDate.Date).Select(l => l.ForecastSales).ToList();
                 metricList.Add(new ProductivityReportMetric(string.Format(m_localiser.Get("dm_productivityreport_metric_budget"), currencySymbol), budgetMetric, "0.#"));
                 if (m_essConfigurationService.ShowScheduleVarianceInCurrentCurrency)
                 {
                     // Passes the total column only: the last element of each series.
-                    var budgetVarianceMetricData = GetVarianceMetricDataForBudget(budgetMetric.LastOrDefault(), scheduledCostTotal);
+                    var budgetVarianceMetricData = GetVarianceMetricDataForBudget(budgetMetric.LastOrDefault(), scheduledCostMetric.LastOrDefault());
                     metricList.Add(new ProductivityReportMetric(string.Format(m_localiser.Get("dm_productivityreport_metric_scheduledvariance_currencyformat"), currencySymbol), budgetVarianceMetricData, "0.#"));
                 }
 
                 if (m_essConfigurationService.ShowScheduleVarianceInPercentage)
                 {
-                    var percentVarianceMetricData = GetVarianceInPercentageMetricDataForBudget(budgetMetric.LastOrDefault(), scheduledCostTotal);
+                    var percentVarianceMetricData = GetVarianceInPercentageMetricDataForBudget(budgetMetric.LastOrDefault(), scheduledCostMetric.LastOrDefault());
                     metricList.Add(new ProductivityReportMetric(m_localiser.Get("dm_productivityreport_metric_scheduledvarianceper"), percentVarianceMetricData, "0.0#"));
                 }
             }
