@@ -495,8 +495,6 @@ namespace CalnoTec.Droid.MGR.Cells
                             var view = new ShiftSummaryCellControl();
                             view.SetupView(LayoutInflater.From(Context).Inflate(Resource.Layout.ShiftCellColumn, null));
                             view.SeparatorColour = m_separatorColour;
-                            view.IsPreviousDay = IsPreviousDay;
-                            view.ShiftIsCurrent = ShiftIsCurrent;
                             view.ShiftSummaryDurationConverter = m_shiftSummaryDurationConverter;
                             view.JobDetailConverter = m_jobDetailConverter;
                             view.PunchDetailConverter = m_punchDetailConverter;
@@ -508,7 +506,7 @@ namespace CalnoTec.Droid.MGR.Cells
 
                 for (var idx = 0; idx < needed; ++idx)
                 {
-                    // A reused view takes this row's flags before its punch text is styled.
+                    // Each view, new or reused, takes this row's flags before its punch text is styled.
                     m_shiftViews[idx].IsPreviousDay = IsPreviousDay;
                     m_shiftViews[idx].ShiftIsCurrent = ShiftIsCurrent;
                     m_shiftViews[idx].SetupSummary(summary, idx);
