@@ -104,6 +104,7 @@ namespace CalnoTec.Core.ESS.ClockManager.Validators.Transitions
                         }
                     }
 
+                    // latestStatus always has a time (see above), so a punch without a time adds no clock-out.
                     if (latestStatus != null)
                     {
                         if (latestStatus.StatusUpdateTime != null && punch.Time != null)
@@ -121,8 +122,6 @@ namespace CalnoTec.Core.ESS.ClockManager.Validators.Transitions
                                 user.History.Add(new UserHistoryStatus { StatusUpdateTime = calculateThreshold, Status = ClockFunctionHelper.getFunctionCode(ClockFunction.CLOCK_OUT) });
                             }
                         }
-                        else if (punch.Time != null)
-                            user.History.Add(new UserHistoryStatus { StatusUpdateTime = punch.Time.Value.AddMinutes(-1), Status = ClockFunctionHelper.getFunctionCode(ClockFunction.CLOCK_OUT) });
                     }
                 }
             }
