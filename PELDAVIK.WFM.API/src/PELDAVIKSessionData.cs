@@ -52,11 +52,8 @@ namespace PELDAVIK.WFM.API
 
 			// The object is read as one whole JSON value, so a semicolon inside a value such as
 			// USER_FULL_NAME stays part of that value.
-			PELDAVIKSessionData data;
 			using (var reader = new JsonTextReader(new StringReader(html.Substring(startPos))))
-				data = JsonSerializer.CreateDefault().Deserialize<PELDAVIKSessionData>(reader);
-
-			return data;
+				return JsonSerializer.CreateDefault().Deserialize<PELDAVIKSessionData>(reader);
 		}
 
 		private static PELDAVIKSessionData FromHTML2(string html)
