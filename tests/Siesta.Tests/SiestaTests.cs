@@ -16,6 +16,11 @@ namespace Siesta.Tests
 		public string Filter { get; set; }
 	}
 
+	[RestRoute("/everything")]
+	public class AnyMethodRequest
+	{
+	}
+
 	public class Item
 	{
 		public string Name { get; set; }
@@ -43,6 +48,15 @@ namespace Siesta.Tests
 			Assert.Equal("seven", reply.Object.Name);
 			var hit = Assert.Single(server.Hits);
 			Assert.Equal(("GET", "/items/7?Filter=open"), (hit.Method, hit.Path));
+		}
+
+		[Fact]
+		public async Task RouteWithoutVerbsAnswersEveryMethod()
+		{
+			using var server = new Loopback { Reply = h => (200, "application/json", "{}") };
+			await Client(server.Uri).Post<Item>(new AnyMethodRequest());
+
+			Assert.Equal(("POST", "/everything"), (server.Hits.Single().Method, server.Hits.Single().Path));
 		}
 
 		[Fact]

@@ -8,8 +8,8 @@ namespace Siesta.Routers
 	public class RouterDefault : ISiestaRouter
 	{
 		/// <summary>
-		/// Uses the route of the first RestRouteAttribute that lists this method; it returns null
-		/// when none does.
+		/// Uses the route of the first RestRouteAttribute that lists this method, or that lists no
+		/// verbs and so answers every method; it returns null when none does.
 		/// </summary>
 		public string GetRoute(object request, RestMethod method)
 		{
@@ -18,7 +18,7 @@ namespace Siesta.Routers
 			foreach (Attribute attribute in typeInfo.GetCustomAttributes(typeof(RestRouteAttribute), true))
 			{
 				RestRouteAttribute attr = (RestRouteAttribute)attribute;
-				if (attr.HasMethod(method.ToString()))
+				if (string.IsNullOrEmpty(attr.Verbs) || attr.HasMethod(method.ToString()))
 				{
 					route = attr.Route;
 					break;
