@@ -62,6 +62,15 @@ namespace PELDAVIK.WFM.API.Tests
 		}
 
 		[Fact]
+		public async Task PublicScheduleErrorIsReturnedAsAFailedReply()
+		{
+			using var s = new Loopback("", 500);
+			var reply = await new MyScheduleService(V(PELDAVIKVersion.Version_10)).CreateScheduleRequest(s.Client, "12", Day, false, CancellationToken.None);
+			Assert.Equal(500, reply.Code);
+			Assert.Null(reply.Object);
+		}
+
+		[Fact]
 		public async Task TimecardGetsPublicCalendarDate()
 		{
 			using var s = new Loopback("{\"status\":0,\"data\":{}}");

@@ -62,23 +62,22 @@ namespace PELDAVIK.WFM.API.Employee
 
         /// <summary>
         /// Copies a public schedule reply into the shared private model so callers handle one type.
-        /// It dereferences Object and data without checks, so it only works on a reply whose body
-        /// is present.
+        /// A reply without a body (an error) keeps a null Object, and one without data a null data.
         /// </summary>
         private static RestReply<MyScheduleResponse> MapToBaseModel(RestReply<MyScheduleResponsePublic> response)
         {
             var responseObject = response.Object;
-            var data = responseObject.data;
+            var data = responseObject?.data;
             return new RestReply<MyScheduleResponse>
             {
                 Code = response.Code,
                 Content = response.Content,
                 Headers = response.Headers,
                 Message = response.Message,
-                Object = new MyScheduleResponse
+                Object = responseObject == null ? null : new MyScheduleResponse
                 {
                     appStatus = responseObject.appStatus,
-                    data =
+                    data = data == null ? null :
                         new global::PELDAVIK.WFM.API.PELDAVIKEmployeeSchedule
                         {
                             HasUnpostedShifts = data.HasUnpostedShifts,
