@@ -39,14 +39,15 @@ namespace CalnoTec.Core.Models.Schedule
         }
 
         /// <summary>
-        /// Only the shift, daily and weekly lists are emptied; other and unpaired punch exceptions
-        /// keep their entries and still count.
+        /// Empties every list, so ExceptionCount is zero afterwards.
         /// </summary>
         public void Clear()
         {
             ShiftExceptions.Clear();
             DailyExceptions.Clear();
             WeeklyExceptions.Clear();
+            OtherExceptions.Clear();
+            UnpairedPunchExceptions.Clear();
         }
     }
 }
