@@ -27,10 +27,10 @@ namespace CalnoTec.Core.ESS.Models.Clocks
                 {
                     if (m_configService.UserSettings.Environment.Address.Contains("demo2.clocks.example"))
                     {
-                        return new Uri("http://demo.clocks.example:8045/");
+                        return new Uri("https://demo.clocks.example:8045/");
                     }
 
-                    return new Uri("http://clock1.clocks.example:8045/");
+                    return new Uri("https://clock1.clocks.example:8045/");
                 }
                 
                 return base.BaseUri;
