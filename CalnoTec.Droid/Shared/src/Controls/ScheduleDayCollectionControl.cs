@@ -101,12 +101,10 @@ namespace CalnoTec.Droid.Shared.Controls
 
 		protected override void Dispose(bool disposing)
 		{
-			base.Dispose(disposing);
-
 			if (disposing)
 			{
 				// Handlers are detached and the adapter disposed only when disposing is true,
-				// never from the finaliser path.
+				// never from the finaliser path, and before the native view is released.
 				ItemClick -= OnItemClick;
 				ItemLongClick -= OnItemLongClick;
 				Drag -= OnDrag;
@@ -119,6 +117,8 @@ namespace CalnoTec.Droid.Shared.Controls
 
 				SelectedCommand = null;
 			}
+
+			base.Dispose(disposing);
 		}
 
 		public virtual void OnItemClick(object sender, ItemClickEventArgs args)
