@@ -120,14 +120,16 @@ namespace CalnoTec.Droid.Shared.Services
         {
             // Need to verify if the user is currently logged in before proceeding.
             m_taskCompletion = new TaskCompletionSource<bool>();
+            m_onAuthenticateSuccess = null;
 
             m_confirmationDialog.Show(m_fragmentManager, "TAG");
             StartAuthentication();
             m_isWaitingForStorageVerification = true;
 
+            var verified = false;
             try
             {
-                await m_taskCompletion.Task;
+                verified = await m_taskCompletion.Task;
             }
             catch (TaskCanceledException ex)
             {
@@ -144,6 +146,11 @@ namespace CalnoTec.Droid.Shared.Services
                 }
 
                 m_taskCompletion = null;
+            }
+
+            if (verified)
+            {
+                await StoreLoginDataWithoutAuthenticatingAsync(credentials);
             }
         }
 
@@ -169,6 +176,11 @@ namespace CalnoTec.Droid.Shared.Services
                         var logInInfo = await m_credentialStore.ReadCredentialsFromKeyChainAsync();
                         onSuccess(logInInfo);
                     }
+                }
+                else
+                {
+                    m_taskCompletion?.TrySetResult(true);
+                    m_confirmationDialog.Dismiss();
                 }
             }
         }
@@ -206,7 +218,7 @@ namespace CalnoTec.Droid.Shared.Services
                 m_cancellationSignal.Cancel();
             }
 
-            m_taskCompletion?.SetCanceled();
+            m_taskCompletion?.TrySetCanceled();
         }
 
         void OnDialogCancelled()
