@@ -761,9 +761,10 @@ namespace CalnoTec.Core.ESS.ViewModels
         {
             SpinnerToken spinner;
 
-            // Servers up to the 2016.1 category take the list of detail items; newer ones take a
-            // single request object built from ranges.
-            if ((int)m_peldavikVersionService.Version <= (int)Consortium.Client.Core.Models.VersionSupportCategory.PELDAVIK2016_1)
+            // Servers up to the 2016.1 category take the list of detail items, as does a
+            // multi-week rotation (only the custom services load one, and their commands carry
+            // each week); newer ones take a single request object built from ranges.
+            if (MultiWeeks != null || (int)m_peldavikVersionService.Version <= (int)Consortium.Client.Core.Models.VersionSupportCategory.PELDAVIK2016_1)
             {
                 List<PELDAVIKRequestAvailabilityDetail> values = null;
 
