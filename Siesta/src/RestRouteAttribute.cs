@@ -49,9 +49,8 @@ namespace Siesta
         public bool HasMethod(string method)
         {
             // This is a substring check: "GET|POST" matches "GET" and "POST", but also matches
-            // "GE" or "ST". With Verbs empty only an empty method matches, so callers must treat
-            // an empty Verbs as "all methods" themselves.
-            return Verbs.Contains(method);
+            // "GE" or "ST". An empty Verbs answers every method.
+            return string.IsNullOrEmpty(Verbs) || Verbs.Contains(method);
         }
     }
 }

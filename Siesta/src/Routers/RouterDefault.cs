@@ -18,7 +18,7 @@ namespace Siesta.Routers
 			foreach (Attribute attribute in typeInfo.GetCustomAttributes(typeof(RestRouteAttribute), true))
 			{
 				RestRouteAttribute attr = (RestRouteAttribute)attribute;
-				if (string.IsNullOrEmpty(attr.Verbs) || attr.HasMethod(method.ToString()))
+				if (attr.HasMethod(method.ToString()))
 				{
 					route = attr.Route;
 					break;
